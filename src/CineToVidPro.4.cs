@@ -1,0 +1,292 @@
+using System;
+using System.Drawing;
+
+using System.Linq;
+using System.Xml.Serialization;
+using System.Windows.Forms;
+
+
+using Kaliko.ImageLibrary.FastFilters;
+
+
+namespace CineToVidPro
+{
+    public partial class CineToVidPro : System.Windows.Forms.Form
+    {
+        #region General Variables
+
+        /// <summary>
+        /// Static handle to the single main form, so static helpers and other threads can reach its
+        /// controls; it is null until the form sets it.
+        /// </summary>
+        public static CineToVidPro thisInstance = null;
+        public static char NewLine = '\n';
+        public static char BackSlash = '\\';
+
+        /// <summary>
+        /// The value has a leading and trailing space, so it must be trimmed before it is used as a
+        /// request address.
+        /// </summary>
+        public static string AvailVersionUrl = " http://updates.example/download/Version.txt ";
+   
+        /// <summary>
+        /// Holds the version number, then " - ", then a date stamp; any text comparison against the
+        /// downloaded version string must take this whole format into account.
+        /// </summary>
+        public static string ActVersion = "3.2 - 20200401";
+                        
+        public static string InstallationFolder = "";
+        public static string ProjectBaseFolder = "";
+
+        /// <summary>
+        /// Built from BackSlash so the default search root reads "C:\"; this is only a starting
+        /// point for folder browsing.
+        /// </summary>
+        public static string FindStartFolder = ("C:" + BackSlash);
+
+        /// <summary>
+        /// Public so other parts can tell whether a generation run is in progress; it should be set
+        /// together with the private cancel and exit flags below.
+        /// </summary>
+        public static bool _genActive = false;
+        /// <summary>
+        /// Set when the user stops a generation run; a long-running loop that polls it can stop
+        /// between frames.
+        /// </summary>
+        private static bool _genCancelled = false;
+        /// <summary>
+        /// Records that closing was requested while work may still be running, so shutdown can wait
+        /// for the run to finish.
+        /// </summary>
+        private static bool _exitRequest = false;
+
+        public static bool LoggingActive = false;
+
+        public static string LanguageCode = "EN";
+        /// <summary>
+        /// Stored as the text "0" or another value, not as a bool, so it can be read and written as
+        /// a plain settings string.
+        /// </summary>
+        public static string TraceOn = "0";
+        public static string ScreenSize = "";
+        /// <summary>
+        /// Shared frame bitmaps; whoever replaces one should dispose the old image, since Bitmap
+        /// holds GDI resources.
+        /// </summary>
+        public static Bitmap mergedImg = null;
+        public static Bitmap start0Img = null;
+        public static Bitmap start1Img = null;
+        public static Bitmap endImg = null;
+        public static Bitmap emptyImg = null;
+
+        /// <summary>
+        /// Space-separated list of "WIDTHxHEIGHT" entries; a detected screen size is matched
+        /// against these tokens as text, so new entries must use the same format.
+        /// </summary>
+        public static string ValidScreenDim = "1280x768 1280x960 1280x1024 1360x768 1366x768 1600x1200 1920x1080";
+        /// <summary>
+        /// User-facing wording of the lower bound; it must stay consistent with the smallest sizes
+        /// in ValidScreenDim (1280 wide, 768 high).
+        /// </summary>
+        public static string MinScreenDim = "min width 1280, min height 768 pixels";
+
+        public static string ALang = "EN";
+        public static string ACntr = "CW";
+        public static string ADir = "";
+              
+        
+        public static bool ScreenSizeWarning = false;
+        public static int ErrorCount = 0;
+        public static int WarningCount = 0;
+        /// <summary>
+        /// Zero until a border value is saved, so code that restores it should treat 0 as "nothing
+        /// saved".
+        /// </summary>
+        public static int savedLowerBorder = 0;
+        
+        // -- Film Progress
+
+        public static string ActualMovieStripId = "";
+        /// <summary>
+        /// Film-strip ids tracking progress through a strip; an empty string means that position
+        /// has not been set yet.
+        /// </summary>
+        public static string StartMovieStripId = "";
+        public static string NewStartMovieStripId = "";
+        public static string SecondMovieStripId = "";
+        public static string EndMovieStripId = "";
+
+
+        /// <summary>
+        /// Localized texts start empty and are filled for the active LanguageCode; showing one
+        /// before loading gives a blank message.
+        /// </summary>
+        private static string _const01 = "";
+        private static string _const02 = "";
+        private static string _const03 = "";
+        private static string _const04 = "";
+        private static string _const05 = "";
+        private static string _const06 = "";
+        private static string _const07 = "";
+        private static string _const08 = "";
+        private static string _const09 = "";
+        private static string _const10 = "";
+        private static string _const11 = "";
+
+        private static string _errorMsg = "";
+        private static string _errorMsg00 = "";
+
+        private static string _errorMsg04 = "";
+
+        private static string _errorMsg08 = "";
+
+        private static string _errorMsg12 = "";
+
+        private static string _errorMsg16 = "";
+        private static string _errorMsg20 = "";
+        private static string _msg00 = "";
+        private static string _msg00a = "";
+        private static string _msg00b = "";
+        private static string _msg00c = "";
+        private static string _msg01 = "";
+        private static string _msg01a = "";
+        private static string _msg01b = "";
+        private static string _msg01c = "";
+        private static string _msg03b = "";
+        private static string _msg04a = "";
+        private static string _msg04b = "";
+        private static string _msg04c = "";
+        private static string _msg04d = "";
+        private static string _msg04e = "";
+        private static string _msg04f = "";
+        private static string _msg05a = "";
+        private static string _msg05b = "";
+        private static string _msg05c = "";
+        private static string _msg05d = "";
+        private static string _msg05e = "";
+        private static string _msg05f = "";
+        private static string _msg06a = "";
+        private static string _msg06b = "";
+        private static string _msg07 = "";
+        private static string _msg07a = "";
+        private static string _msg07b = "";
+        private static string _msg07c = "";
+        private static string _msg07d = "";
+        private static string _msg07e = "";
+        private static string _msg07f = "";
+        private static string _msg07g = "";
+        private static string _msg08a = "";
+        private static string _msg08b = "";
+        private static string _msg08c = "";
+        private static string _msg08d = "";
+        private static string _msg08e = "";
+        private static string _msg08f = "";
+        private static string _msg09a = "";
+        private static string _msg09b = "";
+        private static string _msg10 = "";
+        private static string _msg11 = "";
+        private static string _msg12 = "";
+        private static string _msg13 = "";
+        private static string _msg14 = "";
+        private static string _msg15 = "";
+        private static string _msg16 = "";
+        private static string _msg17 = "";
+        private static string _msg18 = "";
+        private static string _msg19 = "";
+        private static string _msg20 = "";
+        private static string _msg21 = "";
+        private static string _msg22a = "";
+        private static string _msg22b = "";
+        private static string _msg22c = "";
+        private static string _msg23 = "";
+        private static string _msg24 = "";
+        private static string _msg25 = "";
+        private static string _msg26 = "";
+        private static string _msg27a = "";
+        private static string _msg28 = "";
+        private static string _msg29 = "";
+        
+        private static string _msg31 = "";
+        private static string _msg32a = "";
+        private static string _msg32b = "";
+        private static string _msg33 = "";        
+        private static string _msg34 = "";        
+        private static string _msg35a = "";
+        private static string _msg35b = "";
+
+        private static string _msg36a = "";
+        private static string _msg36b = "";
+        private static string _msg37 = "";
+        private static string _msg37a = "";
+
+        private static string _msg38a = "";
+        private static string _msg38b = "";
+        private static string _msg38c = "";
+
+        private static string _msg39a = "";
+        private static string _msg39b = "";
+        private static string _msg39c = "";
+        private static string _msg40 = "";
+        private static string _msg41 = "";
+        private static string _msg42a = "";
+        private static string _msg42b = "";
+        private static string _msg43 = "";
+        private static string _msg44 = "";
+        private static string _msg45 = "";
+        private static string _msg46a = "";
+        private static string _msg46b = "";
+        
+        private static string _msg47a = "";
+        private static string _msg47b = "";
+
+        private static string _msg48 = "";
+
+        private static string _msg49 = "";
+        
+        private static string _msg50 = "";
+        private static string _msg50a = "";
+        private static string _msg50b = "";
+        private static string _msg50c = "";
+
+        private static string _msg51a = "";
+        private static string _msg51b = "";
+        private static string _msg52 = "";
+        private static string _msg53 = "";
+        private static string _msg54 = "";
+
+        #endregion General Variables
+
+
+        #region Form Element Declarations
+
+        #endregion Form Element Declarations
+
+
+        #region Main Declarations
+
+        /// <summary>
+        /// Captured once when the class is first used, so later changes to the working directory
+        /// are not reflected here.
+        /// </summary>
+        private static string _currentDir = System.Environment.CurrentDirectory;
+        #endregion Main Declarations
+
+
+        #region Vars from Import passed along the steps
+
+        #endregion Vars from Import passed along the steps
+ 
+        //***************************************************************************
+        //
+        // Access main form from other threads
+        //***************************************************************************
+
+        private delegate void SetTextCallback(string text);
+        /// <summary>
+        /// Delegate signatures for marshalling UI updates onto the form's thread through Invoke,
+        /// because WinForms controls must only be touched from the thread that created them.
+        /// </summary>
+        private delegate void enableDlgButtonCallback(string aState);
+
+    }
+}
