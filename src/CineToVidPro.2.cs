@@ -253,7 +253,7 @@ namespace CineToVidPro
                                 ProjectParameters.GetStartStrip()))
             {
                 txtPathSS.Text = ProjectParameters.GetStartStrip();
-                this.StartMovieStripId = ProjectParameters.GetStartStripSpec();
+                StartMovieStripId = ProjectParameters.GetStartStripSpec();
                 String strId = FindStripFileId(ProjectParameters.GetStartStrip(), 1);
 
                 // FindStripFileId returns the marker strings "not found" or "outside" when there
@@ -261,11 +261,11 @@ namespace CineToVidPro
                 // strip.
                 if ((strId == "not found") || (strId == "outside"))
                 {
-                    this.SecondMovieStripId = this.StartMovieStripId;
+                    SecondMovieStripId = StartMovieStripId;
                 }
                 else
                 {
-                    this.SecondMovieStripId = strId;
+                    SecondMovieStripId = strId;
                 }
 
                 ErrorSs = 0;
@@ -282,7 +282,7 @@ namespace CineToVidPro
                                 ProjectParameters.GetEndStrip()))
             {
                 txtPathES.Text = ProjectParameters.GetEndStrip();
-                this.EndMovieStripId = ProjectParameters.GetEndStripSpec();
+                EndMovieStripId = ProjectParameters.GetEndStripSpec();
                 ErrorEs = 0;
             }
             else
@@ -300,7 +300,7 @@ namespace CineToVidPro
                     if (ErrorSd > 0) sTmpDir = sTmpDir + " StripDir ";
                     if (ErrorFd > 0) sTmpDir = sTmpDir + " FramesDir ";
                     if (ErrorVd > 0) sTmpDir = sTmpDir + " VideoDir ";
-                    txtMessages.Text = this._errorMsg00 + sTmpDir;
+                    txtMessages.Text = _errorMsg00 + sTmpDir;
                 }
 
             }
@@ -373,7 +373,7 @@ namespace CineToVidPro
                 // box is checked only when the stored rate matches, namely 25, 18 or 24.
                 if (ProjectParameters.GetFilmTypeInt() == 7)
                 {
-                    this.chkImgSec.Text = this._const04;
+                    this.chkImgSec.Text = _const04;
                     if (ProjectParameters.GetFramesSecInt() == 25)
                     {
                         chkImgSec.Checked = true;
@@ -381,7 +381,7 @@ namespace CineToVidPro
                 }
                 if (ProjectParameters.GetFilmTypeInt() == 8)
                 {
-                    this.chkImgSec.Text = this._const06;
+                    this.chkImgSec.Text = _const06;
                     if (ProjectParameters.GetFramesSecInt() == 18)
                     {
                         chkImgSec.Checked = true;
@@ -389,7 +389,7 @@ namespace CineToVidPro
                 }
                 if (ProjectParameters.GetFilmTypeInt() == 11)
                 {
-                    this.chkImgSec.Text = this._const05;
+                    this.chkImgSec.Text = _const05;
                     if (ProjectParameters.GetFramesSecInt() == 24)
                     {
                         chkImgSec.Checked = true;
@@ -428,7 +428,7 @@ namespace CineToVidPro
                     }
                     else
                     {
-                        txtMessages.Text = this._msg09b + ProjectParameters.GetResolutionInt().ToString();
+                        txtMessages.Text = _msg09b + ProjectParameters.GetResolutionInt().ToString();
                     }
 
                 } // end if (m_Project...
@@ -650,8 +650,8 @@ namespace CineToVidPro
         {
             int iRetValINI = 0;
             string errorTxt = "";
-            string succMsg = this._msg12;
-            string errMsg = this._msg13;
+            string succMsg = _msg12;
+            string errMsg = _msg13;
             string sIni = ProjectParameters.GetINIFilePath();
 
             // SaveINIFile returns 0 on success. 12 and 8 have their own messages, and any other
@@ -662,15 +662,15 @@ namespace CineToVidPro
             {
                 txtMessages.Text = succMsg + sIni + " !";
 
-                if (this.LoggingActive) LogFile.WriteToLog(succMsg + sIni + " !", true, 0);
+                if (LoggingActive) LogFile.WriteToLog(succMsg + sIni + " !", true, 0);
             }
             else
             {
                 if (iRetValINI == 12) errorTxt = _msg14 + sIni;
-                if (iRetValINI == 8) errorTxt = this._msg15;
+                if (iRetValINI == 8) errorTxt = _msg15;
                 txtMessages.Text = errMsg + errorTxt + " !";
 
-                if (this.LoggingActive) LogFile.WriteToLog(errMsg + errorTxt + " !", true, 0);
+                if (LoggingActive) LogFile.WriteToLog(errMsg + errorTxt + " !", true, 0);
             }
         } //end saveParametersOfActiveProjectToolStripMenuItem_Click
 
@@ -685,9 +685,9 @@ namespace CineToVidPro
 
             // Strip ids are trimmed and upper-cased, so the comparison below ignores case and
             // spacing. The comparison uses the culture-aware string order.
-            string sStartStripId = this.StartMovieStripId.Trim().ToUpper();
-            string sEndStripId = this.EndMovieStripId.Trim().ToUpper();
-            string sSecStripId = this.SecondMovieStripId.Trim().ToUpper();
+            string sStartStripId = StartMovieStripId.Trim().ToUpper();
+            string sEndStripId = EndMovieStripId.Trim().ToUpper();
+            string sSecStripId = SecondMovieStripId.Trim().ToUpper();
 
             iComp = sEndStripId.CompareTo(sStartStripId);
             // A missing second strip is found again here, in the same way as in
@@ -697,11 +697,11 @@ namespace CineToVidPro
                 string strId = FindStripFileId(sStartStripId, 1);
                 if ((strId == "not found") || (strId == "outside"))
                 {
-                    this.SecondMovieStripId = this.StartMovieStripId;
+                    SecondMovieStripId = StartMovieStripId;
                 }
                 else
                 {
-                    this.SecondMovieStripId = strId;
+                    SecondMovieStripId = strId;
                 }
             }
 
@@ -709,7 +709,7 @@ namespace CineToVidPro
             // opened.
             if (iComp < 0)
             {
-                txtMessages.Text = this._msg32a + sEndStripId + this._msg32b + sStartStripId + " < .";
+                txtMessages.Text = _msg32a + sEndStripId + _msg32b + sStartStripId + " < .";
                 return;
             }
             else
@@ -733,14 +733,14 @@ namespace CineToVidPro
             // Each call shows a new frame-saving window, disposing any earlier one first.
             if (_theFrameSavingParms == null)
             {
-                _theFrameSavingParms = new FrameSavingParameters(this, this.LanguageCode);
+                _theFrameSavingParms = new FrameSavingParameters(this, LanguageCode);
                 _theFrameSavingParms.Show();
             }
             else
             {
                 _theFrameSavingParms.Dispose();
                 _theFrameSavingParms = null;
-                _theFrameSavingParms = new FrameSavingParameters(this, this.LanguageCode);
+                _theFrameSavingParms = new FrameSavingParameters(this, LanguageCode);
                 _theFrameSavingParms.Show();
             }
         }
@@ -755,7 +755,7 @@ namespace CineToVidPro
             {
                 if (txtPathSS.Text.Trim().Length < 1 || txtPathES.Text.Trim().Length < 1)
                 {
-                    txtMessages.Text = this._msg52;
+                    txtMessages.Text = _msg52;
                     return;
                 }
                 // Decimal.ToString() is never empty, so this check cannot fail.
@@ -845,7 +845,7 @@ namespace CineToVidPro
             String logMsg = _msg16;
             // The custom MessageBox stores the user's answer in MessageBoxReturn, which is read
             // after ShowDialog returns. Deletion runs only on a positive answer.
-            _theMessagebox = new MessageBox(this, this._msg38a, this._msg38b, this._msg38c);
+            _theMessagebox = new MessageBox(this, _msg38a, _msg38b, _msg38c);
             _theMessagebox.ShowDialog();
             if (!MessageBoxReturn)
             {
@@ -865,7 +865,7 @@ namespace CineToVidPro
         {
             int delCnt;
             String logMsg = _msg18;
-            _theMessagebox = new MessageBox(this, this._msg39a, this._msg39b, this._msg39c);
+            _theMessagebox = new MessageBox(this, _msg39a, _msg39b, _msg39c);
             _theMessagebox.ShowDialog();
             if (!MessageBoxReturn)
             {
@@ -908,14 +908,14 @@ namespace CineToVidPro
             // entries.
             if (startExtendedLogging.Checked)
             {
-                this.LoggingActive = true;
+                LoggingActive = true;
                 LogFile.WriteBlankLine();
                 LogFile.WriteToLog(_msg20 + ProjectParameters.GetProjectId(), true, 0);
                 LogFile.writeSepLine();
             }
             else
             {
-                this.LoggingActive = false;
+                LoggingActive = false;
                 LogFile.WriteBlankLine();
                 LogFile.WriteToLog(_msg21 + ProjectParameters.GetProjectId(), true, 0);
                 LogFile.WriteToLog(_msg29, true, 0);
@@ -927,15 +927,15 @@ namespace CineToVidPro
         {
             // The menu text tells which generator is active. It toggles between FFMPEG and VDAV,
             // and any text other than _const01 selects VDAV.
-            if (tsmiSelectMovieGenerator.Text == this._const01)
+            if (tsmiSelectMovieGenerator.Text == _const01)
             {
                 ProjectParameters.SetFilmGenType("FFMPEG");
-                tsmiSelectMovieGenerator.Text = this._const02;
+                tsmiSelectMovieGenerator.Text = _const02;
             }
             else
             {
                 ProjectParameters.SetFilmGenType("VDAV");
-                tsmiSelectMovieGenerator.Text = this._const01;
+                tsmiSelectMovieGenerator.Text = _const01;
             }
         }
 
@@ -966,44 +966,44 @@ namespace CineToVidPro
 
             // Messages load first, then the main form and each open child window take the new
             // language and come to the front.
-            MSG.initalizeMessages(this.ALang);
+            MSG.initalizeMessages(ALang);
             this.SwitchLanguage();
             this.switchToGermanToolStripMenuItem.Text = MSG.L[65];
 
             if (this.TheAdjustDialog != null)
             {
-                this.TheAdjustDialog.InitFields(this.LanguageCode);
+                this.TheAdjustDialog.InitFields(LanguageCode);
                 this.TheAdjustDialog.BringToFront();
             }
             if (this._theDefCmdFilesDialog != null)
             {
-                this._theDefCmdFilesDialog.initFields(this.LanguageCode);
+                this._theDefCmdFilesDialog.initFields(LanguageCode);
                 this._theDefCmdFilesDialog.BringToFront();
             }
             if (this._theMovieGenerator != null)
             {
-                this._theMovieGenerator.InitFields(this.LanguageCode);
+                this._theMovieGenerator.InitFields(LanguageCode);
                 this._theMovieGenerator.BringToFront();
             }
             if (this._theStripProperties != null)
             {
-                this._theStripProperties.SwitchLanguage(this.LanguageCode);
+                this._theStripProperties.SwitchLanguage(LanguageCode);
                 this._theStripProperties.BringToFront();
             }
 
             if (this._theFrameToStrip != null)
             {
-                this._theFrameToStrip.SwitchLanguage(this.LanguageCode);
+                this._theFrameToStrip.SwitchLanguage(LanguageCode);
                 this._theFrameToStrip.BringToFront();
             }
             if (this._theFrameSavingParms != null)
             {
-                this._theFrameSavingParms.switchLanguage(this.LanguageCode);
+                this._theFrameSavingParms.switchLanguage(LanguageCode);
                 this._theFrameSavingParms.BringToFront();
             }
             if (this.TheImageCleanerDialog != null)
             {
-                this.TheImageCleanerDialog.SetLanguage(this.LanguageCode);
+                this.TheImageCleanerDialog.SetLanguage(LanguageCode);
                 this.TheImageCleanerDialog.BringToFront();
             }
 
@@ -1108,7 +1108,7 @@ namespace CineToVidPro
         {
             if (this.TheOptiPNGDialog == null)
             {
-                this.TheOptiPNGDialog = new OptiPNG(this.LanguageCode, this);
+                this.TheOptiPNGDialog = new OptiPNG(LanguageCode, this);
                 TheOptiPNGDialog.Show();
             }
             else
@@ -1116,7 +1116,7 @@ namespace CineToVidPro
                 // An open dialog is closed through ExitDialog before a new one is made, so only
                 // one exists at a time. The same is done for the cleaner and rename dialogs.
                 this.TheOptiPNGDialog.ExitDialog();
-                this.TheOptiPNGDialog = new OptiPNG(this.LanguageCode, this);
+                this.TheOptiPNGDialog = new OptiPNG(LanguageCode, this);
                 TheOptiPNGDialog.Show();
             }
 
@@ -1126,13 +1126,13 @@ namespace CineToVidPro
         {
             if (this.TheImageCleanerDialog == null)
             {
-                this.TheImageCleanerDialog = new ImageCleaner(this.LanguageCode, this);
+                this.TheImageCleanerDialog = new ImageCleaner(LanguageCode, this);
                 TheImageCleanerDialog.Show();
             }
             else
             {
                 this.TheImageCleanerDialog.ExitDialog();
-                this.TheImageCleanerDialog = new ImageCleaner(this.LanguageCode, this);
+                this.TheImageCleanerDialog = new ImageCleaner(LanguageCode, this);
                 TheImageCleanerDialog.Show();
             }
         }
@@ -1147,13 +1147,13 @@ namespace CineToVidPro
         {
             if (TheRenameFramesDialog == null)
             {
-                TheRenameFramesDialog = new RenameFrames(this.LanguageCode, this);
+                TheRenameFramesDialog = new RenameFrames(LanguageCode, this);
                 TheRenameFramesDialog.Show();
             }
             else
             {
                 TheRenameFramesDialog.ExitDialog();
-                TheRenameFramesDialog = new RenameFrames(this.LanguageCode, this);
+                TheRenameFramesDialog = new RenameFrames(LanguageCode, this);
                 TheRenameFramesDialog.Show();
             }
         }

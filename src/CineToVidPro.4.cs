@@ -259,10 +259,166 @@ namespace CineToVidPro
 
         #region Form Element Declarations
 
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.MenuStrip menuStripC2V16;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createNewProjectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem selectAnExistingProjectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem modifyAnExistingProjectEntryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem removeAnExistingProjectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveParametersOfActiveProjectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem functionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem defineAdjustExtractionParametersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem defineSharpeningParametersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem setFrameSavingParametersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem defineCommandsAndFilesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem scanStripsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem generateFramesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem generateMovieToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showMovieToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem deleteAllScannedStripsOfProjectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deletAllExtractedFramesOfProjectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem startExtendedLogging;
+        private System.Windows.Forms.ToolStripMenuItem clearLogfileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearErrorfileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSelectMovieGenerator;
+        private System.Windows.Forms.ToolStripMenuItem invokeVirtualDubAviSynthWithoutScriptToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem switchToGermanToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sharpenImagesStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem removeScratchesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem performRawStabilisationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem optimizePNGStripsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cleanFramesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem callSoundEditorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyrenameFramesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showINIFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showLogfileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showErrorFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem handleDetectedErrorsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showProjectEntriesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem propertiesOfFirstStripToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem calcStripOrFrameNrToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutCineToVidProToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItemHelp;
+        private System.Windows.Forms.ToolStripMenuItem cineToVidWikiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem checkForNewVersionToolStripMenuItem;
+        private System.Windows.Forms.TextBox txtMessages;
+        private System.Windows.Forms.Label lblMainWinHeader;
+        private System.Windows.Forms.Label lblFilmType;
+        private System.Windows.Forms.ComboBox cmbFilmType;
+        private System.Windows.Forms.Label lblProjId;
+        private System.Windows.Forms.Label lbl4CProjId;
+        private System.Windows.Forms.Label lblStartStrip;
+        private System.Windows.Forms.TextBox txtPathSS;
+        private System.Windows.Forms.Button btnFindSS;
+        private System.Windows.Forms.Label lblES;
+        private System.Windows.Forms.TextBox txtPathES;
+        private System.Windows.Forms.Button btnFindES;
+        private System.Windows.Forms.Label lblFrameDir;
+        private System.Windows.Forms.Label lblStripDir;
+        private System.Windows.Forms.Label lblVideoDir;
+        private System.Windows.Forms.TextBox txtStripDir;
+        private System.Windows.Forms.TextBox txtFrameDir;
+        private System.Windows.Forms.TextBox txtVideoDir;
+        private System.Windows.Forms.Button btnFindSD;
+        private System.Windows.Forms.Button btnFindFD;
+        private System.Windows.Forms.Button btnFindVD;
+        private System.Windows.Forms.Button btnParameterUpdate;
+        private System.Windows.Forms.Button btnCancelAction;
+        private System.Windows.Forms.Button btnShowMovie;
+        private System.Windows.Forms.Button btnGenMovie;
+        private System.Windows.Forms.Button btnGenFrames;
+        private System.Windows.Forms.Button btnScanStrips;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.CheckBox chkImgSec;
+        private System.Windows.Forms.Button btnReset;
+        private System.Windows.Forms.Label lblScannedStripId1;
+        private System.Windows.Forms.Label lblImgId1;
+        private System.Windows.Forms.ComboBox cBxThreads;
+        private System.Windows.Forms.Label lblNrThreads_1;
+        private System.Windows.Forms.Label lblImgId3;
+        private System.Windows.Forms.Label lblImgId2;
+        private System.Windows.Forms.Label lblScannedStripId2;
+        private System.Windows.Forms.Label lblScannedStripId3;
+        private System.Windows.Forms.Label lblOptSound;
+        private System.Windows.Forms.CheckBox cBxOptSound;
+        private System.Windows.Forms.CheckBox cBxStereo;
+        private System.Windows.Forms.Label lbl16mmOnly;
+        private System.Windows.Forms.CheckBox cBxShutDwn;
+        private System.Windows.Forms.PictureBox pBxScannedStrip;
+        private System.Windows.Forms.PictureBox pBxGeneratedFrame;
+        private System.Windows.Forms.Label lblNrThreads_2;
+        private System.Windows.Forms.Label lblShutDown_1;
+        private System.Windows.Forms.Label lblShutDown_2;
+        private System.Windows.Forms.Label lblNoFirstFrame_2;
+        private System.Windows.Forms.Label lblFramesToUse_2;
+        private System.Windows.Forms.ComboBox cBxTransportDirection;
+        private System.Windows.Forms.NumericUpDown numericUpDownStripAdvance;
+        private System.Windows.Forms.NumericUpDown numericUpDownNo1Frame;
+        private System.Windows.Forms.Label lblFramesToUse_1;
+        private System.Windows.Forms.Label lblNoFirstFrame_1;
+        private System.Windows.Forms.Label lblTransportDir;
+        private System.Windows.Forms.GroupBox gBxScanSettings;
+        private System.Windows.Forms.Label lblScratchRem;
+        private System.Windows.Forms.Label lblImgStabilized;
+        private System.Windows.Forms.Label lblSharpenImg;
+        private System.Windows.Forms.Label lblScrRemParm;
         #endregion Form Element Declarations
 
 
         #region Main Declarations
+
+        public int ErrorSs, ErrorEs, ErrorSd, ErrorFd, ErrorVd;
+        public bool MessageBoxReturn = false;
+        public int NumberAvailProjects = 0;
+        public int NumberThreads = 1;
+        public string RemoveProject = "";
+        public string SelStartMsg = "";
+
+        public AdjustDialog TheAdjustDialog = null;
+        public ImageCleaner TheImageCleanerDialog = null;
+        public SetInitialSprocketHolePosition TheIniHolePos = null;
+        public OptiPNG TheOptiPNGDialog = null;
+        public RenameFrames TheRenameFramesDialog = null;
+        public StabilizingParameter TheStabilizingParameter = null;
+        public StripCorrection TheStripCorrectionDialog = null;
+        public Sharpening_Parameters Sharpening_ParametersDialog = null;
+        public HelpForm theHelpForm = null;
+        public Form theAboutBox = null;
+        private CreateProject _theCreateProjectDialog = null;
+        private DefCmdFiles _theDefCmdFilesDialog = null;
+        private OpenFileDialog _theFindFileDialog = null;
+        private FolderBrowserDialog _theFindFolderDialog = null;
+        private FrameSavingParameters _theFrameSavingParms = null;
+        private FrameToStrip _theFrameToStrip = null;
+        private MessageBox _theMessagebox = null;
+        public MovieGenerator _theMovieGenerator = null;
+        private ProjectFile _theProjectFile = null;
+        private SelectProject _theSelProjectDialog = null;
+        private StripProperties _theStripProperties = null;
+
+        private string _aReply = "";
+        private string _versionText = "";
+        private System.Net.WebClient _client = null;
+        private int _ctvProCrLf, _ctvProPosition;
+        private DateTime _actualDate, _startDate;
+        private int _errIniRet, _logIniRet;
+        private int _secHoleCtrX, _secHoleCtrY, _filmAdvance;
+        private System.Threading.Thread _genFrameThread1, _genFrameThread2, _genFrameThread3;
+        private string _selFindButton = "";
+        private string _selectedMovie = "";
+        private bool _shutdownPC = false;
+        private int stripBoxHeight;
+        public float _theRadius, _theContrast;
+        public int _theThreshold;
+        private FastUnsharpMaskFilter usmFilter = null;
 
         /// <summary>
         /// Captured once when the class is first used, so later changes to the working directory
@@ -276,6 +432,122 @@ namespace CineToVidPro
 
         #endregion Vars from Import passed along the steps
  
+        public CineToVidPro()
+        {
+            InitializeComponent();
+            thisInstance = this;
+        }
+
+        /// <summary>
+        /// Start-up: texts, folders, screen, shared bitmaps, the project list and the last used
+        /// project.
+        /// </summary>
+        private void CineToVidPro_Load(object sender, EventArgs e)
+        {
+            MSG.initalizeMessages(LanguageCode);
+            SwitchLanguage();
+
+            InstallationFolder = System.IO.Path.GetDirectoryName(typeof(CineToVidPro).Assembly.Location);
+            ProjectParameters.installationFolder = InstallationFolder;
+            ProjectBaseFolder = InstallationFolder;
+            ProjectParameters.getDecimalSeparator();
+
+            Rectangle screen = Screen.PrimaryScreen.Bounds;
+            ProjectParameters.ScreenWidth = screen.Width;
+            ProjectParameters.ScreenHeight = screen.Height;
+            ScreenSize = screen.Width + "x" + screen.Height;
+            if (screen.Width < 1280 || screen.Height < 768)
+            {
+                ScreenSizeWarning = true;
+                System.Windows.Forms.MessageBox.Show(_msg01b + ScreenSize + _msg01c + ValidScreenDim);
+            }
+
+            mergedImg = Properties.Resources.merged_txt;
+            start0Img = Properties.Resources.start_0_txt;
+            start1Img = Properties.Resources.start_1_txt;
+            endImg = Properties.Resources.end_n_txt;
+            emptyImg = Properties.Resources.empty;
+
+            _client = new System.Net.WebClient();
+
+            _theProjectFile = new ProjectFile();
+            string projectsFile = ProjectBaseFolder + ProjectParameters.BackSlash + "Projects.txt";
+            if (!System.IO.File.Exists(projectsFile))
+                _theProjectFile.CreateProjectDescFile(projectsFile);
+            _theProjectFile.InitProjectFile(ProjectBaseFolder);
+            NumberAvailProjects = _theProjectFile.GetProjectNumber();
+
+            cBxThreads.SelectedIndex = 0;
+
+            if (ProjectFile.PrevProjId.Trim().Length > 0)
+            {
+                SetLastUsedProject();
+                txtMessages.Text = _msg01;
+            }
+            else
+            {
+                txtMessages.Text = _msg01a;
+                foreach (ToolStripMenuItem item in new ToolStripMenuItem[] {
+                    saveParametersOfActiveProjectToolStripMenuItem, generateFramesToolStripMenuItem,
+                    defineCommandsAndFilesToolStripMenuItem, deleteAllScannedStripsOfProjectToolStripMenuItem,
+                    deletAllExtractedFramesOfProjectToolStripMenuItem, scanStripsToolStripMenuItem,
+                    generateMovieToolStripMenuItem, showMovieToolStripMenuItem, showLogfileToolStripMenuItem,
+                    showErrorFileToolStripMenuItem, showINIFileToolStripMenuItem, showProjectEntriesToolStripMenuItem,
+                    defineAdjustExtractionParametersToolStripMenuItem, propertiesOfFirstStripToolStripMenuItem,
+                    calcStripOrFrameNrToolStripMenuItem, setFrameSavingParametersToolStripMenuItem,
+                    cleanFramesToolStripMenuItem, callSoundEditorToolStripMenuItem, copyrenameFramesToolStripMenuItem,
+                    optimizePNGStripsToolStripMenuItem, startExtendedLogging, clearLogfileToolStripMenuItem,
+                    clearErrorfileToolStripMenuItem })
+                    item.Enabled = false;
+                btnGenFrames.Enabled = false;
+                btnGenMovie.Enabled = false;
+                btnShowMovie.Enabled = false;
+                btnScanStrips.Enabled = false;
+                btnCancelAction.Enabled = false;
+            }
+
+            tsmiSelectMovieGenerator.Text = (ProjectParameters.GetFilmGenType() == "VDAV") ? _const01 : _const02;
+            invokeVirtualDubAviSynthWithoutScriptToolStripMenuItem.Checked = ProjectParameters.GetVDAVNoScriptAsBool();
+
+            string[] sharpen = ProjectParameters.GetSharpMatrixString().Split(';');
+            _theRadius = (float)Convert.ToDouble(sharpen[0]);
+            _theContrast = (float)Convert.ToDouble(sharpen[1]);
+            _theThreshold = Convert.ToInt32(sharpen[2]);
+        }
+
+        private void CineToVidPro_LocationChanged(object sender, EventArgs e)
+        {
+        }
+
+        public static string GetLanguage()
+        {
+            return LanguageCode;
+        }
+
+        public void SetScrRemPrmLabel()
+        {
+            lblScrRemParm.Text = "  " + ProjectParameters.GetScratchWidth() + " Px / " + ProjectParameters.GetScratchLength() + " %";
+        }
+
+        /// <summary>
+        /// Loads the texts of the active language into the message fields and the captions of
+        /// the main window.
+        /// </summary>
+        public void SwitchLanguage()
+        {
+            SetMessages(LanguageCode);
+            _errorMsg = MSG.E[30];
+            _errorMsg00 = MSG.E[31];
+            _errorMsg20 = MSG.E[32];
+            _errorMsg16 = MSG.E[33];
+            _errorMsg12 = MSG.E[34];
+            _errorMsg08 = MSG.E[35];
+            _errorMsg04 = MSG.E[36];
+            SelStartMsg = MSG.M[43];
+            Text = MSG.C[13] + ActVersion;
+            // CAPTIONS
+        }
+
         //***************************************************************************
         //
         // Access main form from other threads

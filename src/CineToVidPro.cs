@@ -556,15 +556,15 @@ namespace CineToVidPro
 				if (ProjectParameters.GetStartStrip() != aStrip)
 				{
 					ProjectParameters.SetStartStrip(aStrip);
-					this.StartMovieStripId = ProjectParameters.GetStartStripSpec();
+					StartMovieStripId = ProjectParameters.GetStartStripSpec();
 
 					// When no strip follows the start strip ("not found" or "outside"), the second
 					// strip falls back to the start strip itself.
 					newStrip = FindStripFileId(aStrip, 1);
 					if (newStrip == "not found" || newStrip == "outside")
-						this.SecondMovieStripId = this.StartMovieStripId;
+						SecondMovieStripId = StartMovieStripId;
 					else
-						this.SecondMovieStripId = newStrip;
+						SecondMovieStripId = newStrip;
 
 					INIFile.SaveINIFile(ProjectParameters.GetINIFilePath());
 
@@ -611,7 +611,7 @@ namespace CineToVidPro
 				// Unlike the start strip, the end strip is stored, saved and refreshed on every
 				// valid edit, even when it did not change.
 				ProjectParameters.SetEndStrip(aStrip);
-				this.EndMovieStripId = ProjectParameters.GetEndStripSpec();
+				EndMovieStripId = ProjectParameters.GetEndStripSpec();
 
 				INIFile.SaveINIFile(ProjectParameters.GetINIFilePath());
 
@@ -952,8 +952,8 @@ namespace CineToVidPro
 			INIFile.LoadINIFile(prjDir + ProjectParameters.BackSlash + prjId + ProjectParameters.BackSlash + "INI.txt", prjDir);
 			saveParametersOfActiveProjectToolStripMenuItem.Enabled = true;
 
-			this.StartMovieStripId = ProjectParameters.GetStartStripSpec();
-			this.EndMovieStripId = ProjectParameters.GetEndStripSpec();
+			StartMovieStripId = ProjectParameters.GetStartStripSpec();
+			EndMovieStripId = ProjectParameters.GetEndStripSpec();
 
 			HandleProjectSelection(false);
 

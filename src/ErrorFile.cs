@@ -129,7 +129,7 @@ namespace CineToVidPro
         /// starts the next line. Lines without a timestamp are padded by the timestamp width plus
         /// two, so their text lines up under the text of stamped lines.
         /// </summary>
-        public static void WriteToError(string aText, bool tsReq, int indent)
+        public static void WriteToError(string aText, bool tsReq, int indent = 0)
         {   string text;
             string nl;
             DateTime d;

@@ -63,7 +63,7 @@ namespace CineToVidPro
             {
                 	// Code 8 means the base directory is missing; no project folder or INI-file is
                 	// touched then.
-                	System.Console.WriteLine("INIFile 0039 :"+CineToVidPro.MSG.M[236]);
+                	System.Console.WriteLine("INIFile 0039 :"+MSG.M[236]);
                     error = 8;
             }
             else

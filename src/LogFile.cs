@@ -111,7 +111,7 @@ namespace CineToVidPro
         }
 
 
-        public static void WriteToLog(string aText, bool nLReq, int indent)
+        public static void WriteToLog(string aText, bool nLReq, int indent = 0)
         /*
          * New line and indent req'd
          */

@@ -106,7 +106,7 @@ namespace CineToVidPro
             string avsFile = "";
 
             // Slash '\' or '/'
-            char s = ProjectParameters.BackSlash;
+            string s = ProjectParameters.BackSlash;
 
             try
             {

@@ -1,0 +1,8 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+namespace CineToVidPro
+{
+    // TEMPORARY SKELETON: to be replaced by the real class (its issue).
+    public class AboutBoxCineToVidPro : Form { public AboutBoxCineToVidPro(CineToVidPro p) { } public void okButton_Click(object s, EventArgs e) { } }
+}
