@@ -436,6 +436,9 @@ namespace CineToVidPro
         {
             InitializeComponent();
             thisInstance = this;
+            // Here and not in Load: Mono may run ProjectFile's static initialiser, which reads
+            // MSG.M[331], as soon as Load is compiled.
+            MSG.initalizeMessages(LanguageCode);
         }
 
         /// <summary>
@@ -444,7 +447,6 @@ namespace CineToVidPro
         /// </summary>
         private void CineToVidPro_Load(object sender, EventArgs e)
         {
-            MSG.initalizeMessages(LanguageCode);
             SwitchLanguage();
 
             InstallationFolder = System.IO.Path.GetDirectoryName(typeof(CineToVidPro).Assembly.Location);
@@ -546,6 +548,92 @@ namespace CineToVidPro
             SelStartMsg = MSG.M[43];
             Text = MSG.C[13] + ActVersion;
             // CAPTIONS
+            // a slot the loaded language leaves empty keeps the caption the control has
+            string Caption(string current, int slot) => string.IsNullOrEmpty(MSG.L[slot]) ? current : MSG.L[slot];
+            invokeVirtualDubAviSynthWithoutScriptToolStripMenuItem.Text = Caption(invokeVirtualDubAviSynthWithoutScriptToolStripMenuItem.Text, 64);
+            switchToGermanToolStripMenuItem.Text = Caption(switchToGermanToolStripMenuItem.Text, 65);
+            lblMainWinHeader.Text = Caption(lblMainWinHeader.Text, 66);
+            lblFilmType.Text = Caption(lblFilmType.Text, 67);
+            cBxOptSound.Text = Caption(cBxOptSound.Text, 69);
+            cBxStereo.Text = Caption(cBxStereo.Text, 70);
+            cBxShutDwn.Text = Caption(cBxShutDwn.Text, 71);
+            lbl16mmOnly.Text = Caption(lbl16mmOnly.Text, 72);
+            lblOptSound.Text = Caption(lblOptSound.Text, 73);
+            lblImgId1.Text = Caption(lblImgId1.Text, 74);
+            lblImgId2.Text = Caption(lblImgId2.Text, 75);
+            lblImgId3.Text = Caption(lblImgId3.Text, 76);
+            lblProjId.Text = Caption(lblProjId.Text, 77);
+            lblStartStrip.Text = Caption(lblStartStrip.Text, 78);
+            lblES.Text = Caption(lblES.Text, 79);
+            lblStripDir.Text = Caption(lblStripDir.Text, 80);
+            lblFrameDir.Text = Caption(lblFrameDir.Text, 81);
+            lblVideoDir.Text = Caption(lblVideoDir.Text, 82);
+            lblNrThreads_1.Text = Caption(lblNrThreads_1.Text, 83);
+            lblNrThreads_2.Text = Caption(lblNrThreads_2.Text, 84);
+            lblShutDown_1.Text = Caption(lblShutDown_1.Text, 85);
+            lblShutDown_2.Text = Caption(lblShutDown_2.Text, 86);
+            btnReset.Text = Caption(btnReset.Text, 87);
+            btnFindSS.Text = Caption(btnFindSS.Text, 88);
+            btnFindES.Text = Caption(btnFindES.Text, 89);
+            btnFindSD.Text = Caption(btnFindSD.Text, 90);
+            btnFindFD.Text = Caption(btnFindFD.Text, 91);
+            btnFindVD.Text = Caption(btnFindVD.Text, 92);
+            gBxScanSettings.Text = Caption(gBxScanSettings.Text, 93);
+            lblTransportDir.Text = Caption(lblTransportDir.Text, 94);
+            lblNoFirstFrame_1.Text = Caption(lblNoFirstFrame_1.Text, 95);
+            lblNoFirstFrame_2.Text = Caption(lblNoFirstFrame_2.Text, 96);
+            lblFramesToUse_1.Text = Caption(lblFramesToUse_1.Text, 97);
+            lblFramesToUse_2.Text = Caption(lblFramesToUse_2.Text, 98);
+            lblScannedStripId1.Text = Caption(lblScannedStripId1.Text, 99);
+            lblScannedStripId2.Text = Caption(lblScannedStripId2.Text, 101);
+            lblScannedStripId3.Text = Caption(lblScannedStripId3.Text, 102);
+            btnScanStrips.Text = Caption(btnScanStrips.Text, 103);
+            btnGenFrames.Text = Caption(btnGenFrames.Text, 104);
+            btnGenMovie.Text = Caption(btnGenMovie.Text, 105);
+            btnShowMovie.Text = Caption(btnShowMovie.Text, 106);
+            btnCancelAction.Text = Caption(btnCancelAction.Text, 107);
+            btnParameterUpdate.Text = Caption(btnParameterUpdate.Text, 108);
+            fileToolStripMenuItem.Text = Caption(fileToolStripMenuItem.Text, 109);
+            selectAnExistingProjectToolStripMenuItem.Text = Caption(selectAnExistingProjectToolStripMenuItem.Text, 110);
+            createNewProjectToolStripMenuItem.Text = Caption(createNewProjectToolStripMenuItem.Text, 111);
+            removeAnExistingProjectToolStripMenuItem.Text = Caption(removeAnExistingProjectToolStripMenuItem.Text, 112);
+            modifyAnExistingProjectEntryToolStripMenuItem.Text = Caption(modifyAnExistingProjectEntryToolStripMenuItem.Text, 113);
+            saveParametersOfActiveProjectToolStripMenuItem.Text = Caption(saveParametersOfActiveProjectToolStripMenuItem.Text, 114);
+            exitToolStripMenuItem.Text = Caption(exitToolStripMenuItem.Text, 115);
+            functionToolStripMenuItem.Text = Caption(functionToolStripMenuItem.Text, 116);
+            defineAdjustExtractionParametersToolStripMenuItem.Text = Caption(defineAdjustExtractionParametersToolStripMenuItem.Text, 117);
+            defineCommandsAndFilesToolStripMenuItem.Text = Caption(defineCommandsAndFilesToolStripMenuItem.Text, 118);
+            generateFramesToolStripMenuItem.Text = Caption(generateFramesToolStripMenuItem.Text, 119);
+            scanStripsToolStripMenuItem.Text = Caption(scanStripsToolStripMenuItem.Text, 120);
+            generateMovieToolStripMenuItem.Text = Caption(generateMovieToolStripMenuItem.Text, 121);
+            showMovieToolStripMenuItem.Text = Caption(showMovieToolStripMenuItem.Text, 122);
+            deleteAllScannedStripsOfProjectToolStripMenuItem.Text = Caption(deleteAllScannedStripsOfProjectToolStripMenuItem.Text, 123);
+            deletAllExtractedFramesOfProjectToolStripMenuItem.Text = Caption(deletAllExtractedFramesOfProjectToolStripMenuItem.Text, 124);
+            optionsToolStripMenuItem.Text = Caption(optionsToolStripMenuItem.Text, 125);
+            startExtendedLogging.Text = Caption(startExtendedLogging.Text, 126);
+            clearLogfileToolStripMenuItem.Text = Caption(clearLogfileToolStripMenuItem.Text, 127);
+            clearErrorfileToolStripMenuItem.Text = Caption(clearErrorfileToolStripMenuItem.Text, 128);
+            toolsToolStripMenuItem.Text = Caption(toolsToolStripMenuItem.Text, 130);
+            showINIFileToolStripMenuItem.Text = Caption(showINIFileToolStripMenuItem.Text, 131);
+            callSoundEditorToolStripMenuItem.Text = Caption(callSoundEditorToolStripMenuItem.Text, 132);
+            showLogfileToolStripMenuItem.Text = Caption(showLogfileToolStripMenuItem.Text, 133);
+            showErrorFileToolStripMenuItem.Text = Caption(showErrorFileToolStripMenuItem.Text, 134);
+            handleDetectedErrorsToolStripMenuItem.Text = Caption(handleDetectedErrorsToolStripMenuItem.Text, 135);
+            showProjectEntriesToolStripMenuItem.Text = Caption(showProjectEntriesToolStripMenuItem.Text, 136);
+            propertiesOfFirstStripToolStripMenuItem.Text = Caption(propertiesOfFirstStripToolStripMenuItem.Text, 137);
+            setFrameSavingParametersToolStripMenuItem.Text = Caption(setFrameSavingParametersToolStripMenuItem.Text, 138);
+            helpToolStripMenuItem.Text = Caption(helpToolStripMenuItem.Text, 139);
+            aboutCineToVidProToolStripMenuItem.Text = Caption(aboutCineToVidProToolStripMenuItem.Text, 140);
+            helpToolStripMenuItemHelp.Text = Caption(helpToolStripMenuItemHelp.Text, 141);
+            cineToVidWikiToolStripMenuItem.Text = Caption(cineToVidWikiToolStripMenuItem.Text, 142);
+            calcStripOrFrameNrToolStripMenuItem.Text = Caption(calcStripOrFrameNrToolStripMenuItem.Text, 143);
+            cleanFramesToolStripMenuItem.Text = Caption(cleanFramesToolStripMenuItem.Text, 144);
+            optimizePNGStripsToolStripMenuItem.Text = Caption(optimizePNGStripsToolStripMenuItem.Text, 145);
+            copyrenameFramesToolStripMenuItem.Text = Caption(copyrenameFramesToolStripMenuItem.Text, 146);
+            checkForNewVersionToolStripMenuItem.Text = Caption(checkForNewVersionToolStripMenuItem.Text, 148);
+            sharpenImagesStripMenuItem.Text = Caption(sharpenImagesStripMenuItem.Text, 159);
+            removeScratchesToolStripMenuItem.Text = Caption(removeScratchesToolStripMenuItem.Text, 188);
+            performRawStabilisationToolStripMenuItem.Text = Caption(performRawStabilisationToolStripMenuItem.Text, 189);
         }
 
         //***************************************************************************

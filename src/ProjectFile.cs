@@ -12,8 +12,8 @@ namespace CineToVidPro
 
 		private static string _infoLine = MSG.M[ 331];                  //"manually modifiable entries";
 		private static string _scanCtlLine = "/* ScanControl   ";       // ScanControl
-		private static string _videoGenLine_F = "/* VideoGen FFMPEG ";       // FFMpeg
-		private static string _videoGenLine_V = "/* VideoGen VirtDub";       // VirtualDub
+		private static string _videoGenLine_F = "/* FFMpeg       ";       // FFMpeg
+		private static string _videoGenLine_V = "/* VirtDub      ";       // VirtualDub
 		private static string _soundEditLine = "/* Audacity      ";       // Audacity
 		private static string _mediaPlayerLine = "/* MediaPlayer   ";       // MediaPlayer
 		private static string _textEditorLine = "/* TextEditor    ";       // TextEditor

@@ -1888,7 +1888,7 @@ namespace CineToVidPro
 			varValue = aLine.Substring(charPosition + 1).Trim();
 			switch (varName)
 			{
-				case "ProjID":
+				case "ProjId":
 					ProjectID = varValue;
 					break;
 				case "ProjIdInd":
