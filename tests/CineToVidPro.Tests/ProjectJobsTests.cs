@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -86,6 +87,93 @@ namespace CineToVidPro.Tests
             string projects = ProjectsTxt;
             using (CineToVidPro again = Ui.Start(projects.Substring(projects.IndexOf("BBBB"))))
                 Assert.Equal("BBBB", Ui.Ctl(again, "lbl4CProjId").Text);
+        }
+            [Fact]
+        public void CommandsShowFilesSaveDeleteAndLogging()
+        {
+            string baseDir = Ui.NewProjectBase("CCCC");
+            string project = Path.Combine(baseDir, "CCCC");
+            string editor = Path.Combine(baseDir, "editor.sh"), opened = Path.Combine(baseDir, "opened.txt");
+            File.WriteAllText(editor, "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + editor).WaitForExit();
+            using (CineToVidPro form = Ui.Start("CCCC*third;" + baseDir))
+            {
+                Ui.Call(form, "showINIFileToolStripMenuItem_Click");
+                Assert.Equal(MSG.M[104], Ui.Ctl(form, "txtMessages").Text);
+
+                // Define Commands and Files: the editor goes into INI.txt and the Projects.txt header.
+                Ui.Call(form, "defineCommandsAndFilesToolStripMenuItem_Click");
+                DefCmdFiles commands = Application.OpenForms.OfType<DefCmdFiles>().Single();
+                Ui.Ctl(commands, "txtEditor").Text = editor;
+                Ui.Call(commands, "btnReturn_Click");
+                Assert.Contains("TextEditor   =" + editor, File.ReadAllText(Path.Combine(project, "INI.txt")));
+                Assert.Contains("/* TextEditor   " + editor, ProjectsTxt);
+
+                Ui.Call(form, "showINIFileToolStripMenuItem_Click");
+                Ui.Call(form, "showLogfileToolStripMenuItem_Click");
+                for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 2); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(new[] { Path.Combine(project, "INI.txt"), Path.Combine(project, "LOG.txt") }, File.ReadAllLines(opened).OrderBy(l => l));
+
+                Ui.Call(form, "saveParametersOfActiveProjectToolStripMenuItem_Click");
+                Assert.StartsWith(MSG.M[91], Ui.Ctl(form, "txtMessages").Text);
+
+                // Delete all scanned strips: Cancel keeps them, Confirm deletes them.
+                string strip = Path.Combine(project, "STRIPS", "CCCC0001.jpg");
+                File.WriteAllText(strip, "x");
+                Ui.WhenShown<MessageBox>(d => Ui.Call(d, "btnCancel_Click"));
+                Ui.Call(form, "deleteAllScannedStripsOfProjectToolStripMenuItem_Click");
+                Assert.Equal(MSG.M[96], Ui.Ctl(form, "txtMessages").Text);
+                Ui.WhenShown<MessageBox>(d => Ui.Call(d, "btnConfirm_Click"));
+                Ui.Call(form, "deleteAllScannedStripsOfProjectToolStripMenuItem_Click");
+                Assert.False(File.Exists(strip));
+
+                // Extended logging writes its notice; clearing the log file drops it.
+                Ui.Get<ToolStripMenuItem>(form, "startExtendedLogging").Checked = true;
+                Ui.Call(form, "startLoggingToolStripMenuItem_Click");
+                Ui.Call(form, "saveParametersOfActiveProjectToolStripMenuItem_Click");
+                LogFile.ReleaseLog();
+                Assert.Contains(MSG.M[99], File.ReadAllText(Path.Combine(project, "LOG.txt")));
+                LogFile.InitLogFile(project + Path.DirectorySeparatorChar);
+                Ui.Call(form, "clearLogfileToolStripMenuItem_Click");
+                LogFile.ReleaseLog();
+                Assert.DoesNotContain(MSG.M[99], File.ReadAllText(Path.Combine(project, "LOG.txt")));
+                CineToVidPro.LoggingActive = false;
+            }
+        }
+            [Fact]
+        public void MainWindowFieldsCheckStripNamesAndFoldersAndStoreTheirValues()
+        {
+            string baseDir = Ui.NewProjectBase("DDDD");
+            string project = Path.Combine(baseDir, "DDDD");
+            File.WriteAllText(Path.Combine(project, "STRIPS", "DDDD0001.png"), "");
+            File.WriteAllText(Path.Combine(project, "STRIPS", "DDDD0002.png"), "");
+            using (CineToVidPro form = Ui.Start("DDDD*fourth;" + baseDir))
+            {
+                Control ss = Ui.Ctl(form, "txtPathSS");
+                ss.Text = "EEEE0001.png";
+                Assert.Equal(MSG.M[65] + "EEEE0001.png" + MSG.M[67], Ui.Ctl(form, "txtMessages").Text);
+                Assert.Equal(System.Drawing.Color.Red, ss.ForeColor);
+                ss.Text = "DDDD0001.png";
+                Ui.Ctl(form, "txtPathES").Text = "DDDD0002.png";
+                Assert.Equal("DDDD0001.png", ProjectParameters.GetStartStrip());
+                Assert.True(Ui.Ctl(form, "btnGenFrames").Enabled);
+
+                Ui.Ctl(form, "txtFrameDir").Text = Path.Combine(baseDir, "nowhere");
+                Assert.Equal(MSG.M[71] + Path.Combine(baseDir, "nowhere") + MSG.M[72], Ui.Ctl(form, "txtMessages").Text);
+                Ui.Call(form, "defineCommandsAndFilesToolStripMenuItem_Click");
+                Assert.Empty(Application.OpenForms.OfType<DefCmdFiles>());
+
+                ((ComboBox)Ui.Ctl(form, "cBxTransportDirection")).SelectedIndex = 1;
+                ((NumericUpDown)Ui.Ctl(form, "numericUpDownNo1Frame")).Value = 3;
+                Ui.Call(form, "saveParametersOfActiveProjectToolStripMenuItem_Click");
+                string ini = File.ReadAllText(Path.Combine(project, "INI.txt"));
+                Assert.Contains("StartStrip   =DDDD0001.png", ini);
+                Assert.Contains("FilmOrient   =" + ProjectParameters.directionItems[1], ini);
+                Assert.Contains("NrFirstFrame =3", ini);
+
+                Ui.Call(form, "btnReset_Click");
+                Assert.Equal("", ss.Text);
+            }
         }
     }
 }
