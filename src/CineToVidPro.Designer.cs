@@ -669,7 +669,7 @@ namespace CineToVidPro
                 TheAdjustDialog = null;
             }
 
-            accessPosition = NewStartMovieStripId.LastIndexOf(@"\");
+            accessPosition = NewStartMovieStripId.LastIndexOf(ProjectParameters.BackSlash);
             entireNewStripId = NewStartMovieStripId.Substring(accessPosition + 1);
             this.txtPathSS.Text = entireNewStripId;
             SetAdjustmentParameters();
@@ -731,6 +731,7 @@ namespace CineToVidPro
 
             // Determining the name of the directory where the scanned images are saved
             directoryFileArr = System.IO.Directory.GetFiles(ProjectParameters.GetStripDir());
+            Array.Sort(directoryFileArr);
             filesDirLength = directoryFileArr.Length;
             for (i = 0; i < filesDirLength; i++)
             {

@@ -263,6 +263,7 @@ namespace CineToVidPro
 
       // check if there are any missing strips before starting
       stripFiles = Directory.GetFiles(ProjectParameters.GetStripDir());
+      Array.Sort(stripFiles);
       stripCount = stripFiles.Length;
 
       // check if files differ by more than one,  i.e. missing values
@@ -297,8 +298,7 @@ namespace CineToVidPro
           // only shows whether the last pair checked had one.
           midPos = 0;
           // Gaps are only reported between the chosen start and end strips; the comparison is
-          // ordinal on full paths, so it relies on Directory.GetFiles returning names that sort by
-          // strip number.
+          // on full paths, so it relies on the sorted listing above.
           if (startStripName.CompareTo(tmpTxt1) <= 0 && endStripName.CompareTo(tmpTxt2) >= 0)
           {
             if ((testInt2 - testInt1) != 1)  // strips not consecutive
