@@ -471,6 +471,9 @@ namespace CineToVidPro
             emptyImg = Properties.Resources.empty;
 
             _client = new System.Net.WebClient();
+            string versionUrl = System.Configuration.ConfigurationManager.AppSettings["AvailVersionUrl"];
+            if (!string.IsNullOrWhiteSpace(versionUrl))
+                AvailVersionUrl = versionUrl;
 
             _theProjectFile = new ProjectFile();
             string projectsFile = ProjectBaseFolder + ProjectParameters.BackSlash + "Projects.txt";

@@ -140,7 +140,11 @@ namespace CineToVidPro
             string myWikiUrl = "http://wiki.cinetovid.example/CineToVidWiki/";
             try
             {
-                System.Diagnostics.Process.Start(myWikiUrl);
+                // Mono does not hand an address to the system's URL handler itself.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", myWikiUrl);
+                else
+                    System.Diagnostics.Process.Start(myWikiUrl);
             }
             catch (Exception exp)
             {
@@ -358,7 +362,7 @@ namespace CineToVidPro
             int nrOfFiles;    // nr of frames within subdir of framesdir
             string thefps = "25.0";
             int incomingFilmType = ProjectParameters.GetFilmTypeInt();
-            string backSlash = @"\";
+            string backSlash = ProjectParameters.BackSlash;
 
             // For VDAV project generate more AVS scripts
             int noOfFrameSubdirs = 0;
