@@ -91,6 +91,7 @@ namespace CineToVidPro.Tests
             [Fact]
         public void CommandsShowFilesSaveDeleteAndLogging()
         {
+            ProjectParameters.SetFrameType("JPG");
             string baseDir = Ui.NewProjectBase("CCCC");
             string project = Path.Combine(baseDir, "CCCC");
             string editor = Path.Combine(baseDir, "editor.sh"), opened = Path.Combine(baseDir, "opened.txt");
