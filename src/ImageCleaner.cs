@@ -1237,6 +1237,7 @@ namespace CineToVidPro
             {
             if (_theFrames == null)
                 _theFrames = Directory.GetFiles(frameSubDir);
+            Array.Sort(_theFrames);
 
             _numberOfFrames = _theFrames.Length;
 

@@ -119,6 +119,7 @@ namespace CineToVidPro {
                     // GetFiles lists every file in the folder, not only PNGs, so the count and the
                     // selectable range include other files. btnRun_Click filters by extension.
                     _theStrips = Directory.GetFiles(_theStripDirectory);
+                    Array.Sort(_theStrips);
                 }
                 _nrFiles = _theStrips.Length;
             } else {
@@ -246,7 +247,7 @@ namespace CineToVidPro {
             compoundName       = ProjectParameters.GetPNGOptimizer();
             //-----------------------------------------------
             //-log xxx\PNGOpti.log
-            swParameter        = " -log " + ds.Substring(0,p) + @"PNGOpti.log "   //Important : forgot space after log path
+            swParameter        = " -log " + ProjectParameters.GetStripDir().Substring(0,p) + @"PNGOpti.log "   //Important : forgot space after log path
                                           + " -f5 -zc1 -zm8 -zs2 ";
 
             //------------------------------------------------------------------

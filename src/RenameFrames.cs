@@ -182,6 +182,7 @@ namespace CineToVidPro
             // 0 when the dialog opens. All frame indexes below are positions in this array, in the
             // order GetFiles returns.
             _fileListS = Directory.GetFiles(_sourcePath);
+            Array.Sort(_fileListS);
             _fileListSLen = _fileListS.Length; // This directory exists, not empty - required.
             txtTargetSD.Text = _targetSubDir;
             txtStartNo.Text = _startNumber;
@@ -270,6 +271,7 @@ namespace CineToVidPro
                 if (Directory.Exists(_sourcePath))
                 {
                     _fileListS = Directory.GetFiles(_sourcePath);
+                    Array.Sort(_fileListS);
                     _fileListSLen = _fileListS.Length;
                     txtMessages.Text = _message_02a + ss + _message_02b + _fileListSLen + _message_02c;
                     // The names and thumbnails shown belong to the previous file list, so they are
