@@ -154,7 +154,7 @@ namespace CineToVidPro
 	              {
 	              	// do nothing
 	              }
-	              else if (line.Substring(19,1) == ":")   // beginning of a record
+	              else if (line.Substring(19,1) == ":" || line.Substring(18,1) == ProjectParameters.BackSlash)   // beginning of a record
 	              {
 	              	lineNumbers ++;
 	              	this.listBoxErrors.Items.Add(line.Substring(18));
