@@ -1003,6 +1003,8 @@ namespace CineToVidPro
                     HoleExtensionX = (int)Math.Round(SpHoleH * holesPerInch);
                     HoleExtensionY = (int)Math.Round(SpHoleW * holesPerInch);
                     FilmAdvance = (int)Math.Round(FilmAdv * holesPerInch);
+                    SndCtrDistY = (int)Math.Round(CtrSndTrk * holesPerInch);
+                    SndChnWdthY = (int)Math.Round(SndTrkWdth * holesPerInch);
                     break;
                 case 7:
                 case 8:
