@@ -1556,7 +1556,7 @@ namespace CineToVidPro
 				_secondStripId = CineToVidPro.SecondMovieStripId.Trim();
 				// Both IDs are cut at the position found in the first ID. This requires both to
 				// share a directory part of the same length.
-				ind = _firstStripId.LastIndexOf('\\');
+				ind = _firstStripId.LastIndexOf(ProjectParameters.BackSlash);
 				_firstStripName = _firstStripId.Substring(ind + 1);
 				_secondStripName = _secondStripId.Substring(ind + 1);
 			}

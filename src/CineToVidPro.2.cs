@@ -694,7 +694,7 @@ namespace CineToVidPro
             // HandleProjectSelection.
             if (sSecStripId.Length == 0)
             {
-                string strId = FindStripFileId(sStartStripId, 1);
+                string strId = FindStripFileId(ProjectParameters.GetStartStrip(), 1);
                 if ((strId == "not found") || (strId == "outside"))
                 {
                     SecondMovieStripId = StartMovieStripId;

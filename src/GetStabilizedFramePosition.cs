@@ -16,11 +16,11 @@ namespace CineToVidPro
         public static int theStepWidthRow = 3; // the step width we scan the image vertical direction look for the main actor
 
         /// <summary>
-        /// Static, so the value is shared by every instance. Each call resets it to the current
+        /// Kept per instance, so worker threads do not share it. Each call resets it to the current
         /// start point before the search.
         /// </summary>
-        private static int _startXPrev = 0; // -> is stabilized
-        private static int _startYPrev = 0; // -> is stabilized
+        private int _startXPrev = 0; // -> is stabilized
+        private int _startYPrev = 0; // -> is stabilized
       
         private int _theW = 0;
         private int _theH = 0;
