@@ -503,7 +503,7 @@ namespace CineToVidPro
               // pieces happens once, after all strips.
               if (ProjectParameters.GetSoundType() == "1" || ProjectParameters.GetSoundType() == "2")
               {
-                errorCnt2 = OpticalSound.ExtractSound(aMStrip, stripId);
+                OpticalSound.ExtractSound(aMStrip, stripId);
               }
             }
           }

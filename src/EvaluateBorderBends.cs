@@ -99,9 +99,9 @@ namespace CineToVidPro
 
 
         /// <summary>
-        /// Extracts frame number first - 1 of the new strip, to be compared against the stored last
-        /// frame. Returns false if extraction or drawing throws, but the strip id is stored either
-        /// way.
+        /// Extracts frame number first of the new strip, the film frame stored as last frame of
+        /// the previous strip, to be compared against it. Returns false if extraction or drawing
+        /// throws, but the strip id is stored either way.
         /// </summary>
         public static bool SetCompareBordersFirst(MovieStrip aStrip, Size aImageSize, string aStripId)
         {   bool retc = true;
@@ -125,7 +125,7 @@ namespace CineToVidPro
 
             try
             {   
-                actualGap = ProjectParameters.GetNrFirstFrameInt() - 1;
+                actualGap = ProjectParameters.GetNrFirstFrameInt();
                 firstImage = aStrip.ExtractFrame(actualGap, aImageSize, 0, 0, ProjectParameters.GetStabilizeImgBool());
 
                 _hightBorderBox = aImageSize.Height;

@@ -108,7 +108,7 @@ namespace CineToVidPro
                 gotIt = true;
             }
 
-            if (gotIt)
+            if (gotIt && stabilize)
             {
                 // search in Col
                 cOld = cDist + 100;
@@ -125,12 +125,15 @@ namespace CineToVidPro
                     scanCount = evaluateColorDiff(_startPointPrev, new System.Drawing.Point(retX, retY), _startPointNext, 1, theStepWidthCol);
                     colScanCount++;
                 }
+                // The last step did not improve, so it is taken back.
+                retX--; colScanCount--;
                 // Only when no rightward step was taken is the leftward direction tried from the
                 // original start point.
                 if (colScanCount < 1)
                 {
                     retX = _startPoint.X;
                     retY = _startPoint.Y;
+                    cOld = cDist + 100; scanCount = cDist;
                     while (cOld > scanCount && scanCount < _devThresholdCol)
                     {
                         cOld = scanCount;
@@ -138,6 +141,7 @@ namespace CineToVidPro
                         scanCount = evaluateColorDiff(_startPointPrev, new System.Drawing.Point(retX, retY), _startPointNext, 1, theStepWidthCol);
                         colScanCount--;
                     }
+                    retX++;
                 }// if (colScanCount < 1)
 
                 // search in row
@@ -166,9 +170,11 @@ namespace CineToVidPro
                         scanCount = evaluateColorDiff(_startPointPrev, new System.Drawing.Point(retX, retY), _startPointNext, theStepWidthRow, 1);
                         rowScanCount++;
                     }
+                    retY++; rowScanCount--;
                     if (rowScanCount < 1)
                     {
                         retY = _startPoint.Y;
+                        cOld = cDist + 100; scanCount = cDist;
                         while (cOld > scanCount && scanCount < _devThresholdRow)
                         {
                             cOld = scanCount;
@@ -176,6 +182,7 @@ namespace CineToVidPro
                             scanCount = evaluateColorDiff(_startPointPrev, new System.Drawing.Point(retX, retY), _startPointNext, theStepWidthRow, 1);
                             rowScanCount--;
                         }
+                        retY--;
                     }// if (rowScanCount < 1)
                 }// if gotIt ROW
 
@@ -221,8 +228,8 @@ namespace CineToVidPro
 
         // Both offsets are byte distances inside the same buffer. They let one index walk the
         // current frame while the neighbour frames are read at the same relative pixel.
-        int offsetStsrtPoinX = (spP.X - spA.X) * 3; // *3 because 3 bytes per pixel
-        int offsetStartPointPx = (spA.X - spF.X) * 3; // *3 because 3 bytes per pixel
+        int offsetStsrtPoinX = (spP.X - spA.X) * 3 + (spP.Y - spA.Y) * _theStride; // *3 because 3 bytes per pixel
+        int offsetStartPointPx = (spA.X - spF.X) * 3 + (spA.Y - spF.Y) * _theStride; // *3 because 3 bytes per pixel
 
         int offsetY = 0;
         int offsetX = 0;

@@ -56,8 +56,8 @@ namespace CineToVidPro
         }
 
         /// <summary>
-        /// Concatenates the .raw files in array order into &lt;project id&gt;.raw. Entries without
-        /// the .raw ending are ignored.
+        /// Concatenates the .raw files in name order into &lt;project id&gt;.raw. Entries without
+        /// the .raw ending and that file itself are ignored.
         /// </summary>
         public static void JoinSoundFiles(string[] theFileNames) 
         {
@@ -68,6 +68,7 @@ namespace CineToVidPro
             BinaryWriter bWriter = null;
 
             _fileNames = theFileNames;
+            Array.Sort(_fileNames);
 
             rawFilesLength = _fileNames.Length;
 
@@ -82,7 +83,7 @@ namespace CineToVidPro
                 }
                 else
                 {
-                    _targetFs = new FileStream(_targetFile, FileMode.Append);
+                    _targetFs = new FileStream(_targetFile, FileMode.Create);
                 }
 
                 bWriter = new BinaryWriter(_targetFs);
@@ -90,7 +91,7 @@ namespace CineToVidPro
                 for (i = 0; i < rawFilesLength; i++)
                 {
                     // The ending check is case-sensitive, so ".RAW" is skipped.
-                    if (_fileNames[i].EndsWith(".raw"))
+                    if (_fileNames[i].EndsWith(".raw") && _fileNames[i] != _targetFile)
                     {
                         _sourceFile = _fileNames[i];
                         _sourceFs = new FileStream(_sourceFile, FileMode.Open);
@@ -100,8 +101,10 @@ namespace CineToVidPro
 
                         _sourceFs.Read(sourceFileData, 0, filesLength);
                         bWriter.Write(sourceFileData);
+                        _sourceFs.Close();
                     }
                 }
+                bWriter.Close();
             }
             catch (Exception)
             {
@@ -140,8 +143,8 @@ namespace CineToVidPro
             byte[] rgbVal = aMovieStrip.RgbValS;
 
             // GetSoundValByte reads through _bytesPerRow, so this must be set before any sampling.
-            // It assumes rows packed at 3 bytes per pixel.
-            _bytesPerRow = aMovieStrip.StripBitmap.Width * 3;
+            // It is the locked row length, padding included.
+            _bytesPerRow = aMovieStrip.NumBytesS / aMovieStrip.StripBitmap.Height;
             _maxY = _sndCtrY + ChannelWidth;
 
             int[] left = null;
@@ -305,7 +308,7 @@ namespace CineToVidPro
                 }
                 else
                 {
-                    _targetFs = new FileStream(_targetFile, FileMode.Append);
+                    _targetFs = new FileStream(_targetFile, FileMode.Create);
                 }
 
                 BinaryWriter bWriter = new BinaryWriter(_targetFs);
@@ -323,8 +326,9 @@ namespace CineToVidPro
         }
 
         /// <summary>
-        /// Returns the mean Y of the two adjacent holes whose X range holds pos, where the upper
-        /// bound counts and the lower does not. It returns 0 when no pair brackets pos.
+        /// Returns the sound-track row, SndCtrDistY below the mean Y of the two adjacent holes whose
+        /// X range holds pos, where the upper bound counts and the lower does not. It returns 0
+        /// when no pair brackets pos.
         /// </summary>
         static int SetChannelPosition(int pos, MovieStrip aMovieStrip)
         {
@@ -335,7 +339,7 @@ namespace CineToVidPro
             {
                 if (pos <= aMovieStrip.HoleCenterR2L[ind].X && pos > aMovieStrip.HoleCenterR2L[ind + 1].X)
                 {
-                    yPosition = (aMovieStrip.HoleCenterR2L[ind].Y + aMovieStrip.HoleCenterR2L[ind + 1].Y) / 2;
+                    yPosition = (aMovieStrip.HoleCenterR2L[ind].Y + aMovieStrip.HoleCenterR2L[ind + 1].Y) / 2 + MovieStrip.SndCtrDistY;
                     // Pushes ind past the loop bound so the first matching pair wins.
                     ind = MaxHoleInd + 1;
                 }
