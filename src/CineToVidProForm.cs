@@ -401,9 +401,8 @@ namespace CineToVidPro
       // end of main job
       SetText(cMsg);
 
-      // This assigns a control from the worker thread without marshalling; the "4," message then
-      // hands the remaining UI work to SetText, which does marshal.
-      pBxScannedStrip.Image = null;
+      // The "4," message hands the remaining UI work to SetText.
+      SetImage(pBxScannedStrip, null);
       SetText("4, ");
 
     }  // end of GenerateFrames
@@ -468,7 +467,7 @@ namespace CineToVidPro
             if (aMStrip.GetStripHeight() < 1)
             {
               imgOriginal = null;
-              pBxScannedStrip.Image = null;
+              SetImage(pBxScannedStrip, null);
             }
             else
             {
@@ -477,7 +476,7 @@ namespace CineToVidPro
               newWidth = (aMStrip.GetStripWidth() * stripBoxHeight) / aMStrip.GetStripHeight();
               newHeight = stripBoxHeight;
               imgOriginal = new Bitmap(aImageSG, new System.Drawing.Size(newWidth, newHeight));
-              pBxScannedStrip.Image = imgOriginal;
+              SetImage(pBxScannedStrip, imgOriginal);
             }
             aImageSG.Dispose();
 
@@ -581,6 +580,18 @@ namespace CineToVidPro
         }
       }
     }  // end of EnableDlgButton
+
+    /// <summary>
+    /// Shows an image in a picture box; a call from a worker thread is passed to the UI thread,
+    /// which paints the box.
+    /// </summary>
+    private void SetImage(PictureBox aBox, Image aImage)
+    {
+      if (aBox.InvokeRequired)
+        this.Invoke((MethodInvoker)delegate { aBox.Image = aImage; });
+      else
+        aBox.Image = aImage;
+    }
 
     public void SetText(string text)
     {
@@ -861,17 +872,18 @@ namespace CineToVidPro
             extrFrame = sRemover.removeScratches(extrFrame, sWidth, sLength);
           }
 
-          // check and display
-          if (tViewFrame != null) { tViewFrame.Dispose(); }
+          // check and display; the shown frame is disposed only once the box shows the next one
+          Bitmap oldViewFrame = tViewFrame;
 
           tViewFrame = new Bitmap(extrFrame, pBxGeneratedFrame.Size);
           try
           {
-            pBxGeneratedFrame.Image = tViewFrame;
+            SetImage(pBxGeneratedFrame, tViewFrame);
           }
           catch (Exception)
           {
           }
+          if (oldViewFrame != null) { oldViewFrame.Dispose(); }
 
           if (bFlag == true && ProjectParameters.GetAutoBorderCorr())
           {
