@@ -179,8 +179,8 @@ namespace CineToVidPro
             numericUpDownSubDir.Value = Convert.ToInt32(_sourceSubDir);
             _sourcePath = _framesPath + _bs + _sourceSubDir + _bs;
             // Throws if the source folder is missing, so the frames directory must hold subfolder
-            // 0 when the dialog opens. All frame indexes below are positions in this array, in the
-            // order GetFiles returns.
+            // 0 when the dialog opens. All frame indexes below are positions in this array, in name
+            // order.
             _fileListS = Directory.GetFiles(_sourcePath);
             Array.Sort(_fileListS);
             _fileListSLen = _fileListS.Length; // This directory exists, not empty - required.
