@@ -1236,8 +1236,10 @@ namespace CineToVidPro
         private void GetFrameList(string frameSubDir)
             {
             if (_theFrames == null)
+            {
                 _theFrames = Directory.GetFiles(frameSubDir);
-            Array.Sort(_theFrames);
+                Array.Sort(_theFrames);
+            }
 
             _numberOfFrames = _theFrames.Length;
 
