@@ -415,6 +415,7 @@ namespace CineToVidPro
         private string _selFindButton = "";
         private string _selectedMovie = "";
         private bool _shutdownPC = false;
+        private int _threadsEnded = 0;
         private int stripBoxHeight;
         public float _theRadius, _theContrast;
         public int _theThreshold;

@@ -287,6 +287,7 @@ namespace CineToVidPro
                     try
                     {
                         _genCancelled = false;
+                        _threadsEnded = 0;
                         LogFile.WriteTraceToLog("CineToVidPro  3117 Value of numberThreads =" + NumberThreads.ToString());
                         if (NumberThreads == 1)
                         {

@@ -680,9 +680,9 @@ namespace CineToVidPro
         if (sCode == "4,")
         {
           selectAnExistingProjectToolStripMenuItem.Enabled = true;
-          // The "4," code comes at the end of GenerateFrames, so with shutdown chosen the PC
-          // switches off as soon as any one thread finishes.
-          if (_shutdownPC==true)
+          // The "4," code comes at the end of GenerateFrames; the PC switches off after the last thread.
+          _threadsEnded++;
+          if (_shutdownPC==true && _threadsEnded == NumberThreads)
           { Process.Start("shutdown", "/s /t 0"); }
         }
       }

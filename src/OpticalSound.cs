@@ -185,14 +185,14 @@ namespace CineToVidPro
             {
                 left = new int[soundDataLength];
                 right = new int[soundDataLength];
-                // Stereo holds two bytes per sample, so 16000 samples take 32004 bytes.
-                soundData = new byte[(soundDataLength + 2) * 2];
+                // Stereo holds two bytes per sample, so 16000 samples take 32000 bytes.
+                soundData = new byte[soundDataLength * 2];
             }
 
             if (!isStereo) 
             {
                 center = new int[soundDataLength];
-                soundData = new byte[(soundDataLength) + 2];
+                soundData = new byte[soundDataLength];
             }
 
             if (!isStereo)
@@ -225,7 +225,7 @@ namespace CineToVidPro
                 }                
 
                 //Mean filter
-                for (j = 1; j < (soundDataLength - 2); j++)
+                for (j = 1; j < (soundDataLength - 1); j++)
                 {
                     soundData[j] = System.Convert.ToByte((center[j - 1] + center[j] + center[j + 1]) / 3);
                 }
@@ -312,8 +312,7 @@ namespace CineToVidPro
                 }
 
                 BinaryWriter bWriter = new BinaryWriter(_targetFs);
-                // The loop stops one byte short of the buffer end.
-                for (i = 0; i < (soundData.Length - 1); i++)
+                for (i = 0; i < soundData.Length; i++)
                 {
                     bWriter.Write(soundData[i]);
                 }
@@ -321,7 +320,6 @@ namespace CineToVidPro
                 bWriter.Close();
                 _targetFs.Close();
                 
-                // The buffer size is returned, not the number of bytes written.
                 return fileLength;
         }
 

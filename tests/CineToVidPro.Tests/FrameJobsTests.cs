@@ -170,7 +170,9 @@ namespace CineToVidPro.Tests
                 }
             Assert.Contains("  " + Path.Combine(strips, "GENF1002.png") + " ", File.ReadAllText(Path.Combine(baseDir, "GENF", "ERRORS.txt")));
             for (int i = 0; i < 100 && (!File.Exists(shutdownLog) || File.ReadAllLines(shutdownLog).Length == shutdowns); i++) Thread.Sleep(50);
-            Assert.EndsWith("shutdown /s /t 0", File.ReadAllLines(shutdownLog).Skip(shutdowns).FirstOrDefault() ?? "");
+            Thread.Sleep(500);
+            // One request, after the last of the three threads.
+            Assert.EndsWith("shutdown /s /t 0", File.ReadAllLines(shutdownLog).Skip(shutdowns).Single());
         }
 
         [Fact]

@@ -272,15 +272,23 @@ namespace CineToVidPro.Tests
                     g.FillRectangle(Brushes.White, x, (float)(639 - width(x) / 2), 1, (float)width(x));
             });
             string videos = Path.Combine(baseDir, "P001", "VIDEOS");
+            byte[] stereo;
             using (CineToVidPro form = Ui.Start("P001*options;" + baseDir))
             {
                 ((CheckBox)Ui.Ctl(form, "cBxOptSound")).Checked = true;
+                ((CheckBox)Ui.Ctl(form, "cBxStereo")).Checked = true;
                 GenerateFrames(form, 1980, 60);
-                // A second run (as after Update Parameters) writes the same files again.
+                stereo = File.ReadAllBytes(Path.Combine(videos, "P0011000.raw"));
+                ((CheckBox)Ui.Ctl(form, "cBxStereo")).Checked = false;
+                // A second run (as after Update Parameters) writes the files again.
                 GenerateFrames(form, 1980, 60);
             }
+            // Exactly the samples, every one set: 2 bytes each in stereo, 1 in mono.
+            Assert.Equal(2 * 4 * 48000 / 24, stereo.Length);
+            Assert.DoesNotContain((byte)0, stereo);
             byte[] strip = File.ReadAllBytes(Path.Combine(videos, "P0011000.raw"));
-            Assert.Equal(4 * 48000 / 24 + 1, strip.Length);
+            Assert.Equal(4 * 48000 / 24, strip.Length);
+            Assert.DoesNotContain((byte)0, strip);
             // Samples run from the second hole from the right (X 1980) to the sixth (X 540).
             foreach (int i in new[] { 100, 4000, 7900 })
                 Assert.InRange(strip[i], 255 * width(1980 - 0.18 * i) / 81 - 12, 255 * width(1980 - 0.18 * i) / 81 + 12);
