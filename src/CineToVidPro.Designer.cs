@@ -432,7 +432,7 @@ namespace CineToVidPro
                     }
                     nrOfFiles = System.IO.Directory.GetFiles(ProjectParameters.GetFrameDir() + backSlash + theSubDir).Length;
 
-                    avsTextArr = SetAvsText(framesSubdirs[i], theSubDir, thefps, nrOfFiles);
+                    avsTextArr = SetAvsText(framesSubdirs[i], theSubDir, thefps, nrOfFiles - 1);
                     string theAvsFilename = ProjectParameters.GetAvsFilePath() + ProjectParameters.GetProjectId() + "_" + theSubDir + ".avs";
                     theAvsFilenames[i] = theAvsFilename;
                     sw = null;
@@ -586,7 +586,8 @@ namespace CineToVidPro
                 return;
             }
 
-            FindFile("MV");   // MV is searched directory !
+            if (FindFile("MV"))   // MV is searched directory !
+                return;
 
             try
             {

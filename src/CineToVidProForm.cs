@@ -65,17 +65,17 @@ namespace CineToVidPro
       // create a new Find Folder dialog
       _theFindFolderDialog = new FolderBrowserDialog();
       _theFindFolderDialog.SelectedPath = FindStartFolder;
-      _theFindFolderDialog.ShowDialog();
-      // get the selected folder
-      FolderPath = _theFindFolderDialog.SelectedPath;
+      // get the selected folder, none when the dialog is cancelled
+      if (_theFindFolderDialog.ShowDialog() == DialogResult.OK)
+      { FolderPath = _theFindFolderDialog.SelectedPath; }
       // keep the folder in the import folder
       N = FolderPath.LastIndexOf(BackSlash);
       if (N > 4)
       { FindStartFolder = FolderPath.Substring(0, N); }
-      else
+      else if (FolderPath.Length > 0)
       { FindStartFolder = FolderPath; }
       // evaluate if the folder path length is 0 (folder not found, canceled)
-      if ((FolderPath == null) || (_theFindFolderDialog.SelectedPath.Length == 0))
+      if ((FolderPath == null) || (FolderPath.Length == 0))
       {
         txtMessages.Text = _msg35a + FolderName + _msg35b;
         FolderPath = "";

@@ -546,9 +546,7 @@ namespace CineToVidPro
                     // to keep names new.
                     System.IO.File.Copy(_fileListS[fromCounter], _targetPath + targetFiles);
                 }
-                // toCounter is now the next free number, not the count copied. Start 100 with
-                // frames 0 to 9 reports 110.
-                SetText(toCounter.ToString() + _message_04 + _targetPath);
+                SetText((toCounter - startNameNo).ToString() + _message_04 + _targetPath);
                 // "X" is a sentinel, not a message. SetText turns it into re-enabling Exit, so it
                 // must be the last call, and no real message may be exactly "X".
                 SetText("X");
@@ -567,7 +565,7 @@ namespace CineToVidPro
                     toCounter++;
                     System.IO.File.Copy(_fileListS[fromCounter], _targetPath + targetFiles);
                 }
-                SetText(toCounter.ToString() + _message_04 + _targetPath);
+                SetText((toCounter - startNameNo).ToString() + _message_04 + _targetPath);
                 SetText("X");
             }
         }

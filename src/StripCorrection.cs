@@ -261,8 +261,7 @@ namespace CineToVidPro
 		  
 		  index = aStripURL.LastIndexOf(strVert);
 		  
-		  // With no backslash after position 0, both names stay empty, and the callers still pass
-		  // them to SetStartStrip and SetEndStrip.
+		  // With no backslash after position 0, both names stay empty, and the callers keep the strips.
 		  if (index < 1)
 		  {
 		  	this.txtMessages.Text = this.msg03;
@@ -324,6 +323,7 @@ namespace CineToVidPro
 
 	        strSelected = this.getSelectedURL();
 	    	string[] adjustedSegments = this.correctStripName(strSelected, usePreStrip, usePostStrip);
+	    	if (adjustedSegments[0].Length == 0) return;
             
 	    	ProjectParameters.SetStartStrip(adjustedSegments[0]);
 	    	ProjectParameters.SetEndStrip(adjustedSegments[1]);
@@ -338,6 +338,7 @@ namespace CineToVidPro
 
 	        strSelected = this.getSelectedURL();
 	    	string[] adjustedSegments = this.correctStripName(strSelected, usePreStrip, usePostStrip);
+	    	if (adjustedSegments[0].Length == 0) return;
             
 	    	ProjectParameters.SetStartStrip(adjustedSegments[0]);
 	    	ProjectParameters.SetEndStrip(adjustedSegments[1]);

@@ -79,8 +79,21 @@ namespace CineToVidPro.Tests
                 Assert.Contains("play_speed=24", avs);
                 Assert.Contains("W=8", avs);
                 Assert.Contains("H=6", avs);
-                Assert.Contains("ImageSource(\"" + frames1 + "\\MVTA1%06d.PNG\", start=0, end=3, fps=play_speed)", avs);
+                Assert.Contains("ImageSource(\"" + frames1 + "\\MVTA1%06d.PNG\", start=0, end=2, fps=play_speed)", avs);
                 Assert.DoesNotContain("&", avs);
+            }
+        }
+
+        [Fact]
+        public void ShowMovieWithTheFileDialogCancelledStartsNoPlayer()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("MVTF");
+                ProjectParameters.SetMediaPlayer("/nonexistent/player"); // starting it would show M[108]
+                Ui.CancelCommonDialog();
+                Ui.Call(form, "btnShowMovie_Click");
+                Assert.Equal(MSG.M[130] + MSG.C[24] + MSG.M[131], Ui.Ctl(form, "txtMessages").Text);
             }
         }
 
@@ -160,6 +173,7 @@ namespace CineToVidPro.Tests
                     Ui.Call(dialog, "btnPlus1E_Click");
                     Ui.Call(dialog, "btnRun_Click");
                     WaitFor(() => Ui.Ctl(dialog, "btnExit").Enabled);
+                    Assert.StartsWith("3" + MSG.M[346], Ui.Ctl(dialog, "txtMessages").Text);
                 }
 
                 string target = Path.Combine(ProjectParameters.GetFrameDir(), "T");

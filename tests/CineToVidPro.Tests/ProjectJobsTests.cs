@@ -159,6 +159,12 @@ namespace CineToVidPro.Tests
                 Assert.Equal("DDDD0001.png", ProjectParameters.GetStartStrip());
                 Assert.True(Ui.Ctl(form, "btnGenFrames").Enabled);
 
+                // Find with Cancel keeps the folder.
+                Ui.CancelCommonDialog();
+                ((Button)Ui.Ctl(form, "btnFindFD")).PerformClick();
+                Assert.Equal(MSG.M[116] + "frame" + MSG.M[117], Ui.Ctl(form, "txtMessages").Text);
+                Assert.Equal(Path.Combine(project, "FRAMES"), ProjectParameters.GetFrameDir());
+
                 Ui.Ctl(form, "txtFrameDir").Text = Path.Combine(baseDir, "nowhere");
                 Assert.Equal(MSG.M[71] + Path.Combine(baseDir, "nowhere") + MSG.M[72], Ui.Ctl(form, "txtMessages").Text);
                 Ui.Call(form, "defineCommandsAndFilesToolStripMenuItem_Click");

@@ -194,10 +194,12 @@ namespace CineToVidPro.Tests
                 StripCorrection dialog = form.TheStripCorrectionDialog;
                 ListBox list = (ListBox)Ui.Ctl(dialog, "listBoxErrors");
 
-                // A continuation row is no strip name.
+                // A continuation row is no strip name: the strips stay.
+                ProjectParameters.SetStartStrip("ERRS0006.png");
                 list.SelectedIndex = 1;
                 Ui.Call(dialog, "btnExtractFrames_Clicked");
                 Assert.Equal(MSG.M[403], Ui.Ctl(dialog, "txtMessages").Text);
+                Assert.Equal("ERRS0006.png", ProjectParameters.GetStartStrip());
 
                 list.SelectedIndex = 0;
                 Ui.Call(dialog, "btnSelStrip_Click");

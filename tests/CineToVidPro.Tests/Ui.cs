@@ -55,6 +55,21 @@ namespace CineToVidPro.Tests
             return form.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Cancels the next file or folder dialog of System.Windows.Forms.</summary>
+        public static void CancelCommonDialog()
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly && f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                timer.Dispose();
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+        }
+
         /// <summary>Runs <paramref name="answer"/> on the first open form of type T while a modal dialog waits.</summary>
         public static void WhenShown<T>(Action<T> answer) where T : Form
         {
