@@ -390,7 +390,7 @@ namespace CineToVidPro
                 if (ProjectParameters.GetFilmTypeInt() == 11)
                 {
                     this.chkImgSec.Text = _const05;
-                    if (ProjectParameters.GetFramesSecInt() == 24)
+                    if (ProjectParameters.GetFramesSecInt() == 18)
                     {
                         chkImgSec.Checked = true;
                     }
@@ -415,7 +415,11 @@ namespace CineToVidPro
                         cBxStereo.Checked = true;
                     }
                 }
-
+            }
+            // Resolution and default frame size also come on a later call while no frame size is
+            // stored, as for a new project once its start strip is set.
+            if (!again || ProjectParameters.GetFrameHeightInt() < 1)
+            {
                 if (ProjectParameters.GetStartStrip().Length > 0)
                 {
                     // EvaluateImageResolution returns 0 on success and 1 on failure. The 8
@@ -441,7 +445,9 @@ namespace CineToVidPro
                     ProjectParameters.SetFrameHeightFromInt(initSize.Height);
                     this.SetPicBoxDim();
                 }
-
+            }
+            if (!again)
+            {
                 // This writes the sharpen flag back with the value it already has.
                 if (ProjectParameters.GetSharpenImgBool())
                 {

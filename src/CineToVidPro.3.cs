@@ -1082,12 +1082,7 @@ namespace CineToVidPro
             // 
             this.cBxTransportDirection.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cBxTransportDirection.FormattingEnabled = true;
-            this.cBxTransportDirection.Items.AddRange(new object[] {
-            "toLeft",
-            "toLeft, mirrored",
-            "toRight",
-            "toRight. mirrored",
-            "keep direction, but mirror"});
+            this.cBxTransportDirection.Items.AddRange(ProjectParameters.directionItems);
             this.cBxTransportDirection.Location = new System.Drawing.Point(130, 21);
             this.cBxTransportDirection.Name = "cBxTransportDirection";
             this.cBxTransportDirection.Size = new System.Drawing.Size(205, 23);

@@ -189,8 +189,8 @@ namespace CineToVidPro
                 ProjectParameters.SetFilmTypeFromInt(sel);
 				txtMessages.Text = _msg04a + ft1 + _msg04b + ProjectParameters.GetFilmType();
 
-				// ws is always 0 x 0 here, so a film type change always clears the stored frame
-				// width and height before SetPicBoxDim runs.
+				// The frame size becomes the new film type's default at the project resolution.
+				ws = DefineFrameDimensions(0);
 				ProjectParameters.SetFrameWidthFromInt(ws.Width);
 				ProjectParameters.SetFrameHeightFromInt(ws.Height);
 				SetPicBoxDim();
@@ -238,7 +238,7 @@ namespace CineToVidPro
                     break;
                 case 11:
 					chkImgSec.Text = _const05;
-				    chkImgSec.Checked = false;
+				    chkImgSec.Checked = true;
 					ProjectParameters.SetFramesSec("18");
 				    break;
                 case 12:
@@ -701,7 +701,7 @@ namespace CineToVidPro
 		{
 			string chDir;
             int selIndex = cBxTransportDirection.SelectedIndex;
-            // Indexes directionItems by SelectedIndex with no range check, so an index of -1
+            // The list holds the directionItems, so SelectedIndex indexes them; an index of -1
             // throws. The comparisons below move the selection to the first entry that matches
             // this text.
             chDir = ProjectParameters.directionItems[selIndex];
@@ -798,8 +798,11 @@ namespace CineToVidPro
 				lbl4CProjId.Text = CreateProject.newProjID;
 				initIniRet = INIFile.InitProject(CreateProject.newProjID, ProjectParameters.GetBasePath());
                 // Index 9 is set first so the film type handler runs its type 9 branch, turning
-                // sound off, before the stored type is applied again further down.
-                cmbFilmType.SelectedIndex = 9;
+                // sound off, before the stored type is applied again further down. The resolution
+                // is read again from the new start strip.
+                ProjectParameters.SetResolutionFromInt(0);
+                if (cmbFilmType.SelectedIndex == 9) cmbFilmType_SelectedIndexChanged(cmbFilmType, EventArgs.Empty);
+                else cmbFilmType.SelectedIndex = 9;
 				ProjectParameters.SetFramesSecFromInt(24);
 				// Clearing the strip boxes raises their TextChanged handlers, which return early
 				// on empty text, so the stored strips are cleared explicitly in the next lines.

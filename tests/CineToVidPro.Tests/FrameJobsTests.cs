@@ -15,7 +15,7 @@ namespace CineToVidPro.Tests
     /// <summary>Scan Strips, the extraction dialog and Generate Frames on synthetic Super 8 strips (shared/tools/genstrip.py).</summary>
     public class FrameJobsTests
     {
-        static readonly string Repo = FindRepo();
+        internal static readonly string Repo = FindRepo();
 
         static string FindRepo()
         {

@@ -33,6 +33,38 @@ namespace CineToVidPro.Tests
                 foreach (string sub in new[] { "STRIPS", "FRAMES", "VIDEOS", "INI.txt", "LOG.txt", "ERRORS.txt" })
                     Assert.True(File.Exists(Path.Combine(baseDir, "HOLI", sub)) || Directory.Exists(Path.Combine(baseDir, "HOLI", sub)), sub);
                 Assert.Equal("HOLI", Ui.Ctl(form, "lbl4CProjId").Text);
+
+                // Its start strip gives the resolution and the film type's frame size without a restart,
+                // and so does a change of film type; type 11 ticks "18 fps" with a rate of 18.
+                File.Copy(Path.Combine(FrameJobsTests.Repo, "stubs", "scanner", "sample-strip.png"), Path.Combine(baseDir, "HOLI", "STRIPS", "HOLI0001.png"));
+                Ui.Ctl(form, "txtPathSS").Text = "HOLI0001.png";
+                Assert.Equal(2400, ProjectParameters.GetResolutionInt());
+                Assert.Equal(new[] { 528, 392 }, new[] { ProjectParameters.GetFrameWidthInt(), ProjectParameters.GetFrameHeightInt() });
+                ((ComboBox)Ui.Ctl(form, "cmbFilmType")).SelectedIndex = 11;
+                Assert.Equal(new[] { 528, 392 }, new[] { ProjectParameters.GetFrameWidthInt(), ProjectParameters.GetFrameHeightInt() });
+                Assert.True(((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked);
+                Assert.Equal(18, ProjectParameters.GetFramesSecInt());
+                ((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked = false;
+                Ui.Call(form, "exitToolStripMenuItem_Click");
+            }
+            // After a restart the unticked box and 24 fps stay.
+            using (CineToVidPro form = Ui.Start(ProjectsTxt.Substring(ProjectsTxt.IndexOf("HOLI"))))
+            {
+                Assert.False(((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked);
+                Assert.Equal(24, ProjectParameters.GetFramesSecInt());
+
+                // A second project in the same run starts with type 9 too.
+                Ui.WhenShown<CreateProject>(d =>
+                {
+                    CreateProject.basePath = baseDir;
+                    Ui.Ctl(d, "txtNewProjDescr").Text = "Second";
+                    Ui.Ctl(d, "txtNewProjId").Text = "ABCD";
+                    Ui.Call(d, "btnReturn_Click");
+                });
+                ((ComboBox)Ui.Ctl(form, "cmbFilmType")).SelectedIndex = 9;
+                Ui.Call(form, "createNewProjectToolStripMenuItem_Click");
+                Assert.Equal(9, ProjectParameters.GetFilmTypeInt());
+                Assert.DoesNotContain("FilmType     =\r\n", File.ReadAllText(Path.Combine(baseDir, "ABCD", "INI.txt")));
             }
         }
 
@@ -170,7 +202,11 @@ namespace CineToVidPro.Tests
                 Ui.Call(form, "defineCommandsAndFilesToolStripMenuItem_Click");
                 Assert.Empty(Application.OpenForms.OfType<DefCmdFiles>());
 
-                ((ComboBox)Ui.Ctl(form, "cBxTransportDirection")).SelectedIndex = 1;
+                // Every transport direction offered can be chosen.
+                ComboBox directions = (ComboBox)Ui.Ctl(form, "cBxTransportDirection");
+                Assert.Equal(ProjectParameters.directionItems, directions.Items.Cast<string>());
+                directions.SelectedIndex = directions.Items.Count - 1;
+                directions.SelectedIndex = 1;
                 ((NumericUpDown)Ui.Ctl(form, "numericUpDownNo1Frame")).Value = 3;
                 Ui.Call(form, "saveParametersOfActiveProjectToolStripMenuItem_Click");
                 string ini = File.ReadAllText(Path.Combine(project, "INI.txt"));
