@@ -702,27 +702,24 @@ namespace CineToVidPro
         private void btnFindSD_Click(object sender, EventArgs e)
         {
             _selFindButton = "SD";
-            if (FindDirectory(_selFindButton).Length == 0)
-                ErrorSd = 1;
-            else
+            // Cancel keeps the folder and its error state.
+            if (FindDirectory(_selFindButton).Length > 0)
                 ErrorSd = 0;
         }
         // -------------------------------------------------
         private void btnFindFD_Click(object sender, EventArgs e)
         {
             _selFindButton = "FD";
-            if (FindDirectory(_selFindButton).Length == 0)
-                ErrorFd = 1;
-            else
+            // Cancel keeps the folder and its error state.
+            if (FindDirectory(_selFindButton).Length > 0)
                 ErrorFd = 0;
         }
         // -------------------------------------------------
         private void btnFindVD_Click(object sender, EventArgs e)
         {
             _selFindButton = "VD";
-            if (FindDirectory(_selFindButton).Length == 0)
-                ErrorVd = 1;
-            else
+            // Cancel keeps the folder and its error state.
+            if (FindDirectory(_selFindButton).Length > 0)
                 ErrorVd = 0;
         }
 

@@ -196,6 +196,7 @@ namespace CineToVidPro.Tests
                 ((Button)Ui.Ctl(form, "btnFindFD")).PerformClick();
                 Assert.Equal(MSG.M[116] + "frame" + MSG.M[117], Ui.Ctl(form, "txtMessages").Text);
                 Assert.Equal(Path.Combine(project, "FRAMES"), ProjectParameters.GetFrameDir());
+                Assert.Equal(0, form.ErrorFd);
 
                 Ui.Ctl(form, "txtFrameDir").Text = Path.Combine(baseDir, "nowhere");
                 Assert.Equal(MSG.M[71] + Path.Combine(baseDir, "nowhere") + MSG.M[72], Ui.Ctl(form, "txtMessages").Text);
