@@ -58,25 +58,16 @@ namespace CineToVidPro.Tests
         /// <summary>Cancels the next file or folder dialog of System.Windows.Forms.</summary>
         public static void CancelCommonDialog()
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                timer.Dispose();
-                dialog.DialogResult = DialogResult.Cancel;
-            };
-            timer.Start();
+            WhenShown<Form>(d => d.DialogResult = DialogResult.Cancel, f => f.GetType().Assembly == typeof(Form).Assembly && f.Visible);
         }
 
-        /// <summary>Runs <paramref name="answer"/> on the first open form of type T while a modal dialog waits.</summary>
-        public static void WhenShown<T>(Action<T> answer) where T : Form
+        /// <summary>Runs <paramref name="answer"/> on the first open form of type T (that <paramref name="which"/> accepts) while a modal dialog waits.</summary>
+        public static void WhenShown<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => which == null || which(f));
                 if (dialog == null || !dialog.Visible) return;
                 timer.Stop();
                 timer.Dispose();
