@@ -201,10 +201,12 @@ namespace CineToVidPro
 			FolderBrowserDialog1.ShowDialog();
 			// A cancelled or empty folder choice leaves the previous basePath in place.
 			if (FolderBrowserDialog1.SelectedPath == null || FolderBrowserDialog1.SelectedPath.Length == 0) {
+				FolderBrowserDialog1.Dispose();
 				txtMessages.Text = MSG.M[158];
 				return;
 			} else
 				baseDirStr = FolderBrowserDialog1.SelectedPath.Trim();
+			FolderBrowserDialog1.Dispose();
 			txtMessages.Text = MSG.M[159] + baseDirStr + MSG.M[160];
 			txtBaseFolder.Text = baseDirStr;
 			ProjectParameters.SetBasePath(baseDirStr);

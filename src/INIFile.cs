@@ -123,7 +123,7 @@ namespace CineToVidPro
                 		// step then replaces it.
                 		error =14;
                 	}
-                	catch (Exception) {}
+                	catch (Exception) { return error; }
                 }
 
 
@@ -142,8 +142,8 @@ namespace CineToVidPro
                             iniFileSpec = projDirSpec+ProjectParameters.BackSlash+"INI.txt";
                         }
 
-	                	// Code 15 is returned if creating the file or saving the parameters
-	                	// throws.
+	                	// Code 15 is returned if creating the file throws or saving the
+	                	// parameters fails.
 	                	error = 15;
 	                    if (!File.Exists(iniFileSpec))
 	                    {
@@ -155,11 +155,9 @@ namespace CineToVidPro
 	                        iniFileStr.Dispose();
 	                    }
 	                    // The file must exist before this call, since SaveINIFile returns 8 for a
-	                    // missing file.
-	                    SaveINIFile(iniFileSpec);
-	                    // The return value of SaveINIFile is not checked, so a failed write (12)
-	                    // still ends with 0 here.
-	                    error =0;
+	                    // missing file; a failed write (12) keeps code 15.
+	                    if (SaveINIFile(iniFileSpec) == 0)
+	                        error =0;
                 	}
                 	catch (Exception) {}
                 }

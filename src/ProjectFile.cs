@@ -165,12 +165,20 @@ namespace CineToVidPro
 		public void RemoveProject(string aProjectID)
 		{
 			StreamWriter tmp_file = null;
-			int newNrProjects = TheProjectLineCount - 1;
+			int newNrProjects = TheProjectLineCount;
 			string[] tmp_aProjectID;
 			string[] tmp_aProjectDesc;
 			string[] tmp_aProjectBase;
 			int index = 0;
 			string tmpPrjTransferLine = "";
+
+			for ( int ii = 0; ii < TheProjectLineCount; ii++ )
+			{
+				if ( this._projectID[ii] == aProjectID )
+				{
+					newNrProjects--;
+				}
+			}
 
 			// Removing the last remaining project leaves a file with only the nine header lines,
 			// null arrays and a count of 0.
@@ -408,7 +416,7 @@ namespace CineToVidPro
 								// A '*' at position 4 marks the current project. Its id is then
 								// the first 4 characters, and the project is also published
 								// through PrevProjId, PrevProjIndex and PrevProjBasePath.
-								if ( zeile.Substring(4,1) == "*" ) 
+								if ( zeile.Length > 4 && zeile.Substring(4,1) == "*" ) 
 								{
 										projBase = 4; 
 								} else {
@@ -427,13 +435,13 @@ namespace CineToVidPro
 								}
 								
 								// get the end of the base-path-substring ( most possible epmpty )
-								index = zeile.IndexOf(';', iCounter2);
+								index = iCounter2 < 0 ? -1 : zeile.IndexOf(';', iCounter2);
 								
 								if (iCounter2 < 0)
 								{
-									_projectID[count] = " ";
-									_projectDescription[count] = " ";
-									_basePath[count] = " ";
+									_projectID[count - 1] = " ";
+									_projectDescription[count - 1] = " ";
+									_basePath[count - 1] = " ";
 								} else if ( index < 4 )
 								{
 									_projectID[count - 1] = zeile.Substring(0, iCounter2);
@@ -472,14 +480,13 @@ namespace CineToVidPro
 
 		/// <summary>
 		/// Rewrites the whole file: the nine header lines first, then the first nrLines entries.
-		/// TheProjectLineCount becomes the number of entries actually written, which can be fewer
-		/// than nrLines.
+		/// TheProjectLineCount becomes nrLines, placeholders included, so it still counts the
+		/// entries in memory that the lists and indexes are built from.
 		/// </summary>
 		public void SaveProjectFile(string aProjectFilePath, int nrLines)
 		{
 			StreamWriter tmp_file = null;
 			string TransferLine = "";
-			int copiedLines = 0;
 
 			// 1. reset content of the project file
 			tmp_file = new StreamWriter(aProjectFilePath);
@@ -513,12 +520,11 @@ namespace CineToVidPro
 					if ( TransferLine.Trim().Length >= 5 || TransferLine.IndexOf(";") <= 0 )
 						{
 							tmp_file.WriteLine(TransferLine); 
-							copiedLines++;
 						}
 				}
 			}
 
-			TheProjectLineCount = copiedLines;
+			TheProjectLineCount = nrLines;
 			tmp_file.Flush();
 			tmp_file.Close();
 			tmp_file.Dispose();

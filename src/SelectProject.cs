@@ -162,6 +162,9 @@ namespace CineToVidPro {
             }
             removedProject = _selectedProj;
             _theProjectFile.RemoveProject(removedProject);
+            // The list is filled again, so its index stays the project index.
+            cBxDescriptions.Items.Clear();
+            FillList();
             // Is the lest project?
             if (_theProjectFile.GetProjectNumber() < 1) {
                 cBxDescriptions.Text = "";

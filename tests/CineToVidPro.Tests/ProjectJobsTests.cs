@@ -69,6 +69,37 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void StartReadsEntriesWithoutIdAndCreateTakesTheTemplatePickedAfterThem()
+        {
+            string baseDir = Ui.NewProjectBase("AAAA");
+            using (CineToVidPro form = Ui.Start("XXXXX;x\nAB\nAAAA*first;" + baseDir))
+            {
+                Assert.Equal("AAAA", Ui.Ctl(form, "lbl4CProjId").Text);
+                string template = null;
+                Ui.WhenShown<CreateProject>(d =>
+                {
+                    ((ComboBox)Ui.Ctl(d, "cBxProjectIDs")).SelectedIndex = 2;
+                    template = CreateProject.selTemplProj + ";" + CreateProject.basePath;
+                    Ui.Ctl(d, "txtNewProjDescr").Text = "new";
+                    Ui.Ctl(d, "txtNewProjId").Text = "NEWP";
+                    Ui.Call(d, "btnReturn_Click");
+                });
+                Ui.Call(form, "createNewProjectToolStripMenuItem_Click");
+                Assert.Equal("AAAA;" + baseDir, template);
+                Ui.Call(form, "exitToolStripMenuItem_Click");
+            }
+            Assert.Contains("AAAA first;" + baseDir, ProjectsTxt);
+            Assert.Contains("NEWP*new;" + baseDir, ProjectsTxt);
+
+            // A folder that cannot be made and an INI file that cannot be written give their codes.
+            Directory.CreateDirectory(Path.Combine(baseDir, "EEEE"));
+            File.WriteAllText(Path.Combine(baseDir, "EEEE", "FRAMES"), "");
+            Assert.Equal(12, INIFile.InitProject("EEEE", baseDir));
+            using (new FileStream(Path.Combine(baseDir, "AAAA", "INI.txt"), FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.Equal(15, INIFile.InitProject("AAAA", baseDir));
+        }
+
+        [Fact]
         public void StartLoadsMarkedProjectThenSelectModifyRemoveAndExitKeepTheChoice()
         {
             string baseDir = Ui.NewProjectBase("AAAA");
@@ -99,6 +130,7 @@ namespace CineToVidPro.Tests
 
                 // Remove: the active project is refused, the other one goes.
                 string refusal = null;
+                string[] left = null;
                 Ui.WhenShown<SelectProject>(d =>
                 {
                     ComboBox list = (ComboBox)Ui.Ctl(d, "cBxDescriptions");
@@ -107,11 +139,15 @@ namespace CineToVidPro.Tests
                     refusal = Ui.Ctl(d, "txtMessages").Text;
                     list.SelectedIndex = 0;
                     Ui.Call(d, "btnRemove_Click");
+                    left = list.Items.Cast<string>().ToArray();
                     Ui.Call(d, "btnReturn_Click");
                 });
                 Ui.Call(form, "removeAnExistingProjectToolStripMenuItem_Click");
                 Assert.Equal(MSG.M[415] + "BBBB" + MSG.M[416], refusal);
                 Assert.DoesNotContain("AAAA", ProjectsTxt);
+                Assert.Equal(new[] { "second" }, left);
+                ProjectFile.TheProjectFile.RemoveProject("ZZZZ");
+                Assert.Contains("BBBB second;" + baseDir, ProjectsTxt);
 
                 Ui.Call(form, "exitToolStripMenuItem_Click");
             }
