@@ -100,6 +100,7 @@ namespace CineToVidPro
             base.Name = "HelpForm";
             this.Text = "CineToVidPro  - H e l p";
             base.Load += new EventHandler(this.HelpForm_Load);
+            base.Closing += new CancelEventHandler(this.HelpForm_Closing);
             base.ResumeLayout(false);
         }
 

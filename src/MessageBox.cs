@@ -25,9 +25,11 @@ namespace CineToVidPro
         public MessageBox(CineToVidPro aParent, string part1, string part2, string part3)
         {
             _theParent = aParent;
+            // A dialog closed without either button answers no, not the answer of an earlier one.
+            _theParent.MessageBoxReturn = false;
             InitializeComponent();
             // Focus starts on Cancel, so Enter or Space cancels rather than confirms.
-            btnCancel.Select();
+            ActiveControl = btnCancel;
             Text = MSG.C[46];
             btnCancel.Text = MSG.C[47];
             btnConfirm.Text = MSG.C[48];
@@ -47,14 +49,15 @@ namespace CineToVidPro
         }
         void btnConfirm_Click(object sender, EventArgs e)
         {
-            // The result is set before Dispose, so the parent finds it in place.
+            // The result is set before Close, so the parent finds it in place; the parent
+            // disposes the dialog after ShowDialog returns.
             _theParent.MessageBoxReturn = true;
-            Dispose();
+            Close();
         }
         void btnCancel_Click(object sender, EventArgs e)
         {
             _theParent.MessageBoxReturn = false;
-            Dispose();
+            Close();
         }
         #region Windows Form Designer generated code
         protected override void Dispose(bool disposing)

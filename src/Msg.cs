@@ -1700,10 +1700,8 @@ namespace CineToVidPro
             M[286] = "Nahe bei Index = ";
             M[287] = ", linker Rand=";
             M[288] = ", rechter Rand=";
-            // M[289] and M[290] hold swapped wordings compared with English, so each call site
-            // shows the text from its own slot.
-            M[289] = ", unterer Rand mit ";
-            M[290] = ", unterer Rand = ";
+            M[289] = ", unterer Rand = ";
+            M[290] = ", unterer Rand mit ";
             M[291] = " Pixeln ausserhalb tolerierter Abweichung von ";
             M[292] = ", holeCenter: X = ";
             M[293] = "ausserhalb tolerierter Abweichung von ";

@@ -448,6 +448,7 @@ namespace CineToVidPro
                 txtPNGOpti.Text = retPath;
             }
 
+            theFindFileDialog.Dispose();
             theFindFileDialog = null;
 
             return true;

@@ -32,6 +32,9 @@ namespace CineToVidPro.Tests
                     string german = Ui.Get<Uri>(form.theHelpForm, "theHelpFile").LocalPath;
                     Assert.Equal(Path.Combine(TestBin, "Help", "CineToVidProHelp_de.html"), german);
                     Assert.True(File.Exists(german));
+                    // Closing the window drops the main window's reference to it.
+                    form.theHelpForm.Close();
+                    Assert.Null(form.theHelpForm);
                 }
                 finally
                 {
