@@ -291,9 +291,9 @@ namespace CineToVidPro
                 ErrorEs = 1;
             }
 
-            // The folder message is built only when more than one flag is set and both strip files
-            // exist. A single failure is treated as no failure, and all flags are reset to 0.
-            if (ErrorSs + ErrorEs + ErrorSd + ErrorFd + ErrorVd > 1)
+            // The folder message is built only when a flag is set and both strip files exist.
+            // Without any failure the message line is cleared.
+            if (ErrorSs + ErrorEs + ErrorSd + ErrorFd + ErrorVd > 0)
             {
                 if (ErrorSs < 1 & ErrorEs < 1)
                 {
@@ -370,7 +370,7 @@ namespace CineToVidPro
                 }
                 cmbFilmType.SelectedIndex = ProjectParameters.GetFilmTypeInt();
                 // Types 7, 8 and 11 each label the frame-rate checkbox with their own text. The
-                // box is checked only when the stored rate matches, namely 25, 18 or 24.
+                // box is checked only when the stored rate matches, namely 25, 24 or 18.
                 if (ProjectParameters.GetFilmTypeInt() == 7)
                 {
                     this.chkImgSec.Text = _const04;
@@ -382,7 +382,7 @@ namespace CineToVidPro
                 if (ProjectParameters.GetFilmTypeInt() == 8)
                 {
                     this.chkImgSec.Text = _const06;
-                    if (ProjectParameters.GetFramesSecInt() == 18)
+                    if (ProjectParameters.GetFramesSecInt() == 24)
                     {
                         chkImgSec.Checked = true;
                     }
@@ -422,10 +422,9 @@ namespace CineToVidPro
             {
                 if (ProjectParameters.GetStartStrip().Length > 0)
                 {
-                    // EvaluateImageResolution returns 0 on success and 1 on failure. The 8
-                    // compared here is never one of those returns.
+                    // EvaluateImageResolution returns 0 on success and 1 on failure.
                     fTest = this.EvaluateImageResolution(ProjectParameters.GetStartStripSpec());
-                    if (fTest == 8)
+                    if (fTest == 1)
                     {
                         txtMessages.Text = _msg09a;
                         ProjectParameters.SetResolutionFromInt(0);
@@ -602,12 +601,10 @@ namespace CineToVidPro
                 if (iHorzResultion > 0)
                 {
                     ProjectParameters.SetResolutionFromInt(iHorzResultion);
-                    // The bitmap is disposed only on the success path. After a zero DPI or an
-                    // exception it stays open until finalised, so the file can stay locked until
-                    // then.
-                    inBitmap.Dispose();
                     iResolution = 0;
                 }
+                // Disposed after a zero DPI too, so the file is not kept locked.
+                inBitmap.Dispose();
             }
             catch (Exception)
             {

@@ -422,6 +422,9 @@ namespace CineToVidPro
                     accessPositionDir = framesSubdirs[i].LastIndexOf(ProjectParameters.BackSlash) + 1;
                     theSubDir = framesSubdirs[i].Substring(accessPositionDir, 1);
                     subDirIndex = framesSubdirs[i].Substring(accessPositionDir).Trim();
+                    // Only the one-digit frame folders get a script; any other folder keeps its
+                    // list entry empty.
+                    if (!((subDirIndex.Length == 1) && (numbers.Contains(subDirIndex)))) continue;
 
                     if ((subDirIndex.Length == 1) && (numbers.Contains(subDirIndex)))
                     {
@@ -636,7 +639,7 @@ namespace CineToVidPro
             {
                 scanStrips.StartInfo.UseShellExecute = false;
                 scanStrips.StartInfo.FileName = ProjectParameters.GetScanController();
-                theScannerArguments = " -dir=" + ProjectParameters.GetStripDir() +
+                theScannerArguments = " -dir=\"" + ProjectParameters.GetStripDir() + "\"" +
                                       " -proj=" + ProjectParameters.GetProjectId();
 
                 scanStrips.StartInfo.CreateNoWindow = true;
@@ -881,8 +884,8 @@ namespace CineToVidPro
                     if (innerDirectoryFiles[j].Substring(aPosition + 1).Length < 2)
                     {
                         lclFramesDir = innerDirectoryFiles[j];
-                        if (localDirectoryFiles == null)
-                            localDirectoryFiles = System.IO.Directory.GetFiles(lclFramesDir);
+                        localDirectoryFiles = System.IO.Directory.GetFiles(lclFramesDir);
+                        setDeleteError = false;
 
                         localFrameLength = localDirectoryFiles.Length;
                         for (k = 0; k < localFrameLength; k++)
@@ -904,9 +907,10 @@ namespace CineToVidPro
                         }
                         if (!setDeleteError)
                         {
-                            // If the deletion of the directoryFiles was successful delete the subdirectory
-                            System.IO.Directory.Delete(lclFramesDir);
-                            localDirectoryFiles = null;
+                            // If the deletion of the directoryFiles was successful delete the subdirectory;
+                            // one that still holds other files stays.
+                            try { System.IO.Directory.Delete(lclFramesDir); }
+                            catch (System.Exception) { txtMessages.Text = _msg34; }
                         }
                     }
                 }

@@ -224,7 +224,7 @@ namespace CineToVidPro
 				    break;
 				case 8:
 					chkImgSec.Text = _const06;
-					chkImgSec.Checked = false;
+					chkImgSec.Checked = true;
 					ProjectParameters.SetFramesSec("24");
 				    break;
                 // Types 9 and 10 switch sound and stereo off and disable them, so no sound type

@@ -75,8 +75,8 @@ namespace CineToVidPro
                   }
                   // Setting the index raises SelectedIndexChanged, so cbIndexChanged fills
                   // _selAvsFile and the message line. It must come after the list is filled and
-                  // after _theMsgPrefix is set.
-                  avsFileList.SelectedIndex = 0;
+                  // after _theMsgPrefix is set. An empty list has no entry to select.
+                  if (_nrFiles > 0) avsFileList.SelectedIndex = 0;
                   this.BringToFront();
 
       }
@@ -129,6 +129,8 @@ namespace CineToVidPro
                 movieGenProcess.StartInfo.Arguments = arguments;
                 // now start the application, in this case Virtualdub
                 movieGenProcess.Start();
+                // The program runs on; only this handle to it is released.
+                movieGenProcess.Dispose();
             }
             catch (Exception)
             {

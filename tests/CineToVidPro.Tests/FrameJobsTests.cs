@@ -92,6 +92,15 @@ namespace CineToVidPro.Tests
                 string next = Path.Combine(strips, "SCAN1001.png");
                 for (int i = 0; i < 100 && !File.Exists(next); i++) Thread.Sleep(50);
                 Assert.True(File.Exists(next));
+
+                // A strip folder whose path holds a space reaches the scanner whole.
+                string spaced = Path.Combine(baseDir, "SCAN", "STRIPS 2");
+                Directory.CreateDirectory(spaced);
+                Ui.Ctl(form, "txtStripDir").Text = spaced;
+                ((Button)Ui.Ctl(form, "btnScanStrips")).PerformClick();
+                next = Path.Combine(spaced, "SCAN1000.png");
+                for (int i = 0; i < 100 && !File.Exists(next); i++) Thread.Sleep(50);
+                Assert.True(File.Exists(next));
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -63,14 +64,22 @@ namespace CineToVidPro.Tests
             using (CineToVidPro form = Ui.Start(null))
             {
                 string baseDir = NewProject("MVTA");
-                string frames1 = Path.Combine(ProjectParameters.GetFrameDir(), "1");
-                SaveFrames(frames1, "MVTA1", Color.Red, Color.Green, Color.Blue);
                 string avsDir = Path.Combine(baseDir, "AviSynth_Scripts");
                 Directory.CreateDirectory(avsDir);
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AviSynth_Scripts", "00_AvsSkeleton.txt"), Path.Combine(avsDir, "00_AvsSkeleton.txt"));
                 ProjectParameters.SetFilmGenType("VDAV");
                 Ui.Get<ToolStripMenuItem>(form, "invokeVirtualDubAviSynthWithoutScriptToolStripMenuItem").Checked = false;
 
+                // No frame folder yet: the selection opens with an empty list.
+                Ui.Call(form, "btnGenMovie_Click");
+                VDAvsSelection empty = Application.OpenForms.OfType<VDAvsSelection>().Single();
+                Assert.Equal(0, ((ComboBox)Ui.Ctl(empty, "avsFileList")).Items.Count);
+                empty.Dispose();
+
+                // A folder named other than one digit gets no script and no count.
+                string frames1 = Path.Combine(ProjectParameters.GetFrameDir(), "1");
+                SaveFrames(frames1, "MVTA1", Color.Red, Color.Green, Color.Blue);
+                Directory.CreateDirectory(Path.Combine(ProjectParameters.GetFrameDir(), "old"));
                 Ui.Call(form, "btnGenMovie_Click");
                 foreach (Form f in Application.OpenForms)
                     if (f is VDAvsSelection) { f.Dispose(); break; }

@@ -35,11 +35,14 @@ namespace CineToVidPro.Tests
                 Assert.Equal("HOLI", Ui.Ctl(form, "lbl4CProjId").Text);
 
                 // Its start strip gives the resolution and the film type's frame size without a restart,
-                // and so does a change of film type; type 11 ticks "18 fps" with a rate of 18.
+                // and so does a change of film type; type 8 ticks "24 fps" with a rate of 24, type 11 "18 fps" with 18.
                 File.Copy(Path.Combine(FrameJobsTests.Repo, "stubs", "scanner", "sample-strip.png"), Path.Combine(baseDir, "HOLI", "STRIPS", "HOLI0001.png"));
                 Ui.Ctl(form, "txtPathSS").Text = "HOLI0001.png";
                 Assert.Equal(2400, ProjectParameters.GetResolutionInt());
                 Assert.Equal(new[] { 528, 392 }, new[] { ProjectParameters.GetFrameWidthInt(), ProjectParameters.GetFrameHeightInt() });
+                ((ComboBox)Ui.Ctl(form, "cmbFilmType")).SelectedIndex = 8;
+                Assert.True(((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked);
+                Assert.Equal(24, ProjectParameters.GetFramesSecInt());
                 ((ComboBox)Ui.Ctl(form, "cmbFilmType")).SelectedIndex = 11;
                 Assert.Equal(new[] { 528, 392 }, new[] { ProjectParameters.GetFrameWidthInt(), ProjectParameters.GetFrameHeightInt() });
                 Assert.True(((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked);
@@ -160,6 +163,20 @@ namespace CineToVidPro.Tests
                 Ui.Call(form, "deleteAllScannedStripsOfProjectToolStripMenuItem_Click");
                 Assert.False(File.Exists(strip));
 
+                // Delete all extracted frames: a folder with other files stays, the next folder goes all the same.
+                string frames = Path.Combine(project, "FRAMES");
+                foreach (string d in new[] { "1", "2" })
+                {
+                    Directory.CreateDirectory(Path.Combine(frames, d));
+                    File.WriteAllText(Path.Combine(frames, d, "CCCC" + d + "000000.jpg"), "x");
+                }
+                File.WriteAllText(Path.Combine(frames, "1", "notes.txt"), "x");
+                Ui.WhenShown<MessageBox>(d => Ui.Call(d, "btnConfirm_Click"));
+                Ui.Call(form, "deletAllExtractedFramesOfProjectToolStripMenuItem_Click");
+                Assert.Equal("2" + MSG.M[97], Ui.Ctl(form, "txtMessages").Text);
+                Assert.Equal(new[] { "notes.txt" }, Directory.GetFiles(Path.Combine(frames, "1")).Select(Path.GetFileName));
+                Assert.False(Directory.Exists(Path.Combine(frames, "2")));
+
                 // Extended logging writes its notice; clearing the log file drops it.
                 Ui.Get<ToolStripMenuItem>(form, "startExtendedLogging").Checked = true;
                 Ui.Call(form, "startLoggingToolStripMenuItem_Click");
@@ -217,6 +234,24 @@ namespace CineToVidPro.Tests
 
                 Ui.Call(form, "btnReset_Click");
                 Assert.Equal("", ss.Text);
+            }
+        }
+
+        [Fact]
+        public void OneMissingProjectFolderIsReportedAndKeepsTheCommandsDialogShut()
+        {
+            string baseDir = Ui.NewProjectBase("DDDE");
+            string project = Path.Combine(baseDir, "DDDE");
+            File.WriteAllText(Path.Combine(project, "STRIPS", "DDDE0001.png"), "");
+            ProjectParameters.SetStartStrip("DDDE0001.png");
+            ProjectParameters.SetEndStrip("DDDE0001.png");
+            INIFile.SaveINIFile(ProjectParameters.GetINIFilePath());
+            Directory.Delete(Path.Combine(project, "VIDEOS"));
+            using (CineToVidPro form = Ui.Start("DDDE*fifth;" + baseDir))
+            {
+                Ui.Call(form, "defineCommandsAndFilesToolStripMenuItem_Click");
+                Assert.Empty(Application.OpenForms.OfType<DefCmdFiles>());
+                Assert.Equal(MSG.E[31] + "  VideoDir ", Ui.Ctl(form, "txtMessages").Text);
             }
         }
     }
