@@ -51,7 +51,7 @@ namespace CineToVidPro
         public System.Drawing.Point[] GetStabilFramePosition(byte[] rgbValS, int aStride, int imgIndex, int aHeight, int aWidth, int aImgExtW, int aImgExtH, float[] jLr, float[] jUd, MovieStrip aParent, bool stabilize)
         {
             // result[0] is the frame position. It stays at the parent's start point unless the
-            // initial score is within _devThresholdCol. result[1] carries the jiggle values.
+            // initial score is below _devThresholdCol. result[1] carries the jiggle values.
             System.Drawing.Point[] result = new System.Drawing.Point[2];
 
             bool gotIt = true;
@@ -72,10 +72,10 @@ namespace CineToVidPro
             _rgbVals = rgbValS;
             _theStride = aStride;
       
-            // Worked example: W=100, H=80 gives 8000*25 = 200000, /3 = 66666, *100 = 6666600.
+            // Worked example: W=100, H=80 gives 8000*25 = 200000, /3 = 66666, /100 = 666.
             // Evaluation happens left to right in integer arithmetic.
-            _devThresholdCol = _theW * _theH * theThresholdPercentage / theStepWidthCol * 100;
-            _devThresholdRow = _theW * _theH * theThresholdPercentage / theStepWidthRow * 100;
+            _devThresholdCol = _theW * _theH * theThresholdPercentage / theStepWidthCol / 100;
+            _devThresholdRow = _theW * _theH * theThresholdPercentage / theStepWidthRow / 100;
            System.Drawing.Point actPoint = new System.Drawing.Point(0, 0);
            _startPoint = _theParent.getStartPoint(filmType, imgIndex, _theH, _theW);
            _startXPrev = _startPoint.X;
@@ -99,7 +99,7 @@ namespace CineToVidPro
 
             cDist = evaluateColorDiff(_startPointPrev, _startPoint, _startPointNext, 1, theStepWidthCol);
 
-            if (cDist > _devThresholdCol)
+            if (cDist >= _devThresholdCol)
             {
                 gotIt = false;
             }
@@ -147,7 +147,7 @@ namespace CineToVidPro
                 // search in row
                 cDist = evaluateColorDiff(_startPointPrev, new System.Drawing.Point(retX, retY), _startPointNext, theStepWidthRow, 1);
 
-                if (cDist > _devThresholdRow)
+                if (cDist >= _devThresholdRow)
                 {
                     gotIt = false;
                 }

@@ -221,6 +221,32 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void StabilisingLeavesAFrameUnlikeItsNeighboursWhereItsHolePutsIt()
+        {
+            string baseDir = Project("Super 8   18/24        (no ff)");
+            // Frame 1 (strip X 900) is shifted 5 px along the film and half of it is dark, as after a cut.
+            Super8Strip(baseDir, 0, g =>
+            {
+                for (int k = 0; k < 8; k++)
+                {
+                    int x = 1500 - 200 * k + (k == 3 ? 5 : 0);
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(60 + 15 * k, 120 - 10 * k, 90)), x - 90, 80, 180, 265);
+                    if (k == 3) g.FillRectangle(new SolidBrush(Color.FromArgb(20, 20, 20)), x - 90, 210, 180, 135);
+                    g.FillRectangle(Brushes.White, x + 20, 140, 30, 30);
+                }
+            });
+            Rectangle plain;
+            using (CineToVidPro form = Ui.Start("P001*options;" + baseDir))
+            {
+                GenerateFrames(form, 1300, 50);
+                plain = Marker(Frame(baseDir, 1));
+                Check(form, "performRawStabilisationToolStripMenuItem");
+                GenerateFrames(form, 1300, 50);
+            }
+            Assert.Equal(plain, Marker(Frame(baseDir, 1)));
+        }
+
+        [Fact]
         public void AutomaticBorderBendComparesTheFrameBothStripsHold()
         {
             string baseDir = Project("Super 8   18/24        (no ff)", "EndStrip     =P0011001.png", "AutBorderBend=1");
