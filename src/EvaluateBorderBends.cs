@@ -180,11 +180,9 @@ namespace CineToVidPro
             bool stepFirstOKR = false;
 
             int i = 0;
-            int j =0;
 
             int leftBend = 0;
             int rightBend = 0;
-            int rightFrom = 0;
             int elementL = 0;
             int elementR = 0;
             int vergleichsWertL = 0;
@@ -237,12 +235,13 @@ namespace CineToVidPro
 
                     if ((stepFirstOKL) && (stepFirstOKR))
                     {
-                        // get maximum result among equal box values
-                        vergleichsWertL = 0;
-                        vergleichsWertR = 0;
+                        // get maximum result among equal box values; an offset scoring 0
+                        // (no area compared) is never taken, so then the shift stays 0
+                        vergleichsWertL = 1;
+                        vergleichsWertR = 1;
 
-                        elementL = 0;
-                        elementR = 0;
+                        elementL = _actHalfOffset;
+                        elementR = _actHalfOffset;
                         for (i = 0; i < _actOffset; i++)
                         {   if (vergleichsWertL <= _equalValForLeft[i])
                             {   vergleichsWertL = _equalValForLeft[i];
@@ -254,42 +253,24 @@ namespace CineToVidPro
                             }
                         }
 
-                        // calculate shifts and check tolerance
-                        if (elementL > _actHalfOffset)
-                        {  leftBend = elementL - _actHalfOffset; }
-                        else
-                        { leftBend = _actHalfOffset - elementL; }
+                        // calculate shifts (the sign tells the direction) and check tolerance
+                        leftBend = elementL - _actHalfOffset;
+                        rightBend = elementR - _actHalfOffset;
 
-                        if (elementR > _actHalfOffset)
-                        { rightBend = elementR - _actHalfOffset; }
-                        else
-                        { rightBend = _actHalfOffset - elementR; }
-                      
-
-                        j = Math.Abs(ProjectParameters.GetBrdrBendLeftFromInt());
-                        
-                        rightFrom = Math.Abs(ProjectParameters.GetBrdrBendRightFromInt());
-
-                        // The tolerance check applies only when the current parameter is non-zero.
-                        // An out-of-range bend is logged and replaced by that parameter's value.
-                        if (j > 0)
+                        // An out-of-range bend is logged and replaced by the current parameter's
+                        // value (0 on the first strip, whose parameters were just reset).
+                        if ((leftBend > _maxShift) || (leftBend < -_maxShift))
                         {
-                            if ((leftBend > _maxShift) || (leftBend < -_maxShift))
-                            {
-                              ErrorFile.WriteToError(_theStripId, true, 0);
-                              ErrorFile.WriteToError(_msg01a + leftBend.ToString() + _msg02b, false, 0);
-                              leftBend = ProjectParameters.GetBrdrBendLeftFromInt();
-                            }
+                          ErrorFile.WriteToError(_theStripId, true, 0);
+                          ErrorFile.WriteToError(_msg01a + leftBend.ToString() + _msg02b, false, 0);
+                          leftBend = ProjectParameters.GetBrdrBendLeftFromInt();
                         }
 
-                        if (rightFrom > 0)
-                        { 
-                            if ((rightBend > _maxShift) || (rightBend < -_maxShift))
-                            {
-                                ErrorFile.WriteToError(_theStripId, true, 0);
-                                ErrorFile.WriteToError(_msg01a + rightBend.ToString() + _msg01b, false, 0);
-                                rightBend = ProjectParameters.GetBrdrBendRightFromInt();
-                            }
+                        if ((rightBend > _maxShift) || (rightBend < -_maxShift))
+                        {
+                            ErrorFile.WriteToError(_theStripId, true, 0);
+                            ErrorFile.WriteToError(_msg01a + rightBend.ToString() + _msg01b, false, 0);
+                            rightBend = ProjectParameters.GetBrdrBendRightFromInt();
                         }
                     }
                     else
@@ -663,9 +644,9 @@ namespace CineToVidPro
 
 
         /// <summary>
-        /// Averages 4 x 4 grey samples (divisor 16). The row starts at boxTopPos - 1 and the column
-        /// offset k is added to the row's byte start. Any index error makes the box 0 instead of
-        /// failing.
+        /// Averages 4 x 4 grey samples (divisor 16). The row starts at boxTopPos - 1 and the pixel
+        /// column k + j takes 3 bytes per pixel from the row's byte start. Any index error makes the
+        /// box 0 instead of failing.
         /// </summary>
         private static int CalculateCompareBox(byte[] rgbVal, int boxTopPos, int boxRowIndex, int boxColIndex)
         {
@@ -684,7 +665,7 @@ namespace CineToVidPro
             {
                 // l = offset in byte stream  row
                 l = boxTopPos - 1 + (boxRowIndex * _compareBoxWH);
-                // k = offset in byte stream  col
+                // k = first pixel column of the box
                 k = boxColIndex * _compareBoxWH;
 
                 m = 0;  // each rows sum of values
@@ -694,7 +675,7 @@ namespace CineToVidPro
 
                     for (j = 0; j < _compareBoxWH; j++) // compare box width
                     {
-                        retc = GetGreyValueOfByte((n + k + j), rgbVal);
+                        retc = GetGreyValueOfByte((n + (k + j) * 3), rgbVal);
                         m += retc;
                     }
                 }

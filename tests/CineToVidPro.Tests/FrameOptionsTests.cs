@@ -282,6 +282,31 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void AutomaticBorderBendTakesTheShiftAndItsDirectionAtEachBorder()
+        {
+            string baseDir = Project("Regular 16", "EndStrip     =P0011001.png", "AutBorderBend=1");
+            // Regular 16 (holes as in the optical sound test), grey frames; a textured band (strip Y
+            // 545..577) lies 40 px inside the frames' far border only, and strip 1 (4 frames on,
+            // grainy) holds it 2 px further along the film.
+            foreach (int section in new[] { 0, 1 })
+                Strip(baseDir, section, 3002, 760, 180, 360, 60, 60, 86, g =>
+                {
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(100, 100, 100)), 0, 100, 3002, 500);
+                    for (int bx = -180 * section - 1; bx < 376; bx++)
+                        for (int by = 0; by < 4; by++)
+                        {
+                            int v = 40 + (int)((uint)(bx * 104729 + by * 1299709) * 2654435761u % 160) + (section == 1 && (bx + by) % 8 == 0 ? 40 : 0);
+                            g.FillRectangle(new SolidBrush(Color.FromArgb(v, v, v)), 8 * bx + 1440 * section + 2 * section, 545 + by * 8, 8, 8);
+                        }
+                });
+            using (CineToVidPro form = Ui.Start("P001*options;" + baseDir))
+                GenerateFrames(form, 1980, 60);
+            Assert.Equal(-2, ProjectParameters.GetBrdrBendLeftFromInt());
+            Assert.Equal(0, ProjectParameters.GetBrdrBendRightFromInt());
+            Assert.DoesNotContain(MSG.M[168], File.ReadAllText(Path.Combine(baseDir, "P001", "ERRORS.txt")));
+        }
+
+        [Fact]
         public void OpticalSoundOf16mmStripIsReadFromTheSoundTrackIntoRawFiles()
         {
             string baseDir = Project("Regular 16");
