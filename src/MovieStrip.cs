@@ -364,7 +364,7 @@ namespace CineToVidPro
             catch
             {
                 // sect records the step that failed, so each stage reports its own error code.
-                // Failures after sect 3 leave errCode at 0.
+                // Failures from sect 3 on (hole search, correction arrays) give 12.
                 if (sect == 0)
                 {
                     StripRes = -1;
@@ -383,9 +383,10 @@ namespace CineToVidPro
                     HorImgRes = -1;
                     errCode = 8;
                 }
-                if (sect == 3)
+                if (sect >= 3)
                 {
                     errCode = 12;
+                    this.UnlockStrip();
                 }
             }
             return errCode;
@@ -1260,16 +1261,17 @@ namespace CineToVidPro
                         {
                             HoleCenterL2R[intCnt1].Y = StartHoleCY;
                         }
-                        if ((intCnt1 > 0) && (intCnt1 < bLeftBordPos))
+                    }
+                    // A hole found too far from its neighbour's Y is forced back in line.
+                    if ((intCnt1 > 0) && (intCnt1 < bLeftBordPos))
+                    {
+                        searchHeight = Math.Abs( HoleCenterL2R[intCnt1].Y - HoleCenterL2R[intCnt1 - 1].Y);
+                        if (searchHeight > searchDelta)
                         {
-                            searchHeight = Math.Abs( HoleCenterL2R[intCnt1].Y - HoleCenterL2R[intCnt1 - 1].Y);
-                            if (searchHeight > searchDelta)
-                            {
-                                HoleCenterL2R[intCnt1].Y = HoleCenterL2R[intCnt1 - 1].Y;
-                                CineToVidPro.WarningCount++;
-                                MsgTxt = _msg04h + this.TheStripName + ": " + _msg04a + (bLeftBordPos - intCnt1) + _msg04d + searchDelta + _msg04e + searchHeight + _msg04g;
-                                LogFile.WriteToLog(MsgTxt, true);
-                            }
+                            HoleCenterL2R[intCnt1].Y = HoleCenterL2R[intCnt1 - 1].Y;
+                            CineToVidPro.WarningCount++;
+                            MsgTxt = _msg04h + this.TheStripName + ": " + _msg04a + (bLeftBordPos - intCnt1) + _msg04d + searchDelta + _msg04e + searchHeight + _msg04g;
+                            LogFile.WriteToLog(MsgTxt, true);
                         }
                     }
                 }
@@ -1867,10 +1869,10 @@ namespace CineToVidPro
             Graphics gr;
             Rectangle rDest;
             int sX=0, sY=0, xDiff=0;
-            if (CineToVidPro.LoggingActive)
+            // The log line reads HoleCenterR2L[imgNr], so it is written only for a frame with a
+            // detected hole; the range check below decides on the frame.
+            if (CineToVidPro.LoggingActive && imgNr >= 0 && imgNr < this.HoleCenterR2L.Length)
             {
-                // This reads HoleCenterR2L[imgNr] before the range check below. An index beyond
-                // the array throws here, outside any try.
                 LogFile.WriteToLog(this.TheStripId + " " + _msg07a + frameNumber + _msg07b + this.HoleCenterR2L[imgNr].X + _msg07c + this.HoleCenterR2L[imgNr].Y, true);
             }
             try
@@ -1947,6 +1949,7 @@ namespace CineToVidPro
                         lastOne = GetPinCushCorFrame(imgNr, brd_l, brd_r, frameHeight, frameWidth, sX, sY, extH);
                         if (lastOne == null)
                         {
+                            TheFrame.Dispose();
                             TheFrame = null;
                             if (CineToVidPro.LoggingActive)
                             {
@@ -1959,7 +1962,9 @@ namespace CineToVidPro
                         {
                             if (ProjectParameters.GetSharpenImgBool() && ProjectParameters.GetSharpMatrixString().Length > 0)
                             {
+                                Bitmap unsharpened = lastOne;
                                 lastOne = SharpenImage(lastOne);
+                                unsharpened.Dispose();
                             }
                             // Turns the sideways cut upright before the rotation and scaling
                             // transforms are applied.
@@ -1997,6 +2002,8 @@ namespace CineToVidPro
                             gr.DrawImage(lastOne, rDest, 0, 0,
                             lastOne.Width, lastOne.Height, GraphicsUnit.Pixel);
                             gr.Dispose();
+                            lastOne.Dispose();
+                            lastOne = null;
                             if (extH > 0)
                             {
                                 if (ProjectParameters.GetFrameExtBool())

@@ -176,6 +176,26 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void GenerateFramesRecordsAStripWithoutSprocketHoles()
+        {
+            string baseDir = NewProject("HOLE", 2, "");
+            string blank = Path.Combine(baseDir, "HOLE", "STRIPS", "HOLE1001.png");
+            using (Process p = Process.Start(new ProcessStartInfo("python3", Path.Combine(Repo, "..", "shared", "tools", "genstrip.py") +
+                " " + blank + " --nholes 0") { UseShellExecute = false }))
+                p.WaitForExit();
+            using (CineToVidPro form = Ui.Start("HOLE*holes;" + baseDir))
+            {
+                ((ComboBox)Ui.Ctl(form, "cBxThreads")).SelectedIndex = 0;
+                AnswerHoleDialog();
+                ((Button)Ui.Ctl(form, "btnGenFrames")).PerformClick();
+                WaitForWorkers(form);
+            }
+            // Strip 1 is a blank leader: no frames from it, and it is recorded as an error.
+            Assert.Equal(Enumerable.Range(0, 10).Select(n => "HOLE1" + n.ToString("000000") + ".png"), Frames(baseDir, "HOLE"));
+            Assert.Contains("  " + blank + " ", File.ReadAllText(Path.Combine(baseDir, "HOLE", "ERRORS.txt")));
+        }
+
+        [Fact]
         public void CancelActionStopsAfterTheStripBegunAndUpdateParametersReopensTheDialogOnIt()
         {
             string baseDir = NewProject("CANC", 3, "");
