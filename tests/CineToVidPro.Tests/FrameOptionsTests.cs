@@ -221,6 +221,32 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void StabilisingLeavesAFrameUnlikeItsNeighboursWhereItsHolePutsIt()
+        {
+            string baseDir = Project("Super 8   18/24        (no ff)");
+            // Frame 1 (strip X 900) is shifted 5 px along the film and half of it is dark, as after a cut.
+            Super8Strip(baseDir, 0, g =>
+            {
+                for (int k = 0; k < 8; k++)
+                {
+                    int x = 1500 - 200 * k + (k == 3 ? 5 : 0);
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(60 + 15 * k, 120 - 10 * k, 90)), x - 90, 80, 180, 265);
+                    if (k == 3) g.FillRectangle(new SolidBrush(Color.FromArgb(20, 20, 20)), x - 90, 210, 180, 135);
+                    g.FillRectangle(Brushes.White, x + 20, 140, 30, 30);
+                }
+            });
+            Rectangle plain;
+            using (CineToVidPro form = Ui.Start("P001*options;" + baseDir))
+            {
+                GenerateFrames(form, 1300, 50);
+                plain = Marker(Frame(baseDir, 1));
+                Check(form, "performRawStabilisationToolStripMenuItem");
+                GenerateFrames(form, 1300, 50);
+            }
+            Assert.Equal(plain, Marker(Frame(baseDir, 1)));
+        }
+
+        [Fact]
         public void AutomaticBorderBendComparesTheFrameBothStripsHold()
         {
             string baseDir = Project("Super 8   18/24        (no ff)", "EndStrip     =P0011001.png", "AutBorderBend=1");
@@ -253,6 +279,31 @@ namespace CineToVidPro.Tests
             Assert.InRange(ProjectParameters.GetBrdrBendLeftFromInt(), 0, 2);
             Assert.InRange(ProjectParameters.GetBrdrBendRightFromInt(), 0, 2);
             Assert.Equal(8, Directory.GetFiles(Path.Combine(baseDir, "P001", "FRAMES", "1")).Length);
+        }
+
+        [Fact]
+        public void AutomaticBorderBendTakesTheShiftAndItsDirectionAtEachBorder()
+        {
+            string baseDir = Project("Regular 16", "EndStrip     =P0011001.png", "AutBorderBend=1");
+            // Regular 16 (holes as in the optical sound test), grey frames; a textured band (strip Y
+            // 545..577) lies 40 px inside the frames' far border only, and strip 1 (4 frames on,
+            // grainy) holds it 2 px further along the film.
+            foreach (int section in new[] { 0, 1 })
+                Strip(baseDir, section, 3002, 760, 180, 360, 60, 60, 86, g =>
+                {
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(100, 100, 100)), 0, 100, 3002, 500);
+                    for (int bx = -180 * section - 1; bx < 376; bx++)
+                        for (int by = 0; by < 4; by++)
+                        {
+                            int v = 40 + (int)((uint)(bx * 104729 + by * 1299709) * 2654435761u % 160) + (section == 1 && (bx + by) % 8 == 0 ? 40 : 0);
+                            g.FillRectangle(new SolidBrush(Color.FromArgb(v, v, v)), 8 * bx + 1440 * section + 2 * section, 545 + by * 8, 8, 8);
+                        }
+                });
+            using (CineToVidPro form = Ui.Start("P001*options;" + baseDir))
+                GenerateFrames(form, 1980, 60);
+            Assert.Equal(-2, ProjectParameters.GetBrdrBendLeftFromInt());
+            Assert.Equal(0, ProjectParameters.GetBrdrBendRightFromInt());
+            Assert.DoesNotContain(MSG.M[168], File.ReadAllText(Path.Combine(baseDir, "P001", "ERRORS.txt")));
         }
 
         [Fact]
