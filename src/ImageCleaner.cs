@@ -291,8 +291,8 @@ namespace CineToVidPro
                 var frameHeightInt = ProjectParameters.GetFrameHeightInt();
                 // With frame extension on, 5% is added in each direction, so 1000 becomes 1050.
                 // Loaded frames must then match the enlarged size.
-                _imgWidth = _imgWidth + (frameWidthInt*5)/100;
-                _imgHeight = _imgHeight + (frameHeightInt*5)/100;
+                _imgWidth = frameWidthInt + (frameWidthInt*5)/100;
+                _imgHeight = frameHeightInt + (frameHeightInt*5)/100;
                 }
 
             // Fits the frame into picAnalysis and picControl with its aspect ratio kept: full
@@ -395,8 +395,18 @@ namespace CineToVidPro
             _darkCol = _maxColDif;
             ProjectParameters.SetCleanColDifFromInt(_maxColDif);
 
+            // The marks are rebuilt on _actImage, so corrections not yet saved are kept.
             if (_theFrames != null)
-                ShowImages(_actImgIndex, " ");
+                {
+                _corImage = BuildCorrImg(_actImage);
+                if (_corImage == null)
+                    txtMessages.Text = _message15 + _actImgId;
+                else
+                    {
+                    _resCorImg = (Bitmap) _corImage.GetThumbnailImage(_picAWidth, _picAHeight, ThumbnailCallback, IntPtr.Zero);
+                    picAnalysis.Image = _resCorImg;
+                    }
+                }
             }
 
         private void listBoxMousePointer_SelectedIndexChanged(object sender, EventArgs e)
@@ -507,8 +517,15 @@ namespace CineToVidPro
             }
 
             _aColorDialog.Dispose();
+            // The marks are rebuilt on _actImage, so corrections not yet saved are kept.
             _corImage = BuildCorrImg(_actImage);
-            ShowImages(_actImgIndex, " ");
+            if (_corImage == null)
+                txtMessages.Text = _message15 + _actImgId;
+            else
+                {
+                _resCorImg = (Bitmap) _corImage.GetThumbnailImage(_picAWidth, _picAHeight, ThumbnailCallback, IntPtr.Zero);
+                picAnalysis.Image = _resCorImg;
+                }
             }
 
         /// <summary>
@@ -571,7 +588,7 @@ namespace CineToVidPro
             else
                 ioError = _message08A;
 
-            if (newIndex > _numberOfFrames - 1)
+            if (newIndex > _numberOfFrames - 2)
                 {
                 txtMessages.Text = _message03;
                 newIndex = _numberOfFrames - 2;
@@ -667,9 +684,9 @@ namespace CineToVidPro
             }
 
         /// <summary>
-        /// Moves advance steps in direction dir (+1 or -1). For types 8 and 9 the index is turned
-        /// into a source-frame count, moved, and turned back, so advance counts source frames
-        /// rather than files.
+        /// Moves advance steps in direction dir (+1 or -1). For types 7, 8, 9 and 13 the index is
+        /// turned into a source-frame count, moved, and turned back, so advance counts source
+        /// frames rather than files.
         /// </summary>
         private int CalcTargetFrame(int frameNr, int dir, int advance)
             {
@@ -681,7 +698,7 @@ namespace CineToVidPro
                 targetFrame = frameNr + (dir*advance);
             if (_filmType == 7)
                 targetFrame = (int)
-                              Math.Floor(((Convert.ToInt32((Math.Round((frameNr*50/3*_videoSpeed))) + (dir*advance)))*_videoSpeed*3/50));
+                              Math.Floor(((Convert.ToInt32((Math.Round((frameNr*50/(3*_videoSpeed)))) + (dir*advance)))*_videoSpeed*3/50));
             // Example at _videoSpeed 25: index 250 is 250*18/25 = 180 source frames. Adding 100
             // gives 280, and 280*25/18 = 388.9, which floors to index 388.
             if (_filmType == 8 || _filmType == 9)
@@ -690,7 +707,7 @@ namespace CineToVidPro
 			if (_filmType == 10 || _filmType == 11 || _filmType == 12)
 				targetFrame = frameNr + (dir * advance);
 			if (_filmType == 13)
-				targetFrame = (int) Math.Floor(((Convert.ToInt32((Math.Round((frameNr*50/3*_videoSpeed))) + (dir*advance)))*_videoSpeed*3/50));
+				targetFrame = (int) Math.Floor(((Convert.ToInt32((Math.Round((frameNr*50/(3*_videoSpeed)))) + (dir*advance)))*_videoSpeed*3/50));
 			if (_filmType > 13)
 				targetFrame = frameNr + (dir * advance);
 
@@ -731,7 +748,7 @@ namespace CineToVidPro
                 else
                     ioError = _message08A;
 
-                if (newIndex > _numberOfFrames)
+                if (newIndex > _numberOfFrames - 2)
                     {
                     txtMessages.Text = _message03;
                     newIndex = _numberOfFrames - 2;
@@ -757,7 +774,8 @@ namespace CineToVidPro
             aIndex = _actImgIndex;
             newIndex = CalcTargetFrame(aIndex, -1, ProjectParameters.GetStripAdvanceInt());
 
-
+            _actImgId = _theFrames[_actImgIndex];
+            _follImgId = _theFrames[(_actImgIndex + 1)];
             _nextIsSame = TestIfDuplicate(_actImgId, _follImgId);
             if (SaveImgToFile(_actImage, _actImgIndex, _nextIsSame).StartsWith("_"))
                 ioError = _message08;
@@ -1637,8 +1655,8 @@ namespace CineToVidPro
         /// <summary>
         /// Builds the marked copy of actImage. Each pixel is compared with the same pixel in the
         /// preceding and following frames, and pixels that differ are painted in a marker colour.
-        /// Returns null when the preceding frame or actImage is missing, or when their sizes
-        /// differ; callers then show _message15.
+        /// Returns null when the preceding or following frame or actImage is missing, or when the
+        /// sizes of the preceding frame and actImage differ; callers then show _message15.
         /// </summary>
         private Bitmap BuildCorrImg(Bitmap actImage)
             {
@@ -1657,7 +1675,7 @@ namespace CineToVidPro
 
             int w01, h01, w02, h02;
 
-            if (_prcImage == null)
+            if (_prcImage == null || _folImage == null)
                 {
                 w01 = 0;
                 h01 = 0;
@@ -1683,16 +1701,16 @@ namespace CineToVidPro
 
             if (!nullImg)
                 {
-                // Rows are taken as exactly width*3 bytes apart. The same length is used for
-                // _numBytes and for the scan loops below.
-                var ssStride = w01*3;
+                // Format24bppRgb rows are padded to a multiple of 4 bytes. The padded length is used
+                // for _numBytes and the row starts; the scan loops read the width*3 pixel bytes.
+                var ssStride = (w01*3 + 3)/4*4;
                 _theCompCol1 = ProjectParameters.GetAnalysisColor();
                 ProjectParameters.SetAnalysisColor(_theCompCol1[0], _theCompCol1[1], _theCompCol1[2]);
                 _theCompCol2 = ProjectParameters.GetAnalysisColor2();
 
                 if ((w01 == w02) && (h01 == h02))
                     {
-                    _numBytes = w01*h01*3;
+                    _numBytes = ssStride*h01;
 
                     format = PixelFormat.Format24bppRgb;
                     rect = new Rectangle(0, 0, w01, h01);
@@ -1740,7 +1758,7 @@ namespace CineToVidPro
 
                         // Format24bppRgb stores each pixel as three bytes in the order blue,
                         // green, red. So k steps by 3 and k+2 is the red byte.
-                        for (k = lj; k < lj + ssStride; k = k + 3)
+                        for (k = lj; k < lj + w01*3; k = k + 3)
                             {
                             crP1P2[0] = _rgbValP[k];
                             crP1P2[1] = _rgbValP[k + 1];
@@ -1846,7 +1864,7 @@ namespace CineToVidPro
                 var j0 = j*k;
                 i = j0;
 
-                for (i = j0; i < j0 + k; i = i + 3)
+                for (i = j0; i < j0 + aW*3; i = i + 3)
                     {
                     rgb5[0] = _rgbValP[i + 0];
                     rgb5[1] = _rgbValP[i + 1];
@@ -2215,7 +2233,7 @@ namespace CineToVidPro
                     )
                     {
                     c = -1;
-                    if (lA < (lP - _darkCol))
+                    if (lA < (lF - _darkCol))
                         {
                         c = -2;
                         if (lA < 100)
@@ -2242,14 +2260,15 @@ namespace CineToVidPro
             FileStream imageFile;
             Bitmap retImg = null;
 
-            // A path that does not exist is created as an empty file. The Bitmap constructor then
-            // throws, and null is returned with _message07. The stream stays open because a Bitmap
-            // built from a stream reads from it for its lifetime.
+            // A path that does not exist is created as an empty file. Reading it with the image data
+            // validated then throws (Mono's Bitmap constructor would defer that to the first use),
+            // and null is returned with _message07. The stream stays open because a Bitmap built
+            // from a stream reads from it for its lifetime.
             imageFile = new FileStream(theImageFileId, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 
             try
                 {
-                retImg = new Bitmap(imageFile);
+                retImg = (Bitmap) Image.FromStream(imageFile, false, true);
                 }
             catch (Exception)
                 {

@@ -156,6 +156,184 @@ namespace CineToVidPro.Tests
             }
         }
 
+        // Grey frames w x 6 in FRAMES/1; those in spotted get pixel (4, 2) at grey 90.
+        static string[] GreyFrames(string prefix, int w, int[] greys, params int[] spotted)
+        {
+            string dir = Path.Combine(ProjectParameters.GetFrameDir(), "1");
+            Directory.CreateDirectory(dir);
+            string[] names = new string[greys.Length];
+            for (int i = 0; i < greys.Length; i++)
+            {
+                names[i] = Path.Combine(dir, prefix + i.ToString("D6") + ".png");
+                using (Bitmap b = new Bitmap(w, 6))
+                {
+                    using (Graphics g = Graphics.FromImage(b))
+                        g.Clear(Color.FromArgb(greys[i], greys[i], greys[i]));
+                    if (Array.IndexOf(spotted, i) >= 0)
+                        b.SetPixel(4, 2, Color.FromArgb(90, 90, 90));
+                    b.Save(names[i], ImageFormat.Png);
+                }
+            }
+            return names;
+        }
+
+        static int SpotOf(string file)
+        {
+            using (Bitmap b = new Bitmap(new MemoryStream(File.ReadAllBytes(file))))
+                return b.GetPixel(4, 2).R;
+        }
+
+        static ImageCleaner OpenCleaner(CineToVidPro form, string frame)
+        {
+            ProjectParameters.SetLastCleanImg(frame);
+            Ui.Call(form, "cleanFramesToolStripMenuItem_Click");
+            Application.DoEvents();
+            return form.TheImageCleanerDialog;
+        }
+
+        // Selects the whole analysis pane and right-clicks it: marked pixels take the source's colour.
+        static void CorrectAll(ImageCleaner cleaner)
+        {
+            Control pane = Ui.Ctl(cleaner, "picAnalysis");
+            Ui.Call(cleaner, "picAnalysis_MouseDown", pane, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Ui.Call(cleaner, "picAnalysis_MouseUp", pane, new MouseEventArgs(MouseButtons.Left, 1, pane.Width, pane.Height, 0));
+            Ui.Call(cleaner, "picAnalysis_MouseClick", pane, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+        }
+
+        [Fact]
+        public void CleanFramesCorrectsASpotInFramesWithPaddedRows()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLNA");
+                ProjectParameters.SetFrameWidthFromInt(10); // 30 bytes a row, padded to 32
+                string[] frames = GreyFrames("CLNA1", 10, new[] { 150, 150, 150, 150 }, 1);
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                CorrectAll(cleaner);
+                Ui.Call(cleaner, "btnNext_Click");
+                cleaner.ExitDialog();
+
+                Assert.Equal(150, SpotOf(frames[1]));
+            }
+        }
+
+        [Fact]
+        public void CleanFramesCorrectsASpotFromTheFollowingFrameWhenThePrecedingDiffers()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLNB");
+                string[] frames = GreyFrames("CLNB1", 8, new[] { 60, 150, 150, 150 }, 1);
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                CorrectAll(cleaner);
+                Ui.Call(cleaner, "btnNext_Click");
+                cleaner.ExitDialog();
+
+                Assert.Equal(150, SpotOf(frames[1]));
+            }
+        }
+
+        [Fact]
+        public void CleanFramesKeepsCorrectionsWhenTheDeviationColourOrDifferenceIsSet()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLNC");
+                string[] frames = GreyFrames("CLNC1", 8, new[] { 150, 150, 150, 150 }, 1);
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                CorrectAll(cleaner);
+                Ui.CancelCommonDialog();
+                Ui.Call(cleaner, "btnSetCompCol_Click");
+                ((NumericUpDown) Ui.Ctl(cleaner, "nUDColorDifference")).Value = 13;
+                Ui.Call(cleaner, "btnNext_Click");
+                cleaner.ExitDialog();
+
+                Assert.Equal(150, SpotOf(frames[1]));
+            }
+        }
+
+        [Fact]
+        public void CleanFramesOneStripBackWritesTheCorrectionIntoTheDuplicate()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLND");
+                ProjectParameters.SetFilmTypeFromInt(9); // 18 fps at 25: file 2 repeats file 1
+                string[] frames = GreyFrames("CLND1", 8, new[] { 150, 150, 150, 150, 150, 150 }, 1, 2);
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                CorrectAll(cleaner);
+                Ui.Call(cleaner, "btnBackOnestrip_Click");
+                cleaner.ExitDialog();
+
+                Assert.Equal(150, SpotOf(frames[1]));
+                Assert.Equal(150, SpotOf(frames[2]));
+            }
+        }
+
+        [Theory]
+        [InlineData(0, 4, 2)]  // one strip ahead is the last file, which has no following frame
+        [InlineData(7, 8, 4)]  // 16 2/3 fps at 25: 2 source frames ahead of file 1
+        [InlineData(13, 8, 4)]
+        public void CleanFramesOneStripForwardLandsOnTheFrameOneStripAhead(int filmType, int count, int expected)
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLNE");
+                ProjectParameters.SetFilmTypeFromInt(filmType);
+                ProjectParameters.SetStripAdvanceFromInt(2);
+                string[] frames = GreyFrames("CLNE1", 8, new int[count]);
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                Ui.Call(cleaner, "btnForwardStrip_Click");
+                string shown = Ui.Ctl(cleaner, "txtMessages").Text;
+                cleaner.ExitDialog();
+
+                Assert.Contains(MSG.M[193] + frames[expected], shown);
+            }
+        }
+
+        [Fact]
+        public void CleanFramesWithAnUnreadableFollowingFrameStillCopiesThePreceding()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLNF");
+                string[] frames = SaveFrames(Path.Combine(ProjectParameters.GetFrameDir(), "1"), "CLNF1",
+                                             Color.Red, Color.Green, Color.Blue, Color.Yellow);
+                File.WriteAllText(frames[2], "not an image");
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                Assert.Equal(MSG.M[205] + frames[1], Ui.Ctl(cleaner, "txtMessages").Text);
+                Ui.Call(cleaner, "btnPrevToAct_Click");
+                cleaner.ExitDialog();
+
+                Assert.Equal(Color.Red.ToArgb(), ColourOf(frames[1]));
+            }
+        }
+
+        [Fact]
+        public void CleanFramesWithFrameExtensionStillShowsFramesAfterAPaneSwitch()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("CLNG");
+                ProjectParameters.SetFrameWidthFromInt(80);
+                ProjectParameters.SetFrameExtFromBool(true); // frames are 84 wide
+                string[] frames = GreyFrames("CLNG1", 84, new[] { 150, 150, 150, 150 });
+
+                ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                Ui.Call(cleaner, "smallPaneToolStripMenuItem_Click");
+                string shown = Ui.Ctl(cleaner, "txtMessages").Text;
+                cleaner.ExitDialog();
+
+                Assert.Contains(MSG.M[193] + frames[1], shown);
+            }
+        }
+
         [Fact]
         public void CopyRenumberFramesCopiesTheRangeInNameOrder()
         {
