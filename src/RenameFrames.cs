@@ -268,6 +268,10 @@ namespace CineToVidPro
                 // it runs txtTargetSD_TextChanged, which updates the target path.
                 txtTargetSD.Text = subDirChars.Substring(tempInt, 1);
                 _sourcePath = _framesPath + _bs + ss + _bs;
+                // The frame indexes pointed into the previous file list, so they start again at the
+                // first frame, as when the dialog opens.
+                _startFrameIndex = 0;
+                _endFrameIndex = 0;
                 if (Directory.Exists(_sourcePath))
                 {
                     _fileListS = Directory.GetFiles(_sourcePath);
@@ -283,6 +287,9 @@ namespace CineToVidPro
                 }
                 else
                 {
+                    // No frames to copy from a missing folder, rather than those of the previous one.
+                    _fileListS = new string[0];
+                    _fileListSLen = 0;
                     txtStartFrame.Text = "";
                     txtEndFrame.Text = "";
                     picBoxStart.Image = null;
@@ -305,7 +312,7 @@ namespace CineToVidPro
         private void btnRun_Click(object sender, EventArgs e)
         {
             // Exit stays disabled while copying. It is enabled again by the "X" sentinel at the
-            // end of CopyFiles, or directly when Run stops with the non-empty warning.
+            // end of CopyFiles, or directly when Run stops with the order or non-empty warning.
             btnExit.Enabled = false;
             Run();
         }
@@ -443,6 +450,7 @@ namespace CineToVidPro
             if (_startFrameIndex > _endFrameIndex)
             {
                 txtMessages.Text = _message_12;
+                btnExit.Enabled = true;
             }
             else
             {
@@ -456,8 +464,10 @@ namespace CineToVidPro
                         if (!_appendFile)
                         {
                             // In case it is not empty, may start to rename at end, directory no empty is
-                            // if begin numbering is less than total number of frames in the directory
-                            if (_fileListT.Length > Convert.ToInt32(_startNumber))
+                            // if begin numbering is less than total number of frames in the directory.
+                            // A start number that is no number is changed the same way.
+                            int startNo;
+                            if (!int.TryParse(_startNumber, out startNo) || _fileListT.Length > startNo)
                             {
                                 // Warn then continue
                                 txtMessages.Text = _message_03;
@@ -510,62 +520,72 @@ namespace CineToVidPro
             System.Globalization.CultureInfo aCulture //
                 = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
-            if (!_appendFile)
+            try
             {
-                _startNumber = txtStartNo.Text.Trim();
-                startNameNo = Convert.ToInt32(_startNumber);
-            }
-            else
-            {
-                // Append numbers from the target file count taken in Run, so 120 existing files
-                // make the first new one 000120. Run sets _fileListT to an empty array when it
-                // creates the directory, which gives 0.
-                startNameNo = _fileListT.Length;
-            }
-            toCounter = startNameNo;
+                if (!_appendFile)
+                {
+                    _startNumber = txtStartNo.Text.Trim();
+                    startNameNo = Convert.ToInt32(_startNumber);
+                }
+                else
+                {
+                    // Append numbers from the target file count taken in Run, so 120 existing files
+                    // make the first new one 000120. Run sets _fileListT to an empty array when it
+                    // creates the directory, which gives 0.
+                    startNameNo = _fileListT.Length;
+                }
+                toCounter = startNameNo;
 
-            SetText(_message_11);
+                SetText(_message_11);
 
-            // Reverse files are fine in the preview and encoding only when reverse of reverse
-            // is applied, so handle with a message in the main window, where gray out RUN so
-            // it cannot be applied twice
+                // Reverse files are fine in the preview and encoding only when reverse of reverse
+                // is applied, so handle with a message in the main window, where gray out RUN so
+                // it cannot be applied twice
             
-            if (!_copyReverse)
-            {
-                // Open/Create target copy process ...
-                for (fromCounter = _startFrameIndex; fromCounter <= _endFrameIndex; fromCounter++)
+                if (!_copyReverse)
                 {
-                    // Use Pad to create Title File Name
-                    // Copy to the target directory
-                    string targetFiles = pID + _targetSubDir
-                                         + toCounter.ToString("D6", aCulture)
-                                         + _fileExt;
-                    toCounter++;
-                    // File.Copy is called without overwrite, so it throws if a generated name
-                    // already exists in the target. Run moves the start number past existing files
-                    // to keep names new.
-                    System.IO.File.Copy(_fileListS[fromCounter], _targetPath + targetFiles);
+                    // Open/Create target copy process ...
+                    for (fromCounter = _startFrameIndex; fromCounter <= _endFrameIndex; fromCounter++)
+                    {
+                        // Use Pad to create Title File Name
+                        // Copy to the target directory
+                        string targetFiles = pID + _targetSubDir
+                                             + toCounter.ToString("D6", aCulture)
+                                             + _fileExt;
+                        toCounter++;
+                        // File.Copy is called without overwrite, so it throws if a generated name
+                        // already exists in the target. Run moves the start number up to the count of
+                        // existing files, which keeps names new only where they have no gaps.
+                        System.IO.File.Copy(_fileListS[fromCounter], _targetPath + targetFiles);
+                    }
+                    SetText((toCounter - startNameNo).ToString() + _message_04 + _targetPath);
+                    // "X" is a sentinel, not a message. SetText turns it into re-enabling Exit, so it
+                    // must be the last call, and no real message may be exactly "X".
+                    SetText("X");
                 }
-                SetText((toCounter - startNameNo).ToString() + _message_04 + _targetPath);
-                // "X" is a sentinel, not a message. SetText turns it into re-enabling Exit, so it
-                // must be the last call, and no real message may be exactly "X".
-                SetText("X");
+                else
+                {
+                    // Open/Create target copy process ...
+                    // Do the source file list reverse order
+                    for (fromCounter = _endFrameIndex; fromCounter >= _startFrameIndex; fromCounter--)
+                    {
+                        // Use Pad to create Title File Name
+                        // Copy to the target directory
+                        string targetFiles = pID + _targetSubDir
+                                             + toCounter.ToString("D6", aCulture)
+                                             + _fileExt;
+                        toCounter++;
+                        System.IO.File.Copy(_fileListS[fromCounter], _targetPath + targetFiles);
+                    }
+                    SetText((toCounter - startNameNo).ToString() + _message_04 + _targetPath);
+                    SetText("X");
+                }
             }
-            else
+            catch (Exception e)
             {
-                // Open/Create target copy process ...
-                // Do the source file list reverse order
-                for (fromCounter = _endFrameIndex; fromCounter >= _startFrameIndex; fromCounter--)
-                {
-                    // Use Pad to create Title File Name
-                    // Copy to the target directory
-                    string targetFiles = pID + _targetSubDir
-                                         + toCounter.ToString("D6", aCulture)
-                                         + _fileExt;
-                    toCounter++;
-                    System.IO.File.Copy(_fileListS[fromCounter], _targetPath + targetFiles);
-                }
-                SetText((toCounter - startNameNo).ToString() + _message_04 + _targetPath);
+                // A generated name that already exists, a start number that is no number or a
+                // frame index past the file list stops the copy. Files copied so far stay.
+                SetText(_message_07 + " " + e.Message);
                 SetText("X");
             }
         }
@@ -744,11 +764,11 @@ namespace CineToVidPro
             Bitmap myBitmap = null;
 
             // Use Stream formally, JPG,PNG,TIF,BMP,GIF are supported with .NET 3.5
-            var aFileStream = new FileStream(theImageFileId,
-                                             FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-
             try
             {
+                // The file is read whole and closed at once, as a Bitmap reads from its stream for
+                // its lifetime. A missing file is not created.
+                var aFileStream = new MemoryStream(File.ReadAllBytes(theImageFileId));
                 myBitmap = new Bitmap(aFileStream);
             }
             catch (Exception e)

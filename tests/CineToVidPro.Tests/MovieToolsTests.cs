@@ -2,6 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -46,6 +49,17 @@ namespace CineToVidPro.Tests
         {
             using (Bitmap b = new Bitmap(new MemoryStream(File.ReadAllBytes(file))))
                 return b.GetPixel(4, 3).ToArgb();
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        // The file an entry of /proc/self/fd stands for.
+        static string OpenFile(string fd)
+        {
+            byte[] buffer = new byte[4096];
+            int n = readlink(fd, buffer, buffer.Length);
+            return n > 0 ? Encoding.UTF8.GetString(buffer, 0, n) : "";
         }
 
         static void WaitFor(Func<bool> done)
@@ -180,6 +194,77 @@ namespace CineToVidPro.Tests
                 Assert.Equal(3, Directory.GetFiles(target).Length);
                 for (int i = 0; i < 3; i++)
                     Assert.Equal(File.ReadAllBytes(frames[i]), File.ReadAllBytes(Path.Combine(target, "MVTET00000" + (5 + i) + ".png")));
+            }
+        }
+
+        [Fact]
+        public void CopyRenumberFramesRefusesAWordAsStartNumberAndStopsAtATakenName()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("MVTG");
+                SaveFrames(Path.Combine(ProjectParameters.GetFrameDir(), "0"), "MVTG0", Color.Red, Color.Green);
+                string taken = Path.Combine(ProjectParameters.GetFrameDir(), "T", "MVTGT000005.png");
+                Directory.CreateDirectory(Path.GetDirectoryName(taken));
+                File.WriteAllText(taken, "kept");
+
+                using (RenameFrames dialog = new RenameFrames("EN", form))
+                {
+                    dialog.Show();
+                    Ui.Call(dialog, "btnPlus1E_Click");
+                    Ui.Ctl(dialog, "txtStartNo").Text = "x";
+                    Ui.Call(dialog, "btnRun_Click");
+                    Assert.Equal(MSG.M[345], Ui.Ctl(dialog, "txtMessages").Text);
+                    Assert.Equal("1", Ui.Ctl(dialog, "txtStartNo").Text);
+                    Assert.True(Ui.Ctl(dialog, "btnExit").Enabled);
+
+                    Ui.Ctl(dialog, "txtStartNo").Text = "5";
+                    Ui.Call(dialog, "btnRun_Click");
+                    WaitFor(() => Ui.Ctl(dialog, "btnExit").Enabled);
+                    Assert.StartsWith(MSG.M[349], Ui.Ctl(dialog, "txtMessages").Text);
+                }
+                Assert.Equal("kept", File.ReadAllText(taken));
+            }
+        }
+
+        [Fact]
+        public void CopyRenumberFramesAfterASourceFolderChangeCopiesFromItsFirstFrame()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("MVTH");
+                SaveFrames(Path.Combine(ProjectParameters.GetFrameDir(), "0"), "MVTH0", Color.Red, Color.Green, Color.Blue);
+                string[] one = SaveFrames(Path.Combine(ProjectParameters.GetFrameDir(), "1"), "MVTH1", Color.Yellow);
+
+                using (RenameFrames dialog = new RenameFrames("EN", form))
+                {
+                    dialog.Show();
+                    Ui.Call(dialog, "btnPlus1E_Click");
+                    Ui.Call(dialog, "btnPlus1E_Click");
+                    ((NumericUpDown)Ui.Ctl(dialog, "numericUpDownSubDir")).Value = 1;
+                    Ui.Call(dialog, "btnRun_Click");
+                    WaitFor(() => Ui.Ctl(dialog, "btnExit").Enabled);
+                    Assert.StartsWith("1" + MSG.M[346], Ui.Ctl(dialog, "txtMessages").Text);
+                }
+                Assert.Equal(File.ReadAllBytes(one[0]), File.ReadAllBytes(Path.Combine(ProjectParameters.GetFrameDir(), "B", "MVTHB000000.png")));
+            }
+        }
+
+        [Fact]
+        public void CopyRenumberFramesShowsFramesWithoutHoldingThemOpen()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                NewProject("MVTI");
+                string[] frames = SaveFrames(Path.Combine(ProjectParameters.GetFrameDir(), "0"), "MVTI0", Color.Red, Color.Green);
+
+                using (RenameFrames dialog = new RenameFrames("EN", form))
+                {
+                    dialog.Show();
+                    Ui.Call(dialog, "btnPlus1S_Click");
+                    Assert.NotNull(((PictureBox)Ui.Ctl(dialog, "picBoxStart")).Image);
+                    Assert.DoesNotContain(frames[1], Directory.GetFiles("/proc/self/fd").Select(OpenFile));
+                }
             }
         }
     }
