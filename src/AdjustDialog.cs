@@ -580,7 +580,7 @@ namespace CineToVidPro
 			}
 
 			// The preview box keeps the frame's aspect ratio without the extension.
-			_picBoxSize = SetPicBoxDim(pictureBoxFrame, _aImageSize, _extW, _extH);
+			_picBoxSize = SetPicBoxDim(pictureBoxFrame, _aImageSize, _extH, _extW);
 			pictureBoxFrame.Size = _picBoxSize;
 			_picBoxXPos = lblResolution_2.Location.X;
 			_picBoxYPos = lblResolution_2.Location.Y + 18;
@@ -904,9 +904,8 @@ namespace CineToVidPro
 		{
 			if (_imagesLoaded)
 			{
-				// The stored gate offset includes half the vertical extension. For example, _extY
-				// 37 adds 18.
-				ProjectParameters.SetGateUpDownFromInt((int)numericUpDownGateUDnew.Value + _extY / 2);
+				// Stored as shown, as Apply and Return store it and the dialog loads it.
+				ProjectParameters.SetGateUpDownFromInt((int)numericUpDownGateUDnew.Value);
 				txtMessages.Text = _message01;
 			}
 		}
@@ -1554,11 +1553,11 @@ namespace CineToVidPro
 			{
 				_firstStripId = CineToVidPro.StartMovieStripId.Trim();
 				_secondStripId = CineToVidPro.SecondMovieStripId.Trim();
-				// Both IDs are cut at the position found in the first ID. This requires both to
-				// share a directory part of the same length.
+				// Each ID is cut after its own last separator; an empty second ID gives an empty
+				// name.
 				ind = _firstStripId.LastIndexOf(ProjectParameters.BackSlash);
 				_firstStripName = _firstStripId.Substring(ind + 1);
-				_secondStripName = _secondStripId.Substring(ind + 1);
+				_secondStripName = _secondStripId.Substring(_secondStripId.LastIndexOf(ProjectParameters.BackSlash) + 1);
 			}
 			else
 			{
@@ -3396,6 +3395,7 @@ namespace CineToVidPro
 			this.Name = "AdjustDialog";
 			this.Text = "AdjustDialog";
 			this.Load += new System.EventHandler(this.AdjustDialog_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AdjustDialog_FormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxFrame)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownImgUD)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownImgLR)).EndInit();

@@ -113,13 +113,31 @@ namespace CineToVidPro.Tests
                 Assert.Equal(10, ProjectParameters.GetStripAdvanceInt());
                 ((NumericUpDown)Ui.Ctl(dialog, "numericUpDownStripAdvance")).Value = 10;
                 ((NumericUpDown)Ui.Ctl(dialog, "numUpDwnScrW")).Value = 9;
+                ((NumericUpDown)Ui.Ctl(dialog, "numericUpDownGateUDnew")).Value = 2;
 
                 AnswerHoleDialog();
                 ((Button)Ui.Ctl(dialog, "btnStartExtraction")).PerformClick();
                 WaitForWorkers(form);
                 Assert.Contains("MaxScrWidth  =9\r\n", Ini(baseDir, "ADJU"));
+                Assert.Contains("GateUpDown   =2\r\n", Ini(baseDir, "ADJU"));
                 Assert.Equal(Enumerable.Range(0, 20).Select(n => "ADJU1" + n.ToString("000000") + ".png"), Frames(baseDir, "ADJU"));
                 Ui.Call(dialog, "btnReturn_Click");
+            }
+        }
+
+        [Fact]
+        public void AdjustDialogClosedWithItsCloseBoxSavesItsValues()
+        {
+            string baseDir = NewProject("ADJC", 2, "");
+            using (CineToVidPro form = Ui.Start("ADJC*adjust;" + baseDir))
+            {
+                AnswerHoleDialog();
+                Ui.Call(form, "defineAdjustExtractionParametersToolStripMenuItem_Click");
+                AdjustDialog dialog = form.TheAdjustDialog;
+                ((NumericUpDown)Ui.Ctl(dialog, "numericUpDownRot")).Value = 3;
+                dialog.Close();
+                Assert.Null(form.TheAdjustDialog);
+                Assert.Contains("FrameRot     =3\r\n", Ini(baseDir, "ADJC"));
             }
         }
 
