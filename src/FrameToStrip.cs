@@ -150,6 +150,10 @@ namespace CineToVidPro {
                 txtMessages.Text = _msg5;
                 return;
             }
+            if (_aFrameName.Length < 5) {
+                txtMessages.Text = _msg3 + "11";
+                return;
+            }
             // Frame images are stored in a subdirectory named by the fifth character of the frame
             // name.
             _aSubDirName = _aFrameName.Substring(4, 1);
@@ -224,7 +228,10 @@ namespace CineToVidPro {
             }
             _aSubDirName = aStripName.Substring(4, 1);
             _aTruncStripName = aStripName.Substring(5);
-            _stripNr = Convert.ToInt32(_aTruncStripName);
+            if (!int.TryParse(_aTruncStripName, out _stripNr)) {
+                txtMessages.Text = _msg1;
+                return;
+            }
             _frameNr = _stripNr*_stripAdvance;
             // Strip to first frame: frame = strip × advance × output fps ÷ film speed. Strip 12,
             // advance 5, 25 fps, speed 24 gives 62.5, and Convert.ToInt32 rounds half to even, so
@@ -268,7 +275,10 @@ namespace CineToVidPro {
             }
             _aSubDirName = aFrameName.Substring(4, 1);
             _aTruncFrameName = aFrameName.Substring(5);
-            theFloatVar = Convert.ToDouble(_aTruncFrameName);
+            if (!double.TryParse(_aTruncFrameName, out theFloatVar)) {
+                txtMessages.Text = _msg1;
+                return;
+            }
             // Frame to strip rounds down twice: Math.Floor here, then integer division by the
             // advance. Frame 62 at speed 24 and 25 fps gives 59.52, then 59, then strip 59 / 5 =
             // 11. A strip-to-frame-to-strip round trip can therefore land on the neighbouring
@@ -303,10 +313,17 @@ namespace CineToVidPro {
             string aString1 = "";
             int anInt2 = 0;
             string aString = tBxFrame.Text;
+            if (aString.Length < 11) {
+                txtMessages.Text = _msg3 + "11";
+                return;
+            }
             // Keeps the five-character prefix and steps the six-digit number. The strip box is
             // cleared because its value no longer matches.
             aString1 = aString.Substring(0, 5);
-            anInt2 = Convert.ToInt32(aString.Substring(5, 6));
+            if (!int.TryParse(aString.Substring(5, 6), out anInt2)) {
+                txtMessages.Text = _msg1;
+                return;
+            }
             anInt2 = anInt2 + 1;
             _aTempFrameName = "00000" + Convert.ToString(anInt2);
             aZero = _aTempFrameName.Length;
@@ -320,8 +337,15 @@ namespace CineToVidPro {
             string aString1 = "";
             int anInt2 = 0;
             string aString = tBxFrame.Text;
+            if (aString.Length < 11) {
+                txtMessages.Text = _msg3 + "11";
+                return;
+            }
             aString1 = aString.Substring(0, 5);
-            anInt2 = Convert.ToInt32(aString.Substring(5, 6));
+            if (!int.TryParse(aString.Substring(5, 6), out anInt2)) {
+                txtMessages.Text = _msg1;
+                return;
+            }
             anInt2 = anInt2 - 1;
             // Stepping down stops at zero.
             if (anInt2 < 0) {
@@ -340,9 +364,16 @@ namespace CineToVidPro {
             string aString2 = "";
             string aString = tBxStrip.Text;
 
+            if (aString.Length < 8) {
+                txtMessages.Text = _msg3 + "8";
+                return;
+            }
             aString1 = aString.Substring(0, 5);
             aString2 = aString.Substring(5, 3);
-            _stripNr = Convert.ToInt32(aString2);
+            if (!int.TryParse(aString2, out _stripNr)) {
+                txtMessages.Text = _msg1;
+                return;
+            }
             _stripNr = _stripNr + 1;
             _aTempStripName = "00000" + Convert.ToString(_stripNr);
             aZero = _aTempStripName.Length;
@@ -357,9 +388,16 @@ namespace CineToVidPro {
             string aString1 = "";
             string aString2 = "";
             string aString = tBxStrip.Text;
+            if (aString.Length < 8) {
+                txtMessages.Text = _msg3 + "8";
+                return;
+            }
             aString1 = aString.Substring(0, 5);
             aString2 = aString.Substring(5, 3);
-            _stripNr = Convert.ToInt32(aString2);
+            if (!int.TryParse(aString2, out _stripNr)) {
+                txtMessages.Text = _msg1;
+                return;
+            }
             _stripNr = _stripNr - 1;
             if (_stripNr < 0) {
                 _stripNr = 0;

@@ -58,12 +58,18 @@ namespace CineToVidPro
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on non-numeric text; fields assigned before the failing one
-            // keep their new values and the dialog stays open.
-            GetStabilizedFramePosition.theColDifference = Convert.ToInt32(txtCompDiff.Text);
-            GetStabilizedFramePosition.theThresholdPercentage = Convert.ToInt32(txtThreshold.Text);
-            GetStabilizedFramePosition.theStepWidthCol = Convert.ToInt32(txtXSteps.Text);
-            GetStabilizedFramePosition.theStepWidthRow = Convert.ToInt32(txtYSteps.Text);
+            // All four boxes are read before any is applied: on non-numeric text nothing changes
+            // and the dialog stays open.
+            int colDifference, thresholdPercentage, stepWidthCol, stepWidthRow;
+            if (!int.TryParse(txtCompDiff.Text, out colDifference) || !int.TryParse(txtThreshold.Text, out thresholdPercentage) ||
+                !int.TryParse(txtXSteps.Text, out stepWidthCol) || !int.TryParse(txtYSteps.Text, out stepWidthRow))
+            {
+                return;
+            }
+            GetStabilizedFramePosition.theColDifference = colDifference;
+            GetStabilizedFramePosition.theThresholdPercentage = thresholdPercentage;
+            GetStabilizedFramePosition.theStepWidthCol = stepWidthCol;
+            GetStabilizedFramePosition.theStepWidthRow = stepWidthRow;
             // Nothing reaches the stabilizer until this button is pressed.
             Dispose();
         }

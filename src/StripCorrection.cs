@@ -31,6 +31,11 @@ namespace CineToVidPro
 		{
 			this.theLanguage = aLanguage;
 			this.theDlgParent = aParent;
+			//
+			// The InitializeComponent() call is required for Windows Forms designer support. It
+			// comes first, so the placement below uses the dialog's own size.
+			//
+			InitializeComponent();
 			this.parentStartPoint = this.theDlgParent.Location;
 			this.positionXShift = ProjectParameters.ScreenWidth - this.Size.Width;                   
                                
@@ -49,10 +54,6 @@ namespace CineToVidPro
             	+ this.theDlgParent.Size.Width + 2,
                                                             this.parentStartPoint.Y);
           	}				
-			//
-			// The InitializeComponent() call is required for Windows Forms designer support.
-			//
-			InitializeComponent();
        		// StartPosition is Manual, so this location is kept. SetLanguage must follow
        		// InitializeComponent, and loadErrors uses msg01, which SetLanguage sets.
        		this.Location = this.thisStartPoint;
@@ -98,14 +99,16 @@ namespace CineToVidPro
             
             this.txtMessages.Text = this.msg00;
             stripURL = this.getSelectedURL();
+            if (stripURL.Length == 0) return;
             this.txtMessages.Text = msg02 + stripURL;
             this.showStrip(stripURL);
         }
 		
 		private string getSelectedURL()
 		{
-			// Trim removes the four-space indent of continuation rows.
-			string aURL = ((string)this.listBoxErrors.SelectedItem);
+			// Trim removes the four-space indent of continuation rows. With no row selected the
+			// result is empty.
+			string aURL = ((string)this.listBoxErrors.SelectedItem) ?? "";
 			return aURL.Trim();
 		}
 		
@@ -115,7 +118,8 @@ namespace CineToVidPro
             
             this.showStripImage = new System.Diagnostics.Process();
             
-            myArguments = aStripURL;
+            // Quoted so a path with spaces reaches the viewer as one argument.
+            myArguments = "\"" + aStripURL + "\"";
             
             try
             {
@@ -261,8 +265,9 @@ namespace CineToVidPro
 		  
 		  index = aStripURL.LastIndexOf(strVert);
 		  
-		  // With no backslash after position 0, both names stay empty, and the callers keep the strips.
-		  if (index < 1)
+		  // With no backslash after position 0, or no three-digit strip number after the five name
+		  // characters, both names stay empty, and the callers keep the strips.
+		  if (index < 1 || aStripURL.Length < index + 9 || !int.TryParse(aStripURL.Substring(index + 6, 3), out stripNr))
 		  {
 		  	this.txtMessages.Text = this.msg03;
 		  }
@@ -274,8 +279,7 @@ namespace CineToVidPro
 		  	startDirectory = aStripURL.Substring(0, index + 6);
 		  	string startName = aStripURL.Substring(index + 6, 3);
 		  	trailingPortion = aStripURL.Substring(index + 9);
-		    // The three characters must be digits; otherwise Convert.ToInt32 throws, and nothing
-		    // in this method catches it.
+		    // The three characters are digits, as checked above.
 		    stripNr = Convert.ToInt32(startName);
 		    preStripNr = stripNr - 1;
 		    postStripNr = stripNr + 1;

@@ -93,6 +93,13 @@ namespace CineToVidPro.Tests
                 Assert.False(ProjectParameters.GetStabilizeImgBool());
                 stabilise.PerformClick();
                 StabilizingParameter dialog = form.TheStabilizingParameter;
+                // Non-numeric text changes none of the four values and keeps the dialog open.
+                int colDifference = GetStabilizedFramePosition.theColDifference;
+                Ui.Ctl(dialog, "txtCompDiff").Text = "44";
+                Ui.Ctl(dialog, "txtXSteps").Text = "x";
+                Ui.Call(dialog, "btnApply_Click");
+                Assert.Equal(colDifference, GetStabilizedFramePosition.theColDifference);
+                Assert.False(dialog.IsDisposed);
                 Ui.Call(dialog, "btnSetDefault_Click");
                 Ui.Call(dialog, "btnApply_Click");
                 Assert.True(ProjectParameters.GetStabilizeImgBool());
@@ -150,6 +157,22 @@ namespace CineToVidPro.Tests
                 Ui.Call(dialog, "btnCalculate_Click");
                 Assert.Equal("CALC0003.jpg", strip.Text);
 
+                // A number part that is no number, or a name too short, is reported.
+                frame.Text = "";
+                strip.Text = "CALC0x02.png";
+                Ui.Call(dialog, "btnCalculate_Click");
+                Assert.Equal(MSG.M[175], messages.Text);
+                frame.Text = "CALC00000a5.jpg";
+                strip.Text = "";
+                Ui.Call(dialog, "btnCalculate_Click");
+                Assert.Equal(MSG.M[175], messages.Text);
+                frame.Text = "CAL";
+                Ui.Call(dialog, "btnShow1_Click");
+                Assert.Equal(MSG.M[177] + "11", messages.Text);
+                frame.Text = "";
+                Ui.Call(dialog, "btnPlusF_Click");
+                Assert.Equal(MSG.M[177] + "11", messages.Text);
+
                 strip.Text = "CALC0002.png";
                 Ui.Call(dialog, "btnShow2_Click");
                 Assert.Equal(new[] { Path.Combine(baseDir, "CALC", "STRIPS", "CALC0002.png") }, Viewed(baseDir));
@@ -182,7 +205,8 @@ namespace CineToVidPro.Tests
         public void HandleDetectedErrorsShowsSelectedStripAndSetsStartAndEndStrip()
         {
             string baseDir = Ui.NewProjectBase("ERRS");
-            string strips = Path.Combine(baseDir, "ERRS", "STRIPS");
+            string strips = Path.Combine(baseDir, "ERRS", "old scans");
+            Directory.CreateDirectory(strips);
             foreach (string name in new[] { "ERRS0004.png", "ERRS0005.png", "ERRS0006.png" })
                 File.WriteAllText(Path.Combine(strips, name), "");
             using (CineToVidPro form = Ui.Start("ERRS*errors;" + baseDir))
@@ -190,16 +214,25 @@ namespace CineToVidPro.Tests
                 ProjectParameters.SetImgViewer(Viewer(baseDir));
                 ErrorFile.WriteToError(Path.Combine(strips, "ERRS0005.png"), true, 0);
                 ErrorFile.WriteToError("3" + MSG.M[134], false, 0);
+                // As Generate Frames records a file in the strip folder whose name has no strip number.
+                ErrorFile.WriteToError(Path.Combine(strips, "notes.txt"), true, 17);
+                ErrorFile.WriteToError("Probably formatting error in Strip " + Path.Combine(strips, "notes.txt"), false, 0);
                 Ui.Call(form, "handleDetectedErrorsToolStripMenuItem_Click");
                 StripCorrection dialog = form.TheStripCorrectionDialog;
                 ListBox list = (ListBox)Ui.Ctl(dialog, "listBoxErrors");
 
+                Ui.Call(dialog, "btnSelStrip_Click");
+                Assert.Equal(MSG.M[400], Ui.Ctl(dialog, "txtMessages").Text);
+
                 // A continuation row is no strip name: the strips stay.
                 ProjectParameters.SetStartStrip("ERRS0006.png");
-                list.SelectedIndex = 1;
-                Ui.Call(dialog, "btnExtractFrames_Clicked");
-                Assert.Equal(MSG.M[403], Ui.Ctl(dialog, "txtMessages").Text);
-                Assert.Equal("ERRS0006.png", ProjectParameters.GetStartStrip());
+                foreach (int row in new[] { 1, list.Items.Cast<string>().ToList().FindIndex(r => r.EndsWith("notes.txt")) })
+                {
+                    list.SelectedIndex = row;
+                    Ui.Call(dialog, "btnExtractFrames_Clicked");
+                    Assert.Equal(MSG.M[403], Ui.Ctl(dialog, "txtMessages").Text);
+                    Assert.Equal("ERRS0006.png", ProjectParameters.GetStartStrip());
+                }
 
                 list.SelectedIndex = 0;
                 Ui.Call(dialog, "btnSelStrip_Click");
