@@ -482,9 +482,9 @@ namespace CineToVidPro
                 case 7: // 'po6-h*F(Direct)';
                     result = "25.0";
                     break;
-                case 8: // 'po8-G*F(Direct)';
-                    if (chkImgSec.Checked) result = "16.666";
-                    else result = "24.0";
+                case 8: // 'po8-G*F(Direct)'; ticked is 24, as chkImgSec_CheckedChanged stores it
+                    if (chkImgSec.Checked) result = "24.0";
+                    else result = "16.666";
                     break;
                 case 9: // 'po8-G*J(Direct)';
                 case 10: // 'po8-G*U(Direct)';

@@ -105,7 +105,7 @@ namespace CineToVidPro
                 case 7: case 9: case 10: case 13: case 14:
                     return "25.0";
                 case 8:
-                    return _imgSec ? "16.666" : "24.0";
+                    return _imgSec ? "24.0" : "16.666";
                 case 11:
                     return _imgSec ? "18.0" : "24.0";
                 case 0: case 1: case 2: case 3: case 4: case 5: case 6: case 12: case 15:

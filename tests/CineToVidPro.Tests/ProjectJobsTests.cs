@@ -43,6 +43,7 @@ namespace CineToVidPro.Tests
                 ((ComboBox)Ui.Ctl(form, "cmbFilmType")).SelectedIndex = 8;
                 Assert.True(((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked);
                 Assert.Equal(24, ProjectParameters.GetFramesSecInt());
+                Assert.Equal("24.0", Ui.Call(form, "EvaluateFPS", 8));
                 ((ComboBox)Ui.Ctl(form, "cmbFilmType")).SelectedIndex = 11;
                 Assert.Equal(new[] { 528, 392 }, new[] { ProjectParameters.GetFrameWidthInt(), ProjectParameters.GetFrameHeightInt() });
                 Assert.True(((CheckBox)Ui.Ctl(form, "chkImgSec")).Checked);
