@@ -146,10 +146,12 @@ namespace CineToVidPro
         //++++++++++++++++++++++++++++++++++++++
         private void btnReset_Click(object sender, EventArgs e)
         {
+            compressionRate = 80;
             txtCompRate.Text = "80";
             // The handler fires only if JPG was unchecked, and then overwrites the text with
-            // compressionRate.
+            // compressionRate; the slider is set here for a JPG box that was already checked.
             chk_JPG.Checked = true;
+            trackBarJPGQuality.Value = compressionRate;
           
             txtMessages.Text = msg2; 
         }
@@ -190,6 +192,9 @@ namespace CineToVidPro
             {
                 chk_JPG.Checked = true;
                 x = ProjectParameters.GetImgCompRateInt();
+                // A PNG project stores 0, which is no JPG quality.
+                if ((x < 1) || (x > 100))
+                    x = 80;
             }
             txtCompRate.Text = x.ToString();
             trackBarJPGQuality.Value = x;
@@ -204,7 +209,8 @@ namespace CineToVidPro
             {
                 chk_PNG.Checked = false;
                 x = compressionRate;
-                if ((x < 0) || (x > 100))
+                // 0 is the PNG value, not a JPG quality.
+                if ((x < 1) || (x > 100))
                     x = 80;
                 
             }

@@ -50,6 +50,28 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void FrameSavingParametersOfferQuality80ForJpgAfterPngAndOnReset()
+        {
+            ProjectParameters.SetFrameType("PNG");
+            string baseDir = Ui.NewProjectBase("FSAW");
+            using (CineToVidPro form = Ui.Start("FSAW*saving;" + baseDir))
+            {
+                Ui.Call(form, "setFrameSavingParametersToolStripMenuItem_Click");
+                FrameSavingParameters dialog = Application.OpenForms.OfType<FrameSavingParameters>().Single();
+                ((CheckBox)Ui.Ctl(dialog, "chk_JPG")).Checked = true;
+                Assert.Equal("80", Ui.Ctl(dialog, "txtCompRate").Text);
+
+                TrackBar slider = (TrackBar)Ui.Ctl(dialog, "trackBarJPGQuality");
+                slider.Value = 30;
+                Ui.Call(dialog, "trackBarJPGQuality_Scroll");
+                Ui.Call(dialog, "btnReset_Click");
+                Assert.Equal(80, slider.Value);
+                Assert.Equal("80", Ui.Ctl(dialog, "txtCompRate").Text);
+                dialog.Dispose();
+            }
+        }
+
+        [Fact]
         public void SharpeningParametersRefuseContrastOutOfRangeAndStoreModifiedMatrix()
         {
             ProjectParameters.SetSharpMatrix("");
