@@ -129,7 +129,9 @@ namespace CineToVidPro {
             //---------------------------------
             // Is there a strip ?
             if (_nrFiles < 1) {
-                // Returns before the up/down ranges are set, so they keep their designer defaults.
+                // Without strips both up/down controls stay at 0, so their handlers never run.
+                this.nudFirstStrip.Maximum = 0;
+                this.nudLastStrip.Maximum  = 0;
                 this.lblAvailableNr.Text = _availPrefix + "0";
                 this.txtMessages.Text    = _msg02;
                 return;
@@ -247,10 +249,15 @@ namespace CineToVidPro {
             compoundName       = ProjectParameters.GetPNGOptimizer();
             //-----------------------------------------------
             //-log xxx\PNGOpti.log
-            swParameter        = " -log " + ProjectParameters.GetStripDir().Substring(0,p) + @"PNGOpti.log "   //Important : forgot space after log path
+            swParameter        = " -log \"" + ProjectParameters.GetStripDir().Substring(0,p) + @"PNGOpti.log"" "   //Important : forgot space after log path
                                           + " -f5 -zc1 -zm8 -zs2 ";
 
             //------------------------------------------------------------------
+            //  Is there a strip ?
+            if (_nrFiles < 1) {
+                this.txtMessages.Text = _msg02;
+                return;
+            }
             //  Test on first greater than last
             if (_firstStrip > _lastStrip) {
                 // This is checked before any process is started, so a reversed range launches

@@ -137,6 +137,35 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void OptimizePngStripsStopsWithoutStripsAndLogsIntoAFolderWithASpace()
+        {
+            using (CineToVidPro form = Ui.Start(null))
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "ctv opti " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Directory.CreateDirectory(Path.Combine(dir, "STRIPS"));
+                ProjectParameters.SetStripDir(Path.Combine(dir, "STRIPS"));
+                ProjectParameters.SetPNGOptimizer("/usr/bin/optipng");
+                using (OptiPNG dialog = new OptiPNG("EN", form))
+                {
+                    dialog.Show();
+                    ((NumericUpDown)Ui.Ctl(dialog, "nudLastStrip")).UpButton();
+                    Ui.Call(dialog, "btnRun_Click");
+                    Assert.Equal(MSG.M[326], Ui.Ctl(dialog, "txtMessages").Text);
+                }
+
+                SaveFrames(Path.Combine(dir, "STRIPS"), "MVTS", Color.Red);
+                string log = Path.Combine(dir, "PNGOpti.log");
+                using (OptiPNG dialog = new OptiPNG("EN", form))
+                {
+                    dialog.Show();
+                    Ui.Call(dialog, "btnRun_Click");
+                    WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("MVTS000000.png"));
+                }
+                Assert.Contains("MVTS000000.png", File.ReadAllText(log));
+            }
+        }
+
+        [Fact]
         public void CleanFramesCopiesPrecedingFrameOverActualOnDisk()
         {
             using (CineToVidPro form = Ui.Start(null))
