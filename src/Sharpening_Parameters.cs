@@ -35,6 +35,8 @@ namespace CineToVidPro {
                 sharpenParms = "03;01;05";
                 ProjectParameters.SetSharpMatrix(sharpenParms);
             } else if (sharpenParms.Trim().Length > 12 || sharpenParms.Trim().Length < 1) {
+                // A string of the wrong length is replaced by the balanced values.
+                aRadius = "3" + decSep + "00"; aContrast = "1" + decSep + "00"; aThreshold = "05";
                 sharpenParms = aRadius + ";" + aContrast + ";" + aThreshold;
                 ProjectParameters.SetSharpMatrix(sharpenParms);
                 theParent._theRadius = (float)Convert.ToDouble(aRadius);
@@ -92,30 +94,34 @@ namespace CineToVidPro {
         private bool setSharpeningParms(string aRadius, string aContrast, string aThreshold) {
             bool illparameter = false;
             char separator = Convert.ToChar(ProjectParameters.getDecimalSeparator());
+            // The values reach the parent only when all three are in range; text that is no
+            // number counts as out of range.
+            float radius, contrast;
+            int threshold;
             // convert radius
-            theParent._theRadius = (float) Convert.ToDouble(aRadius.Trim());
             // Allowed ranges: radius 0.1 to 10, contrast 0.1 to 2.0, threshold 1 to 10. These
             // match the hint labels on the form.
-            if (theParent._theRadius < 0.1f || theParent._theRadius > 10f) {
-                Console.WriteLine("radius = " + theParent._theRadius.ToString() + ". a radius =" + aRadius);
+            if (!float.TryParse(aRadius.Trim(), out radius) || radius < 0.1f || radius > 10f) {
+                Console.WriteLine("radius = " + radius.ToString() + ". a radius =" + aRadius);
                 illparameter = true;
             }
             // convert contrast
-            theParent._theContrast = (float) Convert.ToDouble(aContrast.Trim());
-            if (theParent._theContrast < 0.1f || theParent._theContrast > 2.0f) {
-                Console.WriteLine("contrast = " + theParent._theContrast.ToString() + ". a contrast =" + aContrast);
+            if (!float.TryParse(aContrast.Trim(), out contrast) || contrast < 0.1f || contrast > 2.0f) {
+                Console.WriteLine("contrast = " + contrast.ToString() + ". a contrast =" + aContrast);
                 illparameter = true;
             }
             // convert threshold
-            theParent._theThreshold = Convert.ToInt32(aThreshold.Trim());
+            int.TryParse(aThreshold.Trim(), out threshold);
             // Pads the threshold to two digits so the message shows "05" rather than "5".
             if (aThreshold.Trim().Length < 2) { aThreshold = "0" + aThreshold; }
-            theParent._theThreshold = Convert.ToInt32(aThreshold);
-            if (theParent._theThreshold < 1 || theParent._theThreshold > 10) {
-                Console.WriteLine("threshold = " + theParent._theThreshold);
+            if (!int.TryParse(aThreshold, out threshold) || threshold < 1 || threshold > 10) {
+                Console.WriteLine("threshold = " + threshold);
                 illparameter = true;
             } else {
                 btnReturn.Enabled = true;
+            }
+            if (!illparameter) {
+                theParent._theRadius = radius; theParent._theContrast = contrast; theParent._theThreshold = threshold;
             }
             // Only the overall result is shown: one out-of-range message, or all three accepted
             // values.
@@ -143,9 +149,9 @@ namespace CineToVidPro {
             System.Globalization.CultureInfo culture =
                      System.Globalization.CultureInfo.CurrentCulture;
             string decSep = ProjectParameters.getDecimalSeparator();
-            r = Convert.ToString(radius, culture);
+            r = radius.ToString("0.00", culture);
             if (r.StartsWith(decSep)) r = "0" + r;
-            c = Convert.ToString(contrast, culture);
+            c = contrast.ToString("0.00", culture);
             if (c.StartsWith(decSep)) c = "0" + c;
             t = Convert.ToString(threshold, culture);
             // Threshold is padded to two digits, for example 5 becomes "05".
@@ -167,7 +173,7 @@ namespace CineToVidPro {
             aThreshold = "05";
             tBxRadius.Text = aRadius; tBxContrast.Text = aContrast; tBxThreshold.Text = aThreshold;
             tbxMessages.Text = "";
-            setSharpeningParms(aRadius, aContrast, aThreshold);
+            valueOutOfRange = setSharpeningParms(aRadius, aContrast, aThreshold);
             btnReturn.Enabled = true;
             btnReturn.Select();
         }
@@ -180,7 +186,7 @@ namespace CineToVidPro {
             aThreshold = "05";
             tBxRadius.Text = aRadius; tBxContrast.Text = aContrast; tBxThreshold.Text = aThreshold;
             tbxMessages.Text = "";
-            setSharpeningParms(aRadius, aContrast, aThreshold);
+            valueOutOfRange = setSharpeningParms(aRadius, aContrast, aThreshold);
             btnReturn.Enabled = true;
             btnReturn.Select();
         }
@@ -194,7 +200,7 @@ namespace CineToVidPro {
             aThreshold = "05";
             tBxRadius.Text = aRadius; tBxContrast.Text = aContrast; tBxThreshold.Text = aThreshold;
             tbxMessages.Text = "";
-            setSharpeningParms(aRadius, aContrast, aThreshold);
+            valueOutOfRange = setSharpeningParms(aRadius, aContrast, aThreshold);
             btnReturn.Enabled = true;
             btnReturn.Select();
         }
@@ -203,8 +209,8 @@ namespace CineToVidPro {
         /// Returns to CineToVidPro if the values are in range.
         /// </summary>
         private void btnReturn_Click(object sender, EventArgs e) {
-            // valueOutOfRange is set only by btnSetMod_Click, so it reflects the last typed
-            // values, not a preset.
+            // valueOutOfRange is set by btnSetMod_Click and by the presets, so it reflects the
+            // last values set.
             if (!valueOutOfRange) exit();
         }
 

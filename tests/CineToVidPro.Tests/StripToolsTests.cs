@@ -84,6 +84,7 @@ namespace CineToVidPro.Tests
                 Ui.Ctl(dialog, "tBxContrast").Text = "5";
                 Ui.Call(dialog, "btnSetMod_Click");
                 Assert.Equal(MSG.M[424], Ui.Ctl(dialog, "tbxMessages").Text);
+                Assert.Equal(1f, form._theContrast);
 
                 Ui.Ctl(dialog, "tBxContrast").Text = "1" + sep + "2";
                 Ui.Call(dialog, "btnSetMod_Click");
@@ -91,6 +92,28 @@ namespace CineToVidPro.Tests
                 Assert.Null(form.Sharpening_ParametersDialog);
                 Ui.Call(form, "saveParametersOfActiveProjectToolStripMenuItem_Click");
                 Assert.Contains("SharpenMatrix=3" + sep + "00;1" + sep + "20;05\r\n", Ini(baseDir, "SHRP"));
+            }
+        }
+
+        [Fact]
+        public void SharpeningParametersTakeBalancedForAStoredStringTooLongRefuseTextAndReturnAfterAPreset()
+        {
+            string baseDir = Ui.NewProjectBase("SHRQ");
+            string sep = ProjectParameters.getDecimalSeparator();
+            using (CineToVidPro form = Ui.Start("SHRQ*sharp;" + baseDir))
+            {
+                ProjectParameters.SetSharpMatrix("3" + sep + "000;1" + sep + "000;05");
+                Ui.Call(form, "defineSharpeningParametersToolStripMenuItem_Click");
+                Sharpening_Parameters dialog = form.Sharpening_ParametersDialog;
+                Assert.Equal("3" + sep + "00", Ui.Ctl(dialog, "tBxRadius").Text);
+                Assert.Equal("3" + sep + "00;1" + sep + "00;05", ProjectParameters.GetSharpMatrixString());
+
+                Ui.Ctl(dialog, "tBxRadius").Text = "abc";
+                Ui.Call(dialog, "btnSetMod_Click");
+                Assert.Equal(MSG.M[424], Ui.Ctl(dialog, "tbxMessages").Text);
+                Ui.Call(dialog, "btnBalanced_Click");
+                Ui.Call(dialog, "btnReturn_Click");
+                Assert.Null(form.Sharpening_ParametersDialog);
             }
         }
 
