@@ -24,8 +24,10 @@ namespace CineToVidPro
 
         /// <summary>
         /// Returns the size of the sound buffer built for this strip, in bytes. The strip id must
-        /// contain a backslash and a dot after it, or the name extraction below fails.
+        /// contain a backslash and a dot after it, or the name extraction below fails. The
+        /// extraction threads share the fields above, so they take turns here and in the join.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static int ExtractSound(MovieStrip aMovieStrip, string aStripId)
         {
             int i = 0;
@@ -57,8 +59,10 @@ namespace CineToVidPro
 
         /// <summary>
         /// Concatenates the .raw files in name order into &lt;project id&gt;.raw. Entries without
-        /// the .raw ending and that file itself are ignored.
+        /// the .raw ending and that file itself are ignored. A file that cannot be read or written
+        /// is reported in the error file, and both files are released.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static void JoinSoundFiles(string[] theFileNames) 
         {
             int rawFilesLength = 0;
@@ -106,12 +110,11 @@ namespace CineToVidPro
                 }
                 bWriter.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                /*
-                * It could be that this raw_file does not exist. This is fine.
-                * We simple do not write anything.
-                */
+                ErrorFile.WriteToError(MSG.M[93] + _targetFile + ": " + ex.Message, true, 0);
+                if (_sourceFs != null) { _sourceFs.Close(); }
+                if (bWriter != null) { bWriter.Close(); }
             }
 
         }
