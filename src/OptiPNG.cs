@@ -241,10 +241,11 @@ namespace CineToVidPro {
             int p              = 0;
 
             ds                 = ProjectParameters.GetStripDir().ToUpper();
-            // The strip path must contain STRIPS in any case, or p is -1 and the Substring below
-            // cannot take it. The log goes in the folder that holds STRIPS: C:\FILM\STRIPS\ gives
-            // p = 8 and C:\FILM\PNGOpti.log.
+            // The log goes in the folder that holds STRIPS (in any case): C:\FILM\STRIPS\ gives
+            // p = 8 and C:\FILM\PNGOpti.log. A strip folder of another name gives the folder
+            // that holds it.
             p                  = ds.IndexOf("STRIPS");
+            if (p < 0) { p = ds.LastIndexOf(ProjectParameters.BackSlash) + 1; }
 
             compoundName       = ProjectParameters.GetPNGOptimizer();
             //-----------------------------------------------

@@ -137,13 +137,13 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
-        public void OptimizePngStripsStopsWithoutStripsAndLogsIntoAFolderWithASpace()
+        public void OptimizePngStripsStopsWithoutStripsAndLogsBesideAStripFolderOfAnyName()
         {
             using (CineToVidPro form = Ui.Start(null))
             {
                 string dir = Path.Combine(Path.GetTempPath(), "ctv opti " + Guid.NewGuid().ToString("N").Substring(0, 8));
-                Directory.CreateDirectory(Path.Combine(dir, "STRIPS"));
-                ProjectParameters.SetStripDir(Path.Combine(dir, "STRIPS"));
+                Directory.CreateDirectory(Path.Combine(dir, "scans"));
+                ProjectParameters.SetStripDir(Path.Combine(dir, "scans"));
                 ProjectParameters.SetPNGOptimizer("/usr/bin/optipng");
                 using (OptiPNG dialog = new OptiPNG("EN", form))
                 {
@@ -153,7 +153,7 @@ namespace CineToVidPro.Tests
                     Assert.Equal(MSG.M[326], Ui.Ctl(dialog, "txtMessages").Text);
                 }
 
-                SaveFrames(Path.Combine(dir, "STRIPS"), "MVTS", Color.Red);
+                SaveFrames(Path.Combine(dir, "scans"), "MVTS", Color.Red);
                 string log = Path.Combine(dir, "PNGOpti.log");
                 using (OptiPNG dialog = new OptiPNG("EN", form))
                 {
