@@ -129,7 +129,9 @@ namespace CineToVidPro {
             //---------------------------------
             // Is there a strip ?
             if (_nrFiles < 1) {
-                // Returns before the up/down ranges are set, so they keep their designer defaults.
+                // Without strips both up/down controls stay at 0, so their handlers never run.
+                this.nudFirstStrip.Maximum = 0;
+                this.nudLastStrip.Maximum  = 0;
                 this.lblAvailableNr.Text = _availPrefix + "0";
                 this.txtMessages.Text    = _msg02;
                 return;
@@ -239,18 +241,24 @@ namespace CineToVidPro {
             int p              = 0;
 
             ds                 = ProjectParameters.GetStripDir().ToUpper();
-            // The strip path must contain STRIPS in any case, or p is -1 and the Substring below
-            // cannot take it. The log goes in the folder that holds STRIPS: C:\FILM\STRIPS\ gives
-            // p = 8 and C:\FILM\PNGOpti.log.
+            // The log goes in the folder that holds STRIPS (in any case): C:\FILM\STRIPS\ gives
+            // p = 8 and C:\FILM\PNGOpti.log. A strip folder of another name gives the folder
+            // that holds it.
             p                  = ds.IndexOf("STRIPS");
+            if (p < 0) { p = ds.LastIndexOf(ProjectParameters.BackSlash) + 1; }
 
             compoundName       = ProjectParameters.GetPNGOptimizer();
             //-----------------------------------------------
             //-log xxx\PNGOpti.log
-            swParameter        = " -log " + ProjectParameters.GetStripDir().Substring(0,p) + @"PNGOpti.log "   //Important : forgot space after log path
+            swParameter        = " -log \"" + ProjectParameters.GetStripDir().Substring(0,p) + @"PNGOpti.log"" "   //Important : forgot space after log path
                                           + " -f5 -zc1 -zm8 -zs2 ";
 
             //------------------------------------------------------------------
+            //  Is there a strip ?
+            if (_nrFiles < 1) {
+                this.txtMessages.Text = _msg02;
+                return;
+            }
             //  Test on first greater than last
             if (_firstStrip > _lastStrip) {
                 // This is checked before any process is started, so a reversed range launches

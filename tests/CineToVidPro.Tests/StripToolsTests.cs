@@ -50,6 +50,28 @@ namespace CineToVidPro.Tests
         }
 
         [Fact]
+        public void FrameSavingParametersOfferQuality80ForJpgAfterPngAndOnReset()
+        {
+            ProjectParameters.SetFrameType("PNG");
+            string baseDir = Ui.NewProjectBase("FSAW");
+            using (CineToVidPro form = Ui.Start("FSAW*saving;" + baseDir))
+            {
+                Ui.Call(form, "setFrameSavingParametersToolStripMenuItem_Click");
+                FrameSavingParameters dialog = Application.OpenForms.OfType<FrameSavingParameters>().Single();
+                ((CheckBox)Ui.Ctl(dialog, "chk_JPG")).Checked = true;
+                Assert.Equal("80", Ui.Ctl(dialog, "txtCompRate").Text);
+
+                TrackBar slider = (TrackBar)Ui.Ctl(dialog, "trackBarJPGQuality");
+                slider.Value = 30;
+                Ui.Call(dialog, "trackBarJPGQuality_Scroll");
+                Ui.Call(dialog, "btnReset_Click");
+                Assert.Equal(80, slider.Value);
+                Assert.Equal("80", Ui.Ctl(dialog, "txtCompRate").Text);
+                dialog.Dispose();
+            }
+        }
+
+        [Fact]
         public void SharpeningParametersRefuseContrastOutOfRangeAndStoreModifiedMatrix()
         {
             ProjectParameters.SetSharpMatrix("");
@@ -62,6 +84,7 @@ namespace CineToVidPro.Tests
                 Ui.Ctl(dialog, "tBxContrast").Text = "5";
                 Ui.Call(dialog, "btnSetMod_Click");
                 Assert.Equal(MSG.M[424], Ui.Ctl(dialog, "tbxMessages").Text);
+                Assert.Equal(1f, form._theContrast);
 
                 Ui.Ctl(dialog, "tBxContrast").Text = "1" + sep + "2";
                 Ui.Call(dialog, "btnSetMod_Click");
@@ -69,6 +92,28 @@ namespace CineToVidPro.Tests
                 Assert.Null(form.Sharpening_ParametersDialog);
                 Ui.Call(form, "saveParametersOfActiveProjectToolStripMenuItem_Click");
                 Assert.Contains("SharpenMatrix=3" + sep + "00;1" + sep + "20;05\r\n", Ini(baseDir, "SHRP"));
+            }
+        }
+
+        [Fact]
+        public void SharpeningParametersTakeBalancedForAStoredStringTooLongRefuseTextAndReturnAfterAPreset()
+        {
+            string baseDir = Ui.NewProjectBase("SHRQ");
+            string sep = ProjectParameters.getDecimalSeparator();
+            using (CineToVidPro form = Ui.Start("SHRQ*sharp;" + baseDir))
+            {
+                ProjectParameters.SetSharpMatrix("3" + sep + "000;1" + sep + "000;05");
+                Ui.Call(form, "defineSharpeningParametersToolStripMenuItem_Click");
+                Sharpening_Parameters dialog = form.Sharpening_ParametersDialog;
+                Assert.Equal("3" + sep + "00", Ui.Ctl(dialog, "tBxRadius").Text);
+                Assert.Equal("3" + sep + "00;1" + sep + "00;05", ProjectParameters.GetSharpMatrixString());
+
+                Ui.Ctl(dialog, "tBxRadius").Text = "abc";
+                Ui.Call(dialog, "btnSetMod_Click");
+                Assert.Equal(MSG.M[424], Ui.Ctl(dialog, "tbxMessages").Text);
+                Ui.Call(dialog, "btnBalanced_Click");
+                Ui.Call(dialog, "btnReturn_Click");
+                Assert.Null(form.Sharpening_ParametersDialog);
             }
         }
 
