@@ -111,7 +111,6 @@ namespace CineToVidPro {
                 illparameter = true;
             }
             // convert threshold
-            int.TryParse(aThreshold.Trim(), out threshold);
             // Pads the threshold to two digits so the message shows "05" rather than "5".
             if (aThreshold.Trim().Length < 2) { aThreshold = "0" + aThreshold; }
             if (!int.TryParse(aThreshold, out threshold) || threshold < 1 || threshold > 10) {
