@@ -1537,10 +1537,13 @@ namespace CineToVidPro
             }
 
         /// <summary>
-        /// Two files hold the same source frame when their six-digit numbers map to the same
-        /// rounded position on the source time base. The digits are read from ten to five
-        /// characters before the end of the name, so both names must end in a four-character
-        /// extension such as ".jpg". actImgId's length is used to index both names.
+        /// Two files hold the same source frame when their six-digit numbers map back to the same
+        /// source frame, the way Generate Frames numbered them: it writes source frame k to the
+        /// rounded (type 7) or truncated (types 9, 10 and 13) k*fps/speed and its copy right after
+        /// it when the next frame is two further on. Types 8, 11 and 12 have no copies. The digits
+        /// are read from ten to five characters before the end of the name, so both names must end
+        /// in a four-character extension such as ".jpg". actImgId's length is used to index both
+        /// names.
         /// </summary>
         private int TestIfDuplicate(string actImgId, string follImgId)
             {
@@ -1558,37 +1561,36 @@ namespace CineToVidPro
             dbl01 = Convert.ToDouble(num01);
             dbl02 = Convert.ToDouble(num02);
 
-            // Types below 7, types 10, 11 and 12, and types above 13 always return 0.
+            // Types below 7, types 8, 11 and 12, and types above 13 always return 0.
             if (_filmType < 7)
                 testDuplicate = 0;
             if (_filmType == 7)
                 {
-                stripnr1 = Convert.ToInt32(Math.Round(((dbl01)*(16.6666)/_videoSpeed)));
-                stripnr2 = Convert.ToInt32(Math.Round(((dbl02)*(16.6666)/_videoSpeed)));
+                stripnr1 = Convert.ToInt32(Math.Ceiling(((dbl01 + 0.5)*(16.6666)/_videoSpeed)));
+                stripnr2 = Convert.ToInt32(Math.Ceiling(((dbl02 + 0.5)*(16.6666)/_videoSpeed)));
                 if (stripnr1 == stripnr2)
                     testDuplicate = 1;
                 else
                     testDuplicate = 0;
                 }
-            // Example at _videoSpeed 25: file 12 gives 12*18/25 = 8.64, which rounds to 9, and
-            // file 13 gives 9.36, also 9, so 13 is a duplicate of 12. Math.Round sends halves to
-            // the even number, so 8.5 becomes 8.
-            if (_filmType == 8 || _filmType == 9)
+            // Example at _videoSpeed 25: source frame 2 is file 2*25/18 = 2 and frame 3 file 4, so
+            // file 3 is the copy: files 2 and 3 give (2+1)*18/25 = 2.16 and 2.88, both up to 3.
+            if (_filmType == 9 || _filmType == 10)
                 {
-                stripnr1 = Convert.ToInt32(Math.Round(((dbl01)*18/_videoSpeed)));
-                stripnr2 = Convert.ToInt32(Math.Round(((dbl02)*18/_videoSpeed)));
+                stripnr1 = Convert.ToInt32(Math.Ceiling(((dbl01 + 1)*18/_videoSpeed)));
+                stripnr2 = Convert.ToInt32(Math.Ceiling(((dbl02 + 1)*18/_videoSpeed)));
                 if (stripnr1 == stripnr2)
                     testDuplicate = 1;
                 else
                     testDuplicate = 0;
                 }
 			
-			if (_filmType == 10 || _filmType == 11)
+			if (_filmType == 8 || _filmType == 11)
 				testDuplicate = 0;
 			if (_filmType == 13)
 				{
-					stripnr1 = Convert.ToInt32(Math.Round(((dbl01)*16.66666/_videoSpeed)));
-					stripnr2 = Convert.ToInt32(Math.Round(((dbl02)*16.66666/_videoSpeed)));
+					stripnr1 = Convert.ToInt32(Math.Ceiling(((dbl01 + 1)*16/_videoSpeed)));
+					stripnr2 = Convert.ToInt32(Math.Ceiling(((dbl02 + 1)*16/_videoSpeed)));
 					if (stripnr1 == stripnr2)
 						testDuplicate = 1;
 					else
@@ -1618,28 +1620,28 @@ namespace CineToVidPro
                 testDuplicate = 0;
             if (_filmType == 7)
                 {
-                stripnr1 = Convert.ToInt32(Math.Round(((num01)*(16.6666)/_videoSpeed)));
-                stripnr2 = Convert.ToInt32(Math.Round(((num02)*(16.6666)/_videoSpeed)));
+                stripnr1 = Convert.ToInt32(Math.Ceiling(((num01 + 0.5)*(16.6666)/_videoSpeed)));
+                stripnr2 = Convert.ToInt32(Math.Ceiling(((num02 + 0.5)*(16.6666)/_videoSpeed)));
                 if (stripnr1 == stripnr2)
                     testDuplicate = 1;
                 else
                     testDuplicate = 0;
                 }
-            if (_filmType == 8 || _filmType == 9)
+            if (_filmType == 9 || _filmType == 10)
                 {
-                stripnr1 = Convert.ToInt32(Math.Round(((num01)*18/_videoSpeed)));
-                stripnr2 = Convert.ToInt32(Math.Round(((num02)*18/_videoSpeed)));
+                stripnr1 = Convert.ToInt32(Math.Ceiling(((num01 + 1)*18/_videoSpeed)));
+                stripnr2 = Convert.ToInt32(Math.Ceiling(((num02 + 1)*18/_videoSpeed)));
                 if (stripnr1 == stripnr2)
                     testDuplicate = 1;
                 else
                     testDuplicate = 0;
                 }
-			if (_filmType == 10 || _filmType == 11)
+			if (_filmType == 8 || _filmType == 11)
 				testDuplicate = 0;
 			if (_filmType == 13)
 				{
-					stripnr1 = Convert.ToInt32(Math.Round(((num01)*16.66666/_videoSpeed)));
-					stripnr2 = Convert.ToInt32(Math.Round(((num02)*16.66666/_videoSpeed)));
+					stripnr1 = Convert.ToInt32(Math.Ceiling(((num01 + 1)*16/_videoSpeed)));
+					stripnr2 = Convert.ToInt32(Math.Ceiling(((num02 + 1)*16/_videoSpeed)));
 					if (stripnr1 == stripnr2)
 						testDuplicate = 1;
 					else

@@ -312,22 +312,24 @@ namespace CineToVidPro.Tests
             using (CineToVidPro form = Ui.Start(null))
             {
                 NewProject("CLND");
-                ProjectParameters.SetFilmTypeFromInt(9); // 18 fps at 25: file 2 repeats file 1
-                string[] frames = GreyFrames("CLND1", 8, new[] { 150, 150, 150, 150, 150, 150 }, 1, 2);
+                ProjectParameters.SetFilmTypeFromInt(9); // 18 fps at 25: file 3 repeats file 2, file 2 is its own frame
+                string[] frames = GreyFrames("CLND1", 8, new[] { 150, 150, 150, 150, 150, 150 }, 2, 3);
 
                 ImageCleaner cleaner = OpenCleaner(form, frames[1]);
+                Ui.Call(cleaner, "btnNext_Click");
+                Assert.Equal(90, SpotOf(frames[2]));
                 CorrectAll(cleaner);
                 Ui.Call(cleaner, "btnBackOnestrip_Click");
                 cleaner.ExitDialog();
 
-                Assert.Equal(150, SpotOf(frames[1]));
                 Assert.Equal(150, SpotOf(frames[2]));
+                Assert.Equal(150, SpotOf(frames[3]));
             }
         }
 
         [Theory]
         [InlineData(0, 4, 2)]  // one strip ahead is the last file, which has no following frame
-        [InlineData(7, 8, 4)]  // 16 2/3 fps at 25: 2 source frames ahead of file 1
+        [InlineData(7, 8, 3)]  // 16 2/3 fps at 25: file 1 copies source frame 0, file 3 is frame 2
         [InlineData(13, 8, 4)]
         public void CleanFramesOneStripForwardLandsOnTheFrameOneStripAhead(int filmType, int count, int expected)
         {
