@@ -178,12 +178,11 @@ namespace CineToVidPro
             lblTargetDir.Text = _targetPath;
             numericUpDownSubDir.Value = Convert.ToInt32(_sourceSubDir);
             _sourcePath = _framesPath + _bs + _sourceSubDir + _bs;
-            // Throws if the source folder is missing, so the frames directory must hold subfolder
-            // 0 when the dialog opens. All frame indexes below are positions in this array, in name
-            // order.
-            _fileListS = Directory.GetFiles(_sourcePath);
+            // A missing subfolder 0 gives an empty list; another folder can then be chosen. All
+            // frame indexes below are positions in this array, in name order.
+            _fileListS = Directory.Exists(_sourcePath) ? Directory.GetFiles(_sourcePath) : new string[0];
             Array.Sort(_fileListS);
-            _fileListSLen = _fileListS.Length; // This directory exists, not empty - required.
+            _fileListSLen = _fileListS.Length;
             txtTargetSD.Text = _targetSubDir;
             txtStartNo.Text = _startNumber;
         }

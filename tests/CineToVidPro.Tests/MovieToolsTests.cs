@@ -464,6 +464,11 @@ namespace CineToVidPro.Tests
                     Assert.StartsWith("1" + MSG.M[346], Ui.Ctl(dialog, "txtMessages").Text);
                 }
                 Assert.Equal(File.ReadAllBytes(one[0]), File.ReadAllBytes(Path.Combine(ProjectParameters.GetFrameDir(), "B", "MVTHB000000.png")));
+
+                // Without a folder 0 the dialog opens on an empty list.
+                Directory.Delete(Path.Combine(ProjectParameters.GetFrameDir(), "0"), true);
+                using (RenameFrames dialog = new RenameFrames("EN", form))
+                    Assert.Equal(0, Ui.Get<int>(dialog, "_fileListSLen"));
             }
         }
 
