@@ -170,11 +170,16 @@ namespace CineToVidPro
 
         /// <summary>
         /// Returns the log path so the caller can open it once the handle is released. Returns an
-        /// empty string if no writer was open.
+        /// empty string if no writer was open. A reader left open by OpenErrorFile is closed too.
         /// </summary>
         public static string ReleaseError()
         { 
           string errorFileSelected = "";
+          if (ErrorLines != null)
+          {
+                ErrorLines.Close();
+                ErrorLines = null;
+          }
           if (ErrorText != null)
           {
                 ErrorText.Flush();

@@ -243,6 +243,9 @@ namespace CineToVidPro
 	    public void btnExit_Clicked(Object sender, System.EventArgs e)
         {
     		ErrorFile.ReleaseError();
+    		// The error file was released for reading when the dialog opened; it is opened again,
+    		// so later errors are recorded.
+    		ErrorFile.InitErrorFile(ProjectParameters.GetBasePath() + ProjectParameters.BackSlash + ProjectParameters.GetProjectId() + ProjectParameters.BackSlash, true);
     		
     	    // Clears the parent's reference so it no longer points at this disposed form.
     	    this.theDlgParent.TheStripCorrectionDialog = null;

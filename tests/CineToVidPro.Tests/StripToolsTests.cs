@@ -243,6 +243,10 @@ namespace CineToVidPro.Tests
                 Assert.Equal(failed, ((string)list.Items[0]).Trim());
                 Assert.StartsWith("    3" + MSG.M[134].Substring(0, 20), (string)list.Items[1]);
                 Ui.Call(dialog, "btnExit_Clicked");
+
+                // Errors after the dialog are recorded again.
+                ErrorFile.WriteToError("ERRL0006.png", true, 0);
+                Assert.Contains("ERRL0006.png", File.ReadAllText(Path.Combine(baseDir, "ERRL", "ERRORS.txt")));
             }
         }
 
