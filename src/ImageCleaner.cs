@@ -2264,13 +2264,16 @@ namespace CineToVidPro
 
             // A path that does not exist is created as an empty file. Reading it with the image data
             // validated then throws (Mono's Bitmap constructor would defer that to the first use),
-            // and null is returned with _message07. The stream stays open because a Bitmap built
-            // from a stream reads from it for its lifetime.
+            // and null is returned with _message07. The file is copied into memory and closed at
+            // once, because a Bitmap built from a stream reads from it for its lifetime.
             imageFile = new FileStream(theImageFileId, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            MemoryStream imageData = new MemoryStream();
+            imageFile.CopyTo(imageData);
+            imageFile.Close();
 
             try
                 {
-                retImg = (Bitmap) Image.FromStream(imageFile, false, true);
+                retImg = (Bitmap) Image.FromStream(imageData, false, true);
                 }
             catch (Exception)
                 {

@@ -200,6 +200,7 @@ namespace CineToVidPro.Tests
                 Ui.Call(form, "cleanFramesToolStripMenuItem_Click");
                 Application.DoEvents();
                 Ui.Call(form.TheImageCleanerDialog, "btnPrevToAct_Click");
+                Assert.DoesNotContain(frames[2], Directory.GetFiles("/proc/self/fd").Select(OpenFile));
                 form.TheImageCleanerDialog.ExitDialog();
 
                 Assert.Equal(Color.Red.ToArgb(), ColourOf(frames[1]));
