@@ -84,7 +84,7 @@ namespace CineToVidPro
         /// Places the dialog 25 pixels right of and 120 pixels below the parent's top-left corner,
         /// e.g. a parent at (100, 50) gives (125, 170).
         /// </summary>
-        private void MovieGenerator_Load(object sender, System.EventArgs e)
+        private void VDAvsSelection_Load(object sender, System.EventArgs e)
         {
             // find the Form Location of the parent Form
             Point frmPos = _theParent.Location;
