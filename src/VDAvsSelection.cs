@@ -149,10 +149,8 @@ namespace CineToVidPro
 
         private void cbIndexChanged(object sender, System.EventArgs e)
         {
-            int selIndex = 0;
-            selIndex = this.avsFileList.SelectedIndex;
             // Relies on the list and _theAvsFiles having the same order.
-            _selAvsFile = _theAvsFiles[selIndex];
+            _selAvsFile = _theAvsFiles[this.avsFileList.SelectedIndex];
             this.txtMessages.Text = _theMsgPrefix + _selAvsFile;
         }
 
