@@ -270,7 +270,7 @@ namespace CineToVidPro {
                 // A leading "0" is added and the last two characters are taken. So "5" becomes
                 // "05", "10" stays "10", and "123" becomes "23".
                 thre = "0" + tBxThreshold.Text.Trim();
-                if (thre.Length >= 2) { int pos = thre.Length - 2; aThreshold = thre.Substring(pos, 2); }
+                if (thre.Length >= 2) { aThreshold = thre.Substring(thre.Length - 2, 2); }
             }
             Console.WriteLine("0292 Sharpening_Parameters radius =" + aRadius + ", contrast = " + aContrast + ", threshold =" + aThreshold);
             // The values reach the settings only when all three are in range.
