@@ -356,7 +356,7 @@ namespace CineToVidPro
         static byte GetSoundValByte(int pos, char chan, int actualPos, int maxY) 
         {
             int n = 0;
-            int iter = 0;
+            int pixelMean = 0;
             int offset = 0;
             int avg = 0;
             int ix = 0;
@@ -377,9 +377,9 @@ namespace CineToVidPro
                     offset = ix * _bytesPerRow + x;
                     // Three bytes can sum to at most 765, so int cannot overflow, and the
                     // per-pixel mean stays within 0..255.
-                    iter = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
-                    iter = iter / 3;
-                    avg += iter;
+                    pixelMean = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
+                    pixelMean = pixelMean / 3;
+                    avg += pixelMean;
                     n++;
                 }
 
@@ -402,9 +402,9 @@ namespace CineToVidPro
                 for (ix = actualPos; ix < end; ix++) 
                 {
                     offset = ix * _bytesPerRow + x;
-                    iter = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
-                    iter = iter / 3;
-                    avg += iter;
+                    pixelMean = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
+                    pixelMean = pixelMean / 3;
+                    avg += pixelMean;
                     n++;
                 }
 
@@ -429,9 +429,9 @@ namespace CineToVidPro
                 for (ix = start; ix < end; ix++) 
                 {
                     offset = ix * _bytesPerRow + x;
-                    iter = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
-                    iter = iter / 3;
-                    avg += iter;
+                    pixelMean = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
+                    pixelMean = pixelMean / 3;
+                    avg += pixelMean;
                     n++;
                 }
 
