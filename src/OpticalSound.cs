@@ -138,7 +138,7 @@ namespace CineToVidPro
             int totalStripLength = 0;
             int ix = 0;
 
-            double ch_pos = 0;
+            double pixelsPerSample = 0;
 
             int frameAdv = ProjectParameters.GetStripAdvanceInt();
 
@@ -182,7 +182,7 @@ namespace CineToVidPro
 
             // Pixels per sample. With the numbers above, 3999 / 16000 is about 0.25, so each pixel
             // column is read by several neighbouring samples.
-            ch_pos = System.Convert.ToDouble(totalStripLength) / System.Convert.ToDouble(soundDataLength);
+            pixelsPerSample = System.Convert.ToDouble(totalStripLength) / System.Convert.ToDouble(soundDataLength);
 
             if (isStereo) 
             {
@@ -215,7 +215,7 @@ namespace CineToVidPro
                 {
                     // Sampling walks leftward from the first hole, matching the right-to-left hole
                     // order.
-                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * ch_pos));
+                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * pixelsPerSample));
 
                     // The track height follows the film, so the row is taken again between the two
                     // holes around this column.
@@ -265,7 +265,7 @@ namespace CineToVidPro
 
                 for (i = 0; i < soundDataLength; i++)
                 {
-                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * ch_pos));
+                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * pixelsPerSample));
 
                     _sndCtrY = SetChannelPosition(ix, aMovieStrip);
 
