@@ -219,7 +219,7 @@ namespace CineToVidPro
 
                     // The track height follows the film, so the row is taken again between the two
                     // holes around this column.
-                    _sndCtrY = SetChannelPosition(ix, aMovieStrip);
+                    _sndCtrY = GetChannelPosition(ix, aMovieStrip);
    
                     _maxY = _sndCtrY + ChannelWidth;
 
@@ -267,7 +267,7 @@ namespace CineToVidPro
                 {
                     ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * pixelsPerSample));
 
-                    _sndCtrY = SetChannelPosition(ix, aMovieStrip);
+                    _sndCtrY = GetChannelPosition(ix, aMovieStrip);
 
                     _maxY = _sndCtrY + ChannelWidth;
 
@@ -331,7 +331,7 @@ namespace CineToVidPro
         /// X range holds pos, where the upper bound counts and the lower does not. It returns 0
         /// when no pair brackets pos.
         /// </summary>
-        static int SetChannelPosition(int pos, MovieStrip aMovieStrip)
+        static int GetChannelPosition(int pos, MovieStrip aMovieStrip)
         {
             int yPosition = 0;
             int ind = 0;
