@@ -138,7 +138,7 @@ namespace CineToVidPro
             int totalStripLength = 0;
             int ix = 0;
 
-            double ch_pos = 0;
+            double pixelsPerSample = 0;
 
             int frameAdv = ProjectParameters.GetStripAdvanceInt();
 
@@ -182,7 +182,7 @@ namespace CineToVidPro
 
             // Pixels per sample. With the numbers above, 3999 / 16000 is about 0.25, so each pixel
             // column is read by several neighbouring samples.
-            ch_pos = System.Convert.ToDouble(totalStripLength) / System.Convert.ToDouble(soundDataLength);
+            pixelsPerSample = System.Convert.ToDouble(totalStripLength) / System.Convert.ToDouble(soundDataLength);
 
             if (isStereo) 
             {
@@ -215,11 +215,11 @@ namespace CineToVidPro
                 {
                     // Sampling walks leftward from the first hole, matching the right-to-left hole
                     // order.
-                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * ch_pos));
+                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * pixelsPerSample));
 
                     // The track height follows the film, so the row is taken again between the two
                     // holes around this column.
-                    _sndCtrY = SetChannelPosition(ix, aMovieStrip);
+                    _sndCtrY = GetChannelPosition(ix, aMovieStrip);
    
                     _maxY = _sndCtrY + ChannelWidth;
 
@@ -265,9 +265,9 @@ namespace CineToVidPro
 
                 for (i = 0; i < soundDataLength; i++)
                 {
-                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * ch_pos));
+                    ix = firstStripPos - System.Convert.ToInt32(System.Math.Round(i * pixelsPerSample));
 
-                    _sndCtrY = SetChannelPosition(ix, aMovieStrip);
+                    _sndCtrY = GetChannelPosition(ix, aMovieStrip);
 
                     _maxY = _sndCtrY + ChannelWidth;
 
@@ -331,7 +331,7 @@ namespace CineToVidPro
         /// X range holds pos, where the upper bound counts and the lower does not. It returns 0
         /// when no pair brackets pos.
         /// </summary>
-        static int SetChannelPosition(int pos, MovieStrip aMovieStrip)
+        static int GetChannelPosition(int pos, MovieStrip aMovieStrip)
         {
             int yPosition = 0;
             int ind = 0;
@@ -356,7 +356,7 @@ namespace CineToVidPro
         static byte GetSoundValByte(int pos, char chan, int actualPos, int maxY) 
         {
             int n = 0;
-            int iter = 0;
+            int pixelMean = 0;
             int offset = 0;
             int avg = 0;
             int ix = 0;
@@ -377,9 +377,9 @@ namespace CineToVidPro
                     offset = ix * _bytesPerRow + x;
                     // Three bytes can sum to at most 765, so int cannot overflow, and the
                     // per-pixel mean stays within 0..255.
-                    iter = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
-                    iter = iter / 3;
-                    avg += iter;
+                    pixelMean = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
+                    pixelMean = pixelMean / 3;
+                    avg += pixelMean;
                     n++;
                 }
 
@@ -402,9 +402,9 @@ namespace CineToVidPro
                 for (ix = actualPos; ix < end; ix++) 
                 {
                     offset = ix * _bytesPerRow + x;
-                    iter = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
-                    iter = iter / 3;
-                    avg += iter;
+                    pixelMean = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
+                    pixelMean = pixelMean / 3;
+                    avg += pixelMean;
                     n++;
                 }
 
@@ -429,9 +429,9 @@ namespace CineToVidPro
                 for (ix = start; ix < end; ix++) 
                 {
                     offset = ix * _bytesPerRow + x;
-                    iter = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
-                    iter = iter / 3;
-                    avg += iter;
+                    pixelMean = _rgbValImg[offset] + _rgbValImg[offset + 1] + _rgbValImg[offset + 2];
+                    pixelMean = pixelMean / 3;
+                    avg += pixelMean;
                     n++;
                 }
 
