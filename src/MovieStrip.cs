@@ -969,9 +969,9 @@ namespace CineToVidPro
             int delta = 0, totalDelta = 0, pixVal = 0, pixCount = 0, a = 0, b = 0;
             int hCount = 0, lastValHole = 0, incs = 0;
             int bLeftBordPos = 0, endStripVal = 0, intNr = 0;
-            // Despite the name, this is pixels per millimetre. At 2400 dpi it is 2400/25.4 ≈
+            // This is pixels per millimetre. At 2400 dpi it is 2400/25.4 ≈
             // 94.49, so a 35mm advance of 7.62 mm becomes 720 px.
-            double holesPerInch = (ProjectParameters.GetResolutionInt() / 25.4);
+            double pixelsPerMm = (ProjectParameters.GetResolutionInt() / 25.4);
             char[] lineNr;
             string holeNr;
             int intCnt1 = 0, intRowCount = 0;
@@ -1001,32 +1001,32 @@ namespace CineToVidPro
                     // becomes the X extent and its width becomes the Y extent. Formats outside
                     // 1–15 leave the values from a previous call in place, and FilmAdvance may
                     // then be 0, which makes the division below fail.
-                    HoleExtensionX = (int)Math.Round(SpHoleH * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleW * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdv * holesPerInch);
-                    SndCtrDistY = (int)Math.Round(CtrSndTrk * holesPerInch);
-                    SndChnWdthY = (int)Math.Round(SndTrkWdth * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleH * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleW * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdv * pixelsPerMm);
+                    SndCtrDistY = (int)Math.Round(CtrSndTrk * pixelsPerMm);
+                    SndChnWdthY = (int)Math.Round(SndTrkWdth * pixelsPerMm);
                     break;
                 case 7:
                 case 8:
-                    HoleExtensionX = (int)Math.Round(SpHoleHR8 * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleWR8 * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdvR8 * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleHR8 * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleWR8 * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdvR8 * pixelsPerMm);
                     break;
                 case 9:
                 case 10:
                 case 11:
                 case 12:
-                    HoleExtensionX = (int)Math.Round(SpHoleHS8 * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleWS8 * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdvS8 * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleHS8 * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleWS8 * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdvS8 * pixelsPerMm);
                     break;
                 case 13:
                 case 14:
                 case 15:
-                    HoleExtensionX = (int)Math.Round(SpHoleHP95 * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleWP95 * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdvP95 * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleHP95 * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleWP95 * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdvP95 * pixelsPerMm);
                     break;
             }
             // determine border correction factor for controlling distortion correction
