@@ -971,7 +971,7 @@ namespace CineToVidPro
             int bLeftBordPos = 0, endStripVal = 0, intNr = 0;
             // This is pixels per millimetre. At 2400 dpi it is 2400/25.4 ≈
             // 94.49, so a 35mm advance of 7.62 mm becomes 720 px.
-            double pixelsPerMm = (ProjectParameters.GetResolutionInt() / 25.4);
+            double pixelsPerMm = (ProjectParameters.GetResolutionInt() / OneInch);
             char[] lineNr;
             string holeNr;
             int intCnt1 = 0, intRowCount = 0;
