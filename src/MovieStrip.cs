@@ -631,7 +631,7 @@ namespace CineToVidPro
   
             // Converts the pixel offset to degrees over half of ten times the frame width and
             // spreads it per advance step. 0.017453293 is π/180.
-            rotCor = (double)Math.Atan2((double)rotPix, (double)((ProjectParameters.GetFrameWidthInt() * 10) / 2) )/ 0.017453293d / (double)advDist;
+            rotCor = Math.Atan2((double)rotPix, (double)((ProjectParameters.GetFrameWidthInt() * 10) / 2) )/ 0.017453293d / advDist;
  
             // The range to correct must fit within the detected holes. Otherwise nothing is
             // written and the old arrays stay in place.
@@ -2446,7 +2446,7 @@ namespace CineToVidPro
                 {
                     if (aFilePath.ToUpper().IndexOf(".JPG") > 0)
                     {
-                        aFrame.SetResolution(resoOut, (float)resoOut);
+                        aFrame.SetResolution(resoOut, resoOut);
                         aFrame.Save(aFilePath, ImageFormat.Jpeg);
                     }
                     else
