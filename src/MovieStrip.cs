@@ -972,8 +972,8 @@ namespace CineToVidPro
             // This is pixels per millimetre. At 2400 dpi it is 2400/25.4 ≈
             // 94.49, so a 35mm advance of 7.62 mm becomes 720 px.
             double pixelsPerMm = (ProjectParameters.GetResolutionInt() / OneInch);
-            char[] lineNr;
-            string holeNr;
+            char[] holeMarks;
+            string holeMarkText;
             int intCnt1 = 0, intRowCount = 0;
             int[] signedBorderX = new int[2] { 0, 0 };
             int limitTop, limitBottom;
@@ -1056,7 +1056,7 @@ namespace CineToVidPro
                 _rightBorders[intCnt1] = -1;
                 _leftBorders[intCnt1] = -1;
             }
-            lineNr = new char[StripBitmap.Width];
+            holeMarks = new char[StripBitmap.Width];
 
              // Formats below 13 sample a band from the hole centre line to a quarter of the hole
              // width below it. The formats from 13 up sample 20% of the hole width on each side of
@@ -1116,22 +1116,22 @@ namespace CineToVidPro
                 {
                     if (intRowCount > sprocketWOVar)
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                     else
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                 }
                 else
                 {
                    if (intRowCount < rightBorderPositionIterations)
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                     else
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                 }
             }
@@ -1139,13 +1139,13 @@ namespace CineToVidPro
             incs = 0;
             leftBorderPos = 0;
             rightBorderPos = 0;
-            holeNr = null;
-            holeNr = new string(lineNr);
+            holeMarkText = null;
+            holeMarkText = new string(holeMarks);
             // When the strip starts outside a hole, scanning begins 10 px after the first entry
             // into a hole. If no hole exists, IndexOf returns -1 and the scan starts at 9.
-            if (lineNr[0] == '0')
+            if (holeMarks[0] == '0')
             {
-                leftBorderPos = holeNr.IndexOf("0011", 0) + 10;
+                leftBorderPos = holeMarkText.IndexOf("0011", 0) + 10;
             }
             else
             {
@@ -1160,15 +1160,15 @@ namespace CineToVidPro
             // Each pass records the left edge ("1100") of a hole and then the next right edge
             // ("0011"). The loop ends when there is no edge left or when the hole plus one advance
             // would pass the strip end. In both cases leftBorderPos is pushed past the end.
-            while (leftBorderPos < lineNr.Length)
+            while (leftBorderPos < holeMarks.Length)
             {
-                sectionStart = holeNr.IndexOf("1100", leftBorderPos);
+                sectionStart = holeMarkText.IndexOf("1100", leftBorderPos);
                 if (sectionStart >= 0)
                 {
                     _leftBorders[sectionThere] = sectionStart;
                     if (sectionStart + sizeSecondBorderIterationHor + FilmAdvance > StripBitmap.Width)
                     {
-                        leftBorderPos = lineNr.Length + 10;
+                        leftBorderPos = holeMarks.Length + 10;
                     }
                     else
                     {
@@ -1178,10 +1178,10 @@ namespace CineToVidPro
                         // searching for the matching right edge.
                         rightBorderPos = sectionStart + _indexLastHole;
                         endStripVal = sectionThere;
-                        sectionStart = holeNr.IndexOf("0011", rightBorderPos);
+                        sectionStart = holeMarkText.IndexOf("0011", rightBorderPos);
                         if (sectionStart < 0)
                         {
-                            leftBorderPos = lineNr.Length + 10;
+                            leftBorderPos = holeMarks.Length + 10;
                         }
                         else
                         {
@@ -1196,7 +1196,7 @@ namespace CineToVidPro
                 }
                 else
                 {
-                    leftBorderPos = lineNr.Length + 10;
+                    leftBorderPos = holeMarks.Length + 10;
                 }
             }
 
@@ -1346,8 +1346,8 @@ namespace CineToVidPro
             int delta = 0;
             // The array is sized to searchEndY, so rows are indexed by their absolute strip Y. The
             // returned index is therefore a strip coordinate, not an offset inside the band.
-            char[] lineNr = new char[searchEndY];
-            string holeNr;
+            char[] holeMarks = new char[searchEndY];
+            string holeMarkText;
             int pixVal = 0, a, b, c, valSetter;
             bool inverted = ProjectParameters.GetNegativeFilmBool();
             int kValSetter;
@@ -1367,14 +1367,14 @@ namespace CineToVidPro
             {
                 for (int i = 0; i < searchEndY; i++)
                 {
-                    lineNr[i] = '1';
+                    holeMarks[i] = '1';
                 }
             }
             else
             {
                 for (int i = 0; i < searchEndY; i++)
                 {
-                    lineNr[i] = '0';
+                    holeMarks[i] = '0';
                 }
             }
             for (int i = searchStartY; i < searchEndY; i++)
@@ -1417,35 +1417,35 @@ namespace CineToVidPro
                     // columns.
                     if (totalDelta > totalThreshold)
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                     else
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                 }
                 else
                 {
                     if (totalDelta < totalThreshold)
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                     else
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                 }
             }
-            holeNr = new string(lineNr);
+            holeMarkText = new string(holeMarks);
             if (!inverted )
             {
                 // "0011" marks the transition into a hole. The returned index is the last non-hole
                 // row before two hole rows, or -1 when there is none.
-                theLB = holeNr.IndexOf("0011", 0);
+                theLB = holeMarkText.IndexOf("0011", 0);
             }
             else
             {
-                theLB = holeNr.IndexOf("1100", 0);
+                theLB = holeMarkText.IndexOf("1100", 0);
             }
             return theLB;
         }
