@@ -745,8 +745,8 @@ namespace CineToVidPro
             try
             {
                 Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(this.ThumbnailCallback);
-                Image strTmp = StripBitmap.GetThumbnailImage(aThumbWidth, aThumbHeight, myCallback, IntPtr.Zero);
-                _theThumbNail = (Bitmap)strTmp;
+                Image thumbImage = StripBitmap.GetThumbnailImage(aThumbWidth, aThumbHeight, myCallback, IntPtr.Zero);
+                _theThumbNail = (Bitmap)thumbImage;
             }
             catch (Exception)
             {
@@ -2390,14 +2390,14 @@ namespace CineToVidPro
         {
             string resultId = "";
             string theImgNrStr = "";
-            string tifType = "";
+            string fileExtension = "";
             ImageCodecInfo theEncoder;
             EncoderParameters theEncoderParameters;
             FileStream outFile;
             float resoOut;
             if (ProjectParameters.GetFrameType() == "JPG")
             {
-                tifType = ".jpg";
+                fileExtension = ".jpg";
                 theEncoder = GetEncoder(ImageFormat.Jpeg);
                 theEncoderParameters = new EncoderParameters(1);
                 // The quality value is passed as a long, as the GDI+ JPEG encoder requires.
@@ -2406,7 +2406,7 @@ namespace CineToVidPro
             }
             else
             {
-                tifType = ".png";
+                fileExtension = ".png";
                 theEncoder = GetEncoder(ImageFormat.Png);
                 theEncoderParameters = null;
             }
@@ -2415,7 +2415,7 @@ namespace CineToVidPro
             {
                 if (aFilePath == null)
                 {
-                    theImgNrStr = System.Convert.ToString(theImgNrInt).Trim() + tifType;
+                    theImgNrStr = System.Convert.ToString(theImgNrInt).Trim() + fileExtension;
                     if (theImgNrStr.Length < 10)
                     {
                         theImgNrStr = theImgNrStr.PadLeft(10, '0');
@@ -2430,7 +2430,7 @@ namespace CineToVidPro
                     outFile.Dispose();
                     if (extImg)
                     {
-                        theImgNrStr = System.Convert.ToString(theImgNrInt + 1).Trim() + tifType;
+                        theImgNrStr = System.Convert.ToString(theImgNrInt + 1).Trim() + fileExtension;
                         if (theImgNrStr.Length < 10)
                         {
                             theImgNrStr = theImgNrStr.PadLeft(10, '0');
@@ -2454,8 +2454,8 @@ namespace CineToVidPro
                         aFrame.SetResolution(resoOut, resoOut);
                         aFrame.Save(aFilePath, ImageFormat.Png);
 
-                        Thread txtThread = new Thread(new ParameterizedThreadStart(OptimizePNG));
-                        txtThread.Start(aFilePath);
+                        Thread optimizeThread = new Thread(new ParameterizedThreadStart(OptimizePNG));
+                        optimizeThread.Start(aFilePath);
                     }
                 }
             }
@@ -2489,12 +2489,12 @@ namespace CineToVidPro
         {
             KalikoImage workImage = new KalikoImage(aFrame);
             workImage.ApplyFilter(getUnsharpMaskFilter());
-            MemoryStream msTiner = new MemoryStream();
-            workImage.SaveBmp(msTiner, true);
+            MemoryStream bmpStream = new MemoryStream();
+            workImage.SaveBmp(bmpStream, true);
 
-            msTiner.Flush();
-            msTiner.Position = 0;
-            return new Bitmap(msTiner);
+            bmpStream.Flush();
+            bmpStream.Position = 0;
+            return new Bitmap(bmpStream);
         }
 
         /// <summary>
