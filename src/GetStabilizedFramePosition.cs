@@ -228,8 +228,8 @@ namespace CineToVidPro
 
         // Both offsets are byte distances inside the same buffer. They let one index walk the
         // current frame while the neighbour frames are read at the same relative pixel.
-        int offsetStsrtPoinX = (spP.X - spA.X) * 3 + (spP.Y - spA.Y) * _theStride; // *3 because 3 bytes per pixel
-        int offsetStartPointPx = (spA.X - spF.X) * 3 + (spA.Y - spF.Y) * _theStride; // *3 because 3 bytes per pixel
+        int offsetToPrev = (spP.X - spA.X) * 3 + (spP.Y - spA.Y) * _theStride; // *3 because 3 bytes per pixel
+        int offsetToNext = (spA.X - spF.X) * 3 + (spA.Y - spF.Y) * _theStride; // *3 because 3 bytes per pixel
 
         int offsetY = 0;
         int offsetX = 0;
@@ -247,7 +247,7 @@ namespace CineToVidPro
         {
             tY = t_Y * _theStride;
             // The check uses only the row start plus the neighbour offsets.
-            if (tY + offsetStsrtPoinX + 2 > rgb_Len || tY - offsetStartPointPx < 0 )
+            if (tY + offsetToPrev + 2 > rgb_Len || tY - offsetToNext < 0 )
             {
                // This assigns rather than adds. The score becomes W*H/12 plus whatever later rows
                // add, which pushes it toward the search threshold.
@@ -263,25 +263,25 @@ namespace CineToVidPro
                     tX = t_X * 3; // 3 bytes per pixel.
                     tIndex = tY + tX;
 
-                    cP[0] = _rgbVals[tIndex + offsetStsrtPoinX];
-                    cP[1] = _rgbVals[tIndex + offsetStsrtPoinX + 1];
-                    cP[2] = _rgbVals[tIndex + offsetStsrtPoinX + 2];
+                    cP[0] = _rgbVals[tIndex + offsetToPrev];
+                    cP[1] = _rgbVals[tIndex + offsetToPrev + 1];
+                    cP[2] = _rgbVals[tIndex + offsetToPrev + 2];
 
                     cA[0] = _rgbVals[tIndex];
                     cA[1] = _rgbVals[tIndex + 1];
                     cA[2] = _rgbVals[tIndex + 2];
 
 
-                    cF[0] = _rgbVals[tIndex - offsetStartPointPx];
-                    cF[1] = _rgbVals[tIndex - offsetStartPointPx + 1];
-                    cF[2] = _rgbVals[tIndex - offsetStartPointPx + 2];
+                    cF[0] = _rgbVals[tIndex - offsetToNext];
+                    cF[1] = _rgbVals[tIndex - offsetToNext + 1];
+                    cF[2] = _rgbVals[tIndex - offsetToNext + 2];
 
                     proxDeviation = EvaluateDeviation(cP, cA, cF);
 
                     cumDeviation += proxDeviation;
                     t_X = t_X + dH;
                 }// while (t_X < p_HoRStr)
-            }// end else if (tY + offsetStsrtPoinX + 2 > rgb_Len || tY - offsetStartPointPx <0)           
+            }// end else if (tY + offsetToPrev + 2 > rgb_Len || tY - offsetToNext <0)           
             t_Y = t_Y + dW;
         }// while (t_Y < p_HoR)
         
