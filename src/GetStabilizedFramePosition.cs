@@ -337,8 +337,7 @@ namespace CineToVidPro
     /// </summary>
     public int calculateColorPos(int colInd)
         {
-            int result = 0;
-            return result;
+            return 0;
         }
     }
     
