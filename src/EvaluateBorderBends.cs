@@ -107,7 +107,7 @@ namespace CineToVidPro
         {   bool retc = true;
 
             Bitmap firstImage = null;
-            int actualGap = 0;
+            int firstFrameNr = 0;
 
             // The configured bends are captured only while the snapshot is still 0, and the
             // parameters are then reset to 0. FindBorderShifts restores the snapshot whenever it
@@ -125,8 +125,8 @@ namespace CineToVidPro
 
             try
             {   
-                actualGap = ProjectParameters.GetNrFirstFrameInt();
-                firstImage = aStrip.ExtractFrame(actualGap, aImageSize, 0, 0, ProjectParameters.GetStabilizeImgBool());
+                firstFrameNr = ProjectParameters.GetNrFirstFrameInt();
+                firstImage = aStrip.ExtractFrame(firstFrameNr, aImageSize, 0, 0, ProjectParameters.GetStabilizeImgBool());
 
                 _hightBorderBox = aImageSize.Height;
                 _borderRect = new Rectangle(0, 0, _borderBoxWidth, _hightBorderBox);
@@ -317,7 +317,7 @@ namespace CineToVidPro
             int k = _nrCompAreas;
             int l = 0;
             int m = 0;
-            int loopEnd = 0;
+            int boxDiff = 0;
 
             int ablauf = _nrCompBoxes * _nrCompBoxes;
 
@@ -327,8 +327,8 @@ namespace CineToVidPro
             { l = 0;
               for (j = 0; j < ablauf; j++)
               {
-                  loopEnd = Math.Abs(_colorOfBoxesLastLeft[i, j] - _colorOfBoxesFirstLeft[i, j]);
-                  if ((loopEnd <= _diffThreshold) && (loopEnd >= 0))
+                  boxDiff = Math.Abs(_colorOfBoxesLastLeft[i, j] - _colorOfBoxesFirstLeft[i, j]);
+                  if ((boxDiff <= _diffThreshold) && (boxDiff >= 0))
                       l++;
               }
               if (l >= _simMaxA)
@@ -359,7 +359,7 @@ namespace CineToVidPro
             int k = _nrCompAreas;
             int l = 0;
             int m = 0;
-            int loopEnd = 0;
+            int boxDiff = 0;
 
             int ablauf = _nrCompBoxes * _nrCompBoxes;
 
@@ -370,8 +370,8 @@ namespace CineToVidPro
                 l = 0;
                 for (j = 0; j < ablauf; j++)
                 {
-                    loopEnd = Math.Abs(_colorOfBoxesLastRight[i, j] - _colorOfBoxesFirstRight[i, j]);
-                    if ((loopEnd <= _diffThreshold) && (loopEnd >= 0))
+                    boxDiff = Math.Abs(_colorOfBoxesLastRight[i, j] - _colorOfBoxesFirstRight[i, j]);
+                    if ((boxDiff <= _diffThreshold) && (boxDiff >= 0))
                         l++;
                 }
                 if (l >= _simMaxA)
