@@ -650,7 +650,6 @@ namespace CineToVidPro
         /// </summary>
         private static int CalculateCompareBox(byte[] rgbVal, int boxTopPos, int boxRowIndex, int boxColIndex)
         {
-            int retc = 0;
             int i = 0;
             int j = 0;
             int k = 0;
@@ -675,8 +674,7 @@ namespace CineToVidPro
 
                     for (j = 0; j < _compareBoxWH; j++) // compare box width
                     {
-                        retc = GetGreyValueOfByte((n + (k + j) * 3), rgbVal);
-                        m += retc;
+                        m += GetGreyValueOfByte((n + (k + j) * 3), rgbVal);
                     }
                 }
             }
