@@ -208,7 +208,7 @@ namespace CineToVidPro {
         }
 
         private void CalculateFrameFromStrip(string aStripName, string aFileExtension) {
-            int aZero = 0;
+            int aLength = 0;
             int theFilmTypeNr = ProjectParameters.GetFilmTypeInt();
             double theFramesSecOutput = ProjectParameters.GetFramesSecInt();
             double theFilmTypeConstant = _speeds[theFilmTypeNr];
@@ -241,10 +241,10 @@ namespace CineToVidPro {
             try {
                 tBxFrame.Text = "";
                 _aTempFrameName = "00000" + Convert.ToString(_frameNr);
-                aZero = _aTempFrameName.Length;
+                aLength = _aTempFrameName.Length;
                 // Pads to six digits and keeps only the last six: 62 becomes "0000062", then
                 // "000062". Larger numbers lose their leading digits.
-                _aFrameName = _projId + _aSubDirName + _aTempFrameName.Substring(aZero - 6, 6) + aFileExtension;
+                _aFrameName = _projId + _aSubDirName + _aTempFrameName.Substring(aLength - 6, 6) + aFileExtension;
                 tBxFrame.Text = _aFrameName;
                 // Remembered so the calculate button can tell which box the user edited since the
                 // last result.
@@ -256,7 +256,7 @@ namespace CineToVidPro {
         }
 
         private void CalculateStripFromFrame(string aFrameName, string aFileExtension) {
-            int aZero = 0;
+            int aLength = 0;
             double theFloatVar = 0;
             int theFilmTypeNr = ProjectParameters.GetFilmTypeInt();
             int theFramesSecOutput = ProjectParameters.GetFramesSecInt();
@@ -288,10 +288,10 @@ namespace CineToVidPro {
                 tBxStrip.Text = "";
                 _stripNr = _baseImgNr/_stripAdvance;
                 _aTempStripName = "00000" + Convert.ToString(_stripNr);
-                aZero = _aTempStripName.Length;
+                aLength = _aTempStripName.Length;
                 // Keeps only the last three digits of the strip number, so strip 1000 would be
                 // written as "000".
-                _aStripName = _projId + _aSubDirName + _aTempStripName.Substring(aZero - 3) + aFileExtension;
+                _aStripName = _projId + _aSubDirName + _aTempStripName.Substring(aLength - 3) + aFileExtension;
                 tBxStrip.Text = _aStripName;
                 _prevFrameName = aFrameName;
             }
@@ -309,9 +309,9 @@ namespace CineToVidPro {
         }
 
         private void btnPlusF_Click(object sender, EventArgs e) {
-            int aZero = 0;
-            string aString1 = "";
-            int anInt2 = 0;
+            int aLength = 0;
+            string aPrefix = "";
+            int aFrameNr = 0;
             string aString = tBxFrame.Text;
             if (aString.Length < 11) {
                 txtMessages.Text = _msg3 + "11";
@@ -319,82 +319,82 @@ namespace CineToVidPro {
             }
             // Keeps the five-character prefix and steps the six-digit number. The strip box is
             // cleared because its value no longer matches.
-            aString1 = aString.Substring(0, 5);
-            if (!int.TryParse(aString.Substring(5, 6), out anInt2)) {
+            aPrefix = aString.Substring(0, 5);
+            if (!int.TryParse(aString.Substring(5, 6), out aFrameNr)) {
                 txtMessages.Text = _msg1;
                 return;
             }
-            anInt2 = anInt2 + 1;
-            _aTempFrameName = "00000" + Convert.ToString(anInt2);
-            aZero = _aTempFrameName.Length;
-            _aFrameName = aString1 + _aTempFrameName.Substring(aZero - 6, 6) + _theFileExtension;
+            aFrameNr = aFrameNr + 1;
+            _aTempFrameName = "00000" + Convert.ToString(aFrameNr);
+            aLength = _aTempFrameName.Length;
+            _aFrameName = aPrefix + _aTempFrameName.Substring(aLength - 6, 6) + _theFileExtension;
             tBxFrame.Text = _aFrameName;
             tBxStrip.Text = "";
         }
 
         private void btnMinusF_Click(object sender, EventArgs e) {
-            int aZero = 0;
-            string aString1 = "";
-            int anInt2 = 0;
+            int aLength = 0;
+            string aPrefix = "";
+            int aFrameNr = 0;
             string aString = tBxFrame.Text;
             if (aString.Length < 11) {
                 txtMessages.Text = _msg3 + "11";
                 return;
             }
-            aString1 = aString.Substring(0, 5);
-            if (!int.TryParse(aString.Substring(5, 6), out anInt2)) {
+            aPrefix = aString.Substring(0, 5);
+            if (!int.TryParse(aString.Substring(5, 6), out aFrameNr)) {
                 txtMessages.Text = _msg1;
                 return;
             }
-            anInt2 = anInt2 - 1;
+            aFrameNr = aFrameNr - 1;
             // Stepping down stops at zero.
-            if (anInt2 < 0) {
-                anInt2 = 0;
+            if (aFrameNr < 0) {
+                aFrameNr = 0;
             }
-            _aTempFrameName = "00000" + Convert.ToString(anInt2);
-            aZero = _aTempFrameName.Length;
-            _aFrameName = aString1 + _aTempFrameName.Substring(aZero - 6, 6) + _theFileExtension;
+            _aTempFrameName = "00000" + Convert.ToString(aFrameNr);
+            aLength = _aTempFrameName.Length;
+            _aFrameName = aPrefix + _aTempFrameName.Substring(aLength - 6, 6) + _theFileExtension;
             tBxFrame.Text = _aFrameName;
             tBxStrip.Text = "";
         }
 
         private void btnPlusS_Click(object sender, EventArgs e) {
-            int aZero = 0;
-            string aString1 = "";
-            string aString2 = "";
+            int aLength = 0;
+            string aPrefix = "";
+            string aStripNrText = "";
             string aString = tBxStrip.Text;
 
             if (aString.Length < 8) {
                 txtMessages.Text = _msg3 + "8";
                 return;
             }
-            aString1 = aString.Substring(0, 5);
-            aString2 = aString.Substring(5, 3);
-            if (!int.TryParse(aString2, out _stripNr)) {
+            aPrefix = aString.Substring(0, 5);
+            aStripNrText = aString.Substring(5, 3);
+            if (!int.TryParse(aStripNrText, out _stripNr)) {
                 txtMessages.Text = _msg1;
                 return;
             }
             _stripNr = _stripNr + 1;
             _aTempStripName = "00000" + Convert.ToString(_stripNr);
-            aZero = _aTempStripName.Length;
+            aLength = _aTempStripName.Length;
             // Stepping up past 999 wraps to "000", because only three digits are kept.
-            _aStripName = aString1 + _aTempStripName.Substring(aZero - 3) + _theFileExtension;
+            _aStripName = aPrefix + _aTempStripName.Substring(aLength - 3) + _theFileExtension;
             tBxStrip.Text = _aStripName;
             tBxFrame.Text = "";
         }
 
         private void btnMinusS_Click(object sender, EventArgs e) {
-            int aZero = 0;
-            string aString1 = "";
-            string aString2 = "";
+            int aLength = 0;
+            string aPrefix = "";
+            string aStripNrText = "";
             string aString = tBxStrip.Text;
             if (aString.Length < 8) {
                 txtMessages.Text = _msg3 + "8";
                 return;
             }
-            aString1 = aString.Substring(0, 5);
-            aString2 = aString.Substring(5, 3);
-            if (!int.TryParse(aString2, out _stripNr)) {
+            aPrefix = aString.Substring(0, 5);
+            aStripNrText = aString.Substring(5, 3);
+            if (!int.TryParse(aStripNrText, out _stripNr)) {
                 txtMessages.Text = _msg1;
                 return;
             }
@@ -403,8 +403,8 @@ namespace CineToVidPro {
                 _stripNr = 0;
             }
             _aTempStripName = "00000" + Convert.ToString(_stripNr);
-            aZero = _aTempStripName.Length;
-            _aStripName = aString1 + _aTempStripName.Substring(aZero - 3) + _theFileExtension;
+            aLength = _aTempStripName.Length;
+            _aStripName = aPrefix + _aTempStripName.Substring(aLength - 3) + _theFileExtension;
             tBxStrip.Text = _aStripName;
             tBxFrame.Text = "";
         }
