@@ -975,7 +975,7 @@ namespace CineToVidPro
             char[] holeMarks;
             string holeMarkText;
             int intCnt1 = 0, intRowCount = 0;
-            int[] signedBorderX = new int[2] { 0, 0 };
+            int[] bandLimitsY = new int[2] { 0, 0 };
             int limitTop, limitBottom;
             int holeWOVar;
             int sprocketWOVar;
@@ -1063,16 +1063,16 @@ namespace CineToVidPro
              // the centre.
              if (filmFormat < 13)
             {
-                signedBorderX[0] = positionSprocketHoleCenterY;
-                signedBorderX[1] = positionSprocketHoleCenterY + middleBorderPosition;
+                bandLimitsY[0] = positionSprocketHoleCenterY;
+                bandLimitsY[1] = positionSprocketHoleCenterY + middleBorderPosition;
             }
             else
             {
-                signedBorderX[0] = positionSprocketHoleCenterY - hWidth;
-                signedBorderX[1] = positionSprocketHoleCenterY + hWidth;
+                bandLimitsY[0] = positionSprocketHoleCenterY - hWidth;
+                bandLimitsY[1] = positionSprocketHoleCenterY + hWidth;
             }
-            limitTop = signedBorderX[0];
-            limitBottom = signedBorderX[1];
+            limitTop = bandLimitsY[0];
+            limitBottom = bandLimitsY[1];
             // A column is a hole column when more than 80% of the band rows are dark. Negative
             // film instead uses rightBorderPositionIterations (80% of the hole width) as its
             // limit.
