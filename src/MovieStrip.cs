@@ -1860,7 +1860,7 @@ namespace CineToVidPro
             int picHeight;
             int brd_l, brd_r;
             float rotCor;
-            int firstFrame = ProjectParameters.GetNrFirstFrameInt() + ProjectParameters.GetStripAdvanceInt() - 1;
+            int lastFrameIdx = ProjectParameters.GetNrFirstFrameInt() + ProjectParameters.GetStripAdvanceInt() - 1;
             int firstFrameSet = ProjectParameters.GetNrFirstFrameInt() - 1;
             int frameWidth = aFrameSize.Width;
             int frameHeight = aFrameSize.Height;
@@ -1877,7 +1877,7 @@ namespace CineToVidPro
             }
             try
             {
-                if (imgNr < firstFrameSet || imgNr > firstFrame)
+                if (imgNr < firstFrameSet || imgNr > lastFrameIdx)
                 {
                     arrayIndexisTooHigh = true;
                     TheFrame = null;
