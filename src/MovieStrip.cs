@@ -631,7 +631,7 @@ namespace CineToVidPro
   
             // Converts the pixel offset to degrees over half of ten times the frame width and
             // spreads it per advance step. 0.017453293 is π/180.
-            rotCor = (double)Math.Atan2((double)rotPix, (double)((ProjectParameters.GetFrameWidthInt() * 10) / 2) )/ 0.017453293d / (double)advDist;
+            rotCor = Math.Atan2((double)rotPix, (double)((ProjectParameters.GetFrameWidthInt() * 10) / 2) )/ 0.017453293d / advDist;
  
             // The range to correct must fit within the detected holes. Otherwise nothing is
             // written and the old arrays stay in place.
@@ -745,8 +745,8 @@ namespace CineToVidPro
             try
             {
                 Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(this.ThumbnailCallback);
-                Image strTmp = StripBitmap.GetThumbnailImage(aThumbWidth, aThumbHeight, myCallback, IntPtr.Zero);
-                _theThumbNail = (Bitmap)strTmp;
+                Image thumbImage = StripBitmap.GetThumbnailImage(aThumbWidth, aThumbHeight, myCallback, IntPtr.Zero);
+                _theThumbNail = (Bitmap)thumbImage;
             }
             catch (Exception)
             {
@@ -969,13 +969,13 @@ namespace CineToVidPro
             int delta = 0, totalDelta = 0, pixVal = 0, pixCount = 0, a = 0, b = 0;
             int hCount = 0, lastValHole = 0, incs = 0;
             int bLeftBordPos = 0, endStripVal = 0, intNr = 0;
-            // Despite the name, this is pixels per millimetre. At 2400 dpi it is 2400/25.4 ≈
+            // This is pixels per millimetre. At 2400 dpi it is 2400/25.4 ≈
             // 94.49, so a 35mm advance of 7.62 mm becomes 720 px.
-            double holesPerInch = (ProjectParameters.GetResolutionInt() / 25.4);
-            char[] lineNr;
-            string holeNr;
+            double pixelsPerMm = (ProjectParameters.GetResolutionInt() / OneInch);
+            char[] holeMarks;
+            string holeMarkText;
             int intCnt1 = 0, intRowCount = 0;
-            int[] signedBorderX = new int[2] { 0, 0 };
+            int[] bandLimitsY = new int[2] { 0, 0 };
             int limitTop, limitBottom;
             int holeWOVar;
             int sprocketWOVar;
@@ -1001,32 +1001,32 @@ namespace CineToVidPro
                     // becomes the X extent and its width becomes the Y extent. Formats outside
                     // 1–15 leave the values from a previous call in place, and FilmAdvance may
                     // then be 0, which makes the division below fail.
-                    HoleExtensionX = (int)Math.Round(SpHoleH * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleW * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdv * holesPerInch);
-                    SndCtrDistY = (int)Math.Round(CtrSndTrk * holesPerInch);
-                    SndChnWdthY = (int)Math.Round(SndTrkWdth * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleH * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleW * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdv * pixelsPerMm);
+                    SndCtrDistY = (int)Math.Round(CtrSndTrk * pixelsPerMm);
+                    SndChnWdthY = (int)Math.Round(SndTrkWdth * pixelsPerMm);
                     break;
                 case 7:
                 case 8:
-                    HoleExtensionX = (int)Math.Round(SpHoleHR8 * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleWR8 * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdvR8 * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleHR8 * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleWR8 * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdvR8 * pixelsPerMm);
                     break;
                 case 9:
                 case 10:
                 case 11:
                 case 12:
-                    HoleExtensionX = (int)Math.Round(SpHoleHS8 * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleWS8 * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdvS8 * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleHS8 * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleWS8 * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdvS8 * pixelsPerMm);
                     break;
                 case 13:
                 case 14:
                 case 15:
-                    HoleExtensionX = (int)Math.Round(SpHoleHP95 * holesPerInch);
-                    HoleExtensionY = (int)Math.Round(SpHoleWP95 * holesPerInch);
-                    FilmAdvance = (int)Math.Round(FilmAdvP95 * holesPerInch);
+                    HoleExtensionX = (int)Math.Round(SpHoleHP95 * pixelsPerMm);
+                    HoleExtensionY = (int)Math.Round(SpHoleWP95 * pixelsPerMm);
+                    FilmAdvance = (int)Math.Round(FilmAdvP95 * pixelsPerMm);
                     break;
             }
             // determine border correction factor for controlling distortion correction
@@ -1056,23 +1056,23 @@ namespace CineToVidPro
                 _rightBorders[intCnt1] = -1;
                 _leftBorders[intCnt1] = -1;
             }
-            lineNr = new char[StripBitmap.Width];
+            holeMarks = new char[StripBitmap.Width];
 
              // Formats below 13 sample a band from the hole centre line to a quarter of the hole
              // width below it. The formats from 13 up sample 20% of the hole width on each side of
              // the centre.
              if (filmFormat < 13)
             {
-                signedBorderX[0] = positionSprocketHoleCenterY;
-                signedBorderX[1] = positionSprocketHoleCenterY + middleBorderPosition;
+                bandLimitsY[0] = positionSprocketHoleCenterY;
+                bandLimitsY[1] = positionSprocketHoleCenterY + middleBorderPosition;
             }
             else
             {
-                signedBorderX[0] = positionSprocketHoleCenterY - hWidth;
-                signedBorderX[1] = positionSprocketHoleCenterY + hWidth;
+                bandLimitsY[0] = positionSprocketHoleCenterY - hWidth;
+                bandLimitsY[1] = positionSprocketHoleCenterY + hWidth;
             }
-            limitTop = signedBorderX[0];
-            limitBottom = signedBorderX[1];
+            limitTop = bandLimitsY[0];
+            limitBottom = bandLimitsY[1];
             // A column is a hole column when more than 80% of the band rows are dark. Negative
             // film instead uses rightBorderPositionIterations (80% of the hole width) as its
             // limit.
@@ -1116,22 +1116,22 @@ namespace CineToVidPro
                 {
                     if (intRowCount > sprocketWOVar)
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                     else
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                 }
                 else
                 {
                    if (intRowCount < rightBorderPositionIterations)
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                     else
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                 }
             }
@@ -1139,13 +1139,13 @@ namespace CineToVidPro
             incs = 0;
             leftBorderPos = 0;
             rightBorderPos = 0;
-            holeNr = null;
-            holeNr = new string(lineNr);
+            holeMarkText = null;
+            holeMarkText = new string(holeMarks);
             // When the strip starts outside a hole, scanning begins 10 px after the first entry
             // into a hole. If no hole exists, IndexOf returns -1 and the scan starts at 9.
-            if (lineNr[0] == '0')
+            if (holeMarks[0] == '0')
             {
-                leftBorderPos = holeNr.IndexOf("0011", 0) + 10;
+                leftBorderPos = holeMarkText.IndexOf("0011", 0) + 10;
             }
             else
             {
@@ -1160,15 +1160,15 @@ namespace CineToVidPro
             // Each pass records the left edge ("1100") of a hole and then the next right edge
             // ("0011"). The loop ends when there is no edge left or when the hole plus one advance
             // would pass the strip end. In both cases leftBorderPos is pushed past the end.
-            while (leftBorderPos < lineNr.Length)
+            while (leftBorderPos < holeMarks.Length)
             {
-                sectionStart = holeNr.IndexOf("1100", leftBorderPos);
+                sectionStart = holeMarkText.IndexOf("1100", leftBorderPos);
                 if (sectionStart >= 0)
                 {
                     _leftBorders[sectionThere] = sectionStart;
                     if (sectionStart + sizeSecondBorderIterationHor + FilmAdvance > StripBitmap.Width)
                     {
-                        leftBorderPos = lineNr.Length + 10;
+                        leftBorderPos = holeMarks.Length + 10;
                     }
                     else
                     {
@@ -1178,10 +1178,10 @@ namespace CineToVidPro
                         // searching for the matching right edge.
                         rightBorderPos = sectionStart + _indexLastHole;
                         endStripVal = sectionThere;
-                        sectionStart = holeNr.IndexOf("0011", rightBorderPos);
+                        sectionStart = holeMarkText.IndexOf("0011", rightBorderPos);
                         if (sectionStart < 0)
                         {
-                            leftBorderPos = lineNr.Length + 10;
+                            leftBorderPos = holeMarks.Length + 10;
                         }
                         else
                         {
@@ -1196,7 +1196,7 @@ namespace CineToVidPro
                 }
                 else
                 {
-                    leftBorderPos = lineNr.Length + 10;
+                    leftBorderPos = holeMarks.Length + 10;
                 }
             }
 
@@ -1346,8 +1346,8 @@ namespace CineToVidPro
             int delta = 0;
             // The array is sized to searchEndY, so rows are indexed by their absolute strip Y. The
             // returned index is therefore a strip coordinate, not an offset inside the band.
-            char[] lineNr = new char[searchEndY];
-            string holeNr;
+            char[] holeMarks = new char[searchEndY];
+            string holeMarkText;
             int pixVal = 0, a, b, c, valSetter;
             bool inverted = ProjectParameters.GetNegativeFilmBool();
             int kValSetter;
@@ -1367,14 +1367,14 @@ namespace CineToVidPro
             {
                 for (int i = 0; i < searchEndY; i++)
                 {
-                    lineNr[i] = '1';
+                    holeMarks[i] = '1';
                 }
             }
             else
             {
                 for (int i = 0; i < searchEndY; i++)
                 {
-                    lineNr[i] = '0';
+                    holeMarks[i] = '0';
                 }
             }
             for (int i = searchStartY; i < searchEndY; i++)
@@ -1417,35 +1417,35 @@ namespace CineToVidPro
                     // columns.
                     if (totalDelta > totalThreshold)
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                     else
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                 }
                 else
                 {
                     if (totalDelta < totalThreshold)
                     {
-                        lineNr[i] = '0';
+                        holeMarks[i] = '0';
                     }
                     else
                     {
-                        lineNr[i] = '1';
+                        holeMarks[i] = '1';
                     }
                 }
             }
-            holeNr = new string(lineNr);
+            holeMarkText = new string(holeMarks);
             if (!inverted )
             {
                 // "0011" marks the transition into a hole. The returned index is the last non-hole
                 // row before two hole rows, or -1 when there is none.
-                theLB = holeNr.IndexOf("0011", 0);
+                theLB = holeMarkText.IndexOf("0011", 0);
             }
             else
             {
-                theLB = holeNr.IndexOf("1100", 0);
+                theLB = holeMarkText.IndexOf("1100", 0);
             }
             return theLB;
         }
@@ -1860,7 +1860,7 @@ namespace CineToVidPro
             int picHeight;
             int brd_l, brd_r;
             float rotCor;
-            int firstFrame = ProjectParameters.GetNrFirstFrameInt() + ProjectParameters.GetStripAdvanceInt() - 1;
+            int lastFrameIdx = ProjectParameters.GetNrFirstFrameInt() + ProjectParameters.GetStripAdvanceInt() - 1;
             int firstFrameSet = ProjectParameters.GetNrFirstFrameInt() - 1;
             int frameWidth = aFrameSize.Width;
             int frameHeight = aFrameSize.Height;
@@ -1877,7 +1877,7 @@ namespace CineToVidPro
             }
             try
             {
-                if (imgNr < firstFrameSet || imgNr > firstFrame)
+                if (imgNr < firstFrameSet || imgNr > lastFrameIdx)
                 {
                     arrayIndexisTooHigh = true;
                     TheFrame = null;
@@ -2390,14 +2390,14 @@ namespace CineToVidPro
         {
             string resultId = "";
             string theImgNrStr = "";
-            string tifType = "";
+            string fileExtension = "";
             ImageCodecInfo theEncoder;
             EncoderParameters theEncoderParameters;
             FileStream outFile;
             float resoOut;
             if (ProjectParameters.GetFrameType() == "JPG")
             {
-                tifType = ".jpg";
+                fileExtension = ".jpg";
                 theEncoder = GetEncoder(ImageFormat.Jpeg);
                 theEncoderParameters = new EncoderParameters(1);
                 // The quality value is passed as a long, as the GDI+ JPEG encoder requires.
@@ -2406,7 +2406,7 @@ namespace CineToVidPro
             }
             else
             {
-                tifType = ".png";
+                fileExtension = ".png";
                 theEncoder = GetEncoder(ImageFormat.Png);
                 theEncoderParameters = null;
             }
@@ -2415,7 +2415,7 @@ namespace CineToVidPro
             {
                 if (aFilePath == null)
                 {
-                    theImgNrStr = System.Convert.ToString(theImgNrInt).Trim() + tifType;
+                    theImgNrStr = System.Convert.ToString(theImgNrInt).Trim() + fileExtension;
                     if (theImgNrStr.Length < 10)
                     {
                         theImgNrStr = theImgNrStr.PadLeft(10, '0');
@@ -2430,7 +2430,7 @@ namespace CineToVidPro
                     outFile.Dispose();
                     if (extImg)
                     {
-                        theImgNrStr = System.Convert.ToString(theImgNrInt + 1).Trim() + tifType;
+                        theImgNrStr = System.Convert.ToString(theImgNrInt + 1).Trim() + fileExtension;
                         if (theImgNrStr.Length < 10)
                         {
                             theImgNrStr = theImgNrStr.PadLeft(10, '0');
@@ -2446,7 +2446,7 @@ namespace CineToVidPro
                 {
                     if (aFilePath.ToUpper().IndexOf(".JPG") > 0)
                     {
-                        aFrame.SetResolution(resoOut, (float)resoOut);
+                        aFrame.SetResolution(resoOut, resoOut);
                         aFrame.Save(aFilePath, ImageFormat.Jpeg);
                     }
                     else
@@ -2454,8 +2454,8 @@ namespace CineToVidPro
                         aFrame.SetResolution(resoOut, resoOut);
                         aFrame.Save(aFilePath, ImageFormat.Png);
 
-                        Thread txtThread = new Thread(new ParameterizedThreadStart(OptimizePNG));
-                        txtThread.Start(aFilePath);
+                        Thread optimizeThread = new Thread(new ParameterizedThreadStart(OptimizePNG));
+                        optimizeThread.Start(aFilePath);
                     }
                 }
             }
@@ -2489,12 +2489,12 @@ namespace CineToVidPro
         {
             KalikoImage workImage = new KalikoImage(aFrame);
             workImage.ApplyFilter(getUnsharpMaskFilter());
-            MemoryStream msTiner = new MemoryStream();
-            workImage.SaveBmp(msTiner, true);
+            MemoryStream bmpStream = new MemoryStream();
+            workImage.SaveBmp(bmpStream, true);
 
-            msTiner.Flush();
-            msTiner.Position = 0;
-            return new Bitmap(msTiner);
+            bmpStream.Flush();
+            bmpStream.Position = 0;
+            return new Bitmap(bmpStream);
         }
 
         /// <summary>
