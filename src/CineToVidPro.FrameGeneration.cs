@@ -251,7 +251,7 @@ namespace CineToVidPro
       string jobState = "";
       string tmpTxt1 = "", tmpTxt2 = "";
       string stripNr1 = "", stripNr2 = "";
-      int midPos = 0, next = 0, testInt1 = 0, testInt2 = 0;
+      int gapCount = 0, next = 0, testInt1 = 0, testInt2 = 0;
       Point rcPoint = new Point(0, 0);
       System.String secondFormat = "{0,4:0000}";
 
@@ -294,9 +294,9 @@ namespace CineToVidPro
             ErrorFile.WriteToError(tmpTxt2, true, 17);
             ErrorFile.WriteToError("Probably formatting error in Strip " + tmpTxt2, false, 0);
           }
-          // midPos is reset for every pair, so it counts at most one gap, and the final report
+          // gapCount is reset for every pair, so it counts at most one gap, and the final report
           // only shows whether the last pair checked had one.
-          midPos = 0;
+          gapCount = 0;
           // Gaps are only reported between the chosen start and end strips; the comparison is
           // on full paths, so it relies on the sorted listing above.
           if (startStripName.CompareTo(tmpTxt1) <= 0 && endStripName.CompareTo(tmpTxt2) >= 0)
@@ -305,7 +305,7 @@ namespace CineToVidPro
             {
               cMsg = _msg44 + tmpTxt2 + " ";
               LogFile.WriteToLog(cMsg, true, 0);
-              midPos++;
+              gapCount++;
               SetText("2, " + cMsg);
             }
           }
@@ -391,7 +391,7 @@ namespace CineToVidPro
       else
       {
         cMsg = "2," + threadNr + _msg47a + ErrorCount.ToString() + "/" + WarningCount.ToString()
-             + _msg47b + (midPos).ToString() + " - ";
+             + _msg47b + (gapCount).ToString() + " - ";
         TheIniHolePos = null;
       }
       // Sound type "0" means no sound; any other value joins every file in the video folder, not
