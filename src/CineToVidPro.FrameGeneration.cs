@@ -727,8 +727,8 @@ namespace CineToVidPro
       int idx = 0;
       int rc = 0;
       bool aMark = false;
-      bool aFlag = false;
-      bool bFlag = false;
+      bool compareFirstBorders = false;
+      bool compareLastBorders = false;
       Bitmap extrFrame = null;
       Bitmap tViewFrame = null;
       string extrFrameName = "";
@@ -802,33 +802,33 @@ namespace CineToVidPro
         {
           if (i == start)
           {
-            aFlag = false;
-            bFlag = false;
+            compareFirstBorders = false;
+            compareLastBorders = false;
           }
         }
         else
         {
           if (i == start)
           {
-            aFlag = true;
-            bFlag = false;
+            compareFirstBorders = true;
+            compareLastBorders = false;
           }
           else
           {
-            aFlag = false;
-            bFlag = false;
+            compareFirstBorders = false;
+            compareLastBorders = false;
           }
         }
-        // The last frame sets bFlag, which stores its borders for comparison with the next strip.
+        // The last frame sets compareLastBorders, which stores its borders for comparison with the next strip.
         if (i == (end - 1))
         {
-          aFlag = false;
-          bFlag = true;
+          compareFirstBorders = false;
+          compareLastBorders = true;
         }
 
         if (ProjectParameters.GetAutoBorderCorr())
         {
-          if (aFlag == true)
+          if (compareFirstBorders == true)
           {
             // optimize left/right border bend positions via first/middle frame
             aMark = EvaluateBorderBends.SetCompareBordersFirst(aMovieStrip, iSize, aStripId);
@@ -885,7 +885,7 @@ namespace CineToVidPro
           }
           if (oldViewFrame != null) { oldViewFrame.Dispose(); }
 
-          if (bFlag == true && ProjectParameters.GetAutoBorderCorr())
+          if (compareLastBorders == true && ProjectParameters.GetAutoBorderCorr())
           {
             // optimize left/right border bend positions via last frame
             EvaluateBorderBends.SetCompareBordersLast(aMovieStrip, iSize);
