@@ -740,7 +740,7 @@ namespace CineToVidPro
       int frameExtHeight = 0;
       int filmType = ProjectParameters.GetFilmTypeInt();
       int countFinishedFrames = 0;
-      int manualChanges = 0;
+      int brdrBendRightFrom = 0;
 
       start = ProjectParameters.GetNrFirstFrameInt();
       // A strip yields exactly GetStripAdvanceInt frames, numbered from the first-frame setting.
@@ -841,9 +841,9 @@ namespace CineToVidPro
               int brdrBendLeftFrom = ProjectParameters.GetBrdrBendLeftFromInt();
               // The value read back may differ from what was just computed if there have been
               // manual corrections.
-              manualChanges = ProjectParameters.GetBrdrBendRightFromInt();
+              brdrBendRightFrom = ProjectParameters.GetBrdrBendRightFromInt();
               // ... use update in case that there have been manual corrections
-              MovieStrip.UpdateCorrValues(brdrBendLeftFrom, manualChanges);
+              MovieStrip.UpdateCorrValues(brdrBendLeftFrom, brdrBendRightFrom);
             }
           }
         }
