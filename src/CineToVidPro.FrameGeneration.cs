@@ -414,7 +414,7 @@ namespace CineToVidPro
       // failure.
       int errorCount = 8;
       Bitmap aImageSG = null;
-      Bitmap imgOriginal = null;
+      Bitmap imgScaled = null;
       int PicBoxWidth = (int)pBxScannedStrip.Width;
       int PicBoxHeight = (int)pBxScannedStrip.Height;
       int newWidth = 0;
@@ -466,7 +466,7 @@ namespace CineToVidPro
             // cleared instead.
             if (aMStrip.GetStripHeight() < 1)
             {
-              imgOriginal = null;
+              imgScaled = null;
               SetImage(pBxScannedStrip, null);
             }
             else
@@ -475,8 +475,8 @@ namespace CineToVidPro
               // 4000 x 800 strip in a 200-pixel box gives 1000 x 200.
               newWidth = (aMStrip.GetStripWidth() * stripBoxHeight) / aMStrip.GetStripHeight();
               newHeight = stripBoxHeight;
-              imgOriginal = new Bitmap(aImageSG, new System.Drawing.Size(newWidth, newHeight));
-              SetImage(pBxScannedStrip, imgOriginal);
+              imgScaled = new Bitmap(aImageSG, new System.Drawing.Size(newWidth, newHeight));
+              SetImage(pBxScannedStrip, imgScaled);
             }
             aImageSG.Dispose();
 
