@@ -172,7 +172,7 @@ namespace CineToVidPro
           {
             ProjectParameters.SetStartStrip(FileName);
             StartMovieStripId = ProjectParameters.GetStartStripSpec();
-            string secondStripName = FindStripFileId(ProjectParameters.GetStartStrip(), (int)1);
+            string secondStripName = FindStripFileId(ProjectParameters.GetStartStrip(), 1);
             if (secondStripName == "not found" || secondStripName == "outside")
             { SecondMovieStripId = StartMovieStripId; }
             else
@@ -415,8 +415,8 @@ namespace CineToVidPro
       int errorCount = 8;
       Bitmap aImageSG = null;
       Bitmap imgScaled = null;
-      int PicBoxWidth = (int)pBxScannedStrip.Width;
-      int PicBoxHeight = (int)pBxScannedStrip.Height;
+      int PicBoxWidth = pBxScannedStrip.Width;
+      int PicBoxHeight = pBxScannedStrip.Height;
       int newWidth = 0;
       int newHeight = 0;
 
@@ -1014,7 +1014,7 @@ namespace CineToVidPro
       // A width of 0 would divide by zero, so the preview box is then left at its default size.
       if (frameWidth != 0)
       {
-        double verh = (double)Convert.ToDouble((double)(frameHeight) / (double)frameWidth);
+        double verh = Convert.ToDouble((double)(frameHeight) / (double)frameWidth);
         boxW = displayAreaSize.Width;
         boxH = displayAreaSize.Height;
         // Fits the frame aspect ratio into the 400 x 300 area, e.g. a ratio of 0.75 fills it
