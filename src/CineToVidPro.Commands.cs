@@ -539,7 +539,7 @@ namespace CineToVidPro
             string imgSrcDir = "";
             string startFrame = "0";
             string endFrame = System.Convert.ToString(lastFrame).Trim();
-            string fps = System.Convert.ToString(theFPS).Trim();
+            string fps = theFPS.Trim();
             decPosition = fps.IndexOf('.');           //17.478
             if (decPosition > 0) fps = fps.Substring(0, decPosition);
 
