@@ -130,8 +130,7 @@ namespace CineToVidPro
 
         private void helpToolStripMenuItemHelp_Click(object sender, System.EventArgs e)
         {
-            int lcl_X = this.Bounds.Width + 5;
-            theHelpForm = new HelpForm(this, lcl_X, InstallationFolder);
+            theHelpForm = new HelpForm(this, this.Bounds.Width + 5, InstallationFolder);
             theHelpForm.Show();
         }
 

@@ -1043,8 +1043,6 @@ namespace CineToVidPro
 
     private Bitmap PerformSharpening(Image aImage)
     {
-      Bitmap bmpSharpen;
-
       KalikoImage unsharpMask = new KalikoImage(aImage);
 
       // The filter is built once with the sharpening values at that moment; later changes to
@@ -1056,9 +1054,7 @@ namespace CineToVidPro
 
       unsharpMask.ApplyFilter(usmFilter);
 
-      bmpSharpen = unsharpMask.GetAsBitmap();
-
-      return bmpSharpen;
+      return unsharpMask.GetAsBitmap();
 
     }  // end of PerformSharpening
 

@@ -145,8 +145,7 @@ namespace CineToVidPro
             {
                 // The exception text goes only to the trace log. The handler empties sRetValue, so
                 // the select dialog opens even after a failure.
-                String sFault = "CineToVidPro 1849 Exception:" + fault;
-                LogFile.WriteTraceToLog(sFault);
+                LogFile.WriteTraceToLog("CineToVidPro 1849 Exception:" + fault);
                 sRetValue = "";
             }
 
@@ -629,9 +628,7 @@ namespace CineToVidPro
 
         private void removeAnExistingProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string sSelProj = ProjectParameters.GetProjectId();
-
-            _theSelProjectDialog = new SelectProject(_theProjectFile, 1, this, sSelProj);
+            _theSelProjectDialog = new SelectProject(_theProjectFile, 1, this, ProjectParameters.GetProjectId());
             DialogResult dialogResult = _theSelProjectDialog.ShowDialog();
 
             if (dialogResult == DialogResult.OK)
