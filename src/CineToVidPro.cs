@@ -306,7 +306,7 @@ namespace CineToVidPro
 		    // when ticked and 17 when not.
 		    int projectFilmType = ProjectParameters.GetFilmTypeInt();
 		    int fr = 0;
-		    string frameDuration = "";
+		    string frameRate = "";
 
             if (chkImgSec.Checked)
             {
@@ -328,9 +328,9 @@ namespace CineToVidPro
                 } else {
                      // The stored 17 stands for 16 2/3 frames per second, so the message shows
                      // "16.666" and adds the _msg03b note instead of the stored integer.
-                     if (fr == 17) frameDuration = "16.666";
-                     else frameDuration = "24";
-                     txtMessages.Text = _msg04d + frameDuration + _msg04e;
+                     if (fr == 17) frameRate = "16.666";
+                     else frameRate = "24";
+                     txtMessages.Text = _msg04d + frameRate + _msg04e;
                      txtMessages.Text = txtMessages.Text + _msg03b;
                 } }
 
