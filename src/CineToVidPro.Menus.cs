@@ -587,7 +587,7 @@ namespace CineToVidPro
         /// </summary>
         public int EvaluateImageResolution(string aStripSpec)
         {
-            int iResolution = 1;
+            int iRetCode = 1;
             int iHorzResultion = 0;
 
             try
@@ -600,7 +600,7 @@ namespace CineToVidPro
                 if (iHorzResultion > 0)
                 {
                     ProjectParameters.SetResolutionFromInt(iHorzResultion);
-                    iResolution = 0;
+                    iRetCode = 0;
                 }
                 // Disposed after a zero DPI too, so the file is not kept locked.
                 inBitmap.Dispose();
@@ -608,10 +608,10 @@ namespace CineToVidPro
             catch (Exception)
             {
                 iHorzResultion = 0;
-                iResolution = 1;
+                iRetCode = 1;
             }
 
-            return iResolution;
+            return iRetCode;
         }
 
         private void modifyAnExistingProjectEntryToolStripMenuItem_Click(object sender, EventArgs e)
