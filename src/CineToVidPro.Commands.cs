@@ -112,20 +112,20 @@ namespace CineToVidPro
 
         public void aboutCineToVidProToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            AboutBoxCineToVidPro msgForm = null;
+            AboutBoxCineToVidPro aboutBox = null;
             int lcl_X = this.Bounds.X;
             int lcl_Y = this.Bounds.Y;
 
             if (theAboutBox == null)
-                msgForm = new AboutBoxCineToVidPro(this);
+                aboutBox = new AboutBoxCineToVidPro(this);
             else
             {
-                msgForm = (AboutBoxCineToVidPro)theAboutBox;
-                theAboutBox = msgForm;
+                aboutBox = (AboutBoxCineToVidPro)theAboutBox;
+                theAboutBox = aboutBox;
             }
 
-            msgForm.Location = new System.Drawing.Point(lcl_X + 420, lcl_Y + 170);
-            msgForm.Show();
+            aboutBox.Location = new System.Drawing.Point(lcl_X + 420, lcl_Y + 170);
+            aboutBox.Show();
         }
 
         private void helpToolStripMenuItemHelp_Click(object sender, System.EventArgs e)

@@ -959,9 +959,9 @@ namespace CineToVidPro
             // An open about box is closed through its OK handler. It is not translated.
             if (this.theAboutBox != null)
             {
-                AboutBoxCineToVidPro xBx = (AboutBoxCineToVidPro) this.theAboutBox;
-                xBx.SendToBack();
-                xBx.okButton_Click(this, null);
+                AboutBoxCineToVidPro aboutBox = (AboutBoxCineToVidPro) this.theAboutBox;
+                aboutBox.SendToBack();
+                aboutBox.okButton_Click(this, null);
             }
 
             // Messages load first, then the main form and each open child window take the new
