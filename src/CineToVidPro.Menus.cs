@@ -145,8 +145,7 @@ namespace CineToVidPro
             {
                 // The exception text goes only to the trace log. The handler empties sRetValue, so
                 // the select dialog opens even after a failure.
-                String sFault = "CineToVidPro 1849 Exception:" + fault;
-                LogFile.WriteTraceToLog(sFault);
+                LogFile.WriteTraceToLog("CineToVidPro 1849 Exception:" + fault);
                 sRetValue = "";
             }
 
@@ -588,7 +587,7 @@ namespace CineToVidPro
         /// </summary>
         public int EvaluateImageResolution(string aStripSpec)
         {
-            int iResolution = 1;
+            int iRetCode = 1;
             int iHorzResultion = 0;
 
             try
@@ -601,7 +600,7 @@ namespace CineToVidPro
                 if (iHorzResultion > 0)
                 {
                     ProjectParameters.SetResolutionFromInt(iHorzResultion);
-                    iResolution = 0;
+                    iRetCode = 0;
                 }
                 // Disposed after a zero DPI too, so the file is not kept locked.
                 inBitmap.Dispose();
@@ -609,10 +608,10 @@ namespace CineToVidPro
             catch (Exception)
             {
                 iHorzResultion = 0;
-                iResolution = 1;
+                iRetCode = 1;
             }
 
-            return iResolution;
+            return iRetCode;
         }
 
         private void modifyAnExistingProjectEntryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -629,9 +628,7 @@ namespace CineToVidPro
 
         private void removeAnExistingProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string sSelProj = ProjectParameters.GetProjectId();
-
-            _theSelProjectDialog = new SelectProject(_theProjectFile, 1, this, sSelProj);
+            _theSelProjectDialog = new SelectProject(_theProjectFile, 1, this, ProjectParameters.GetProjectId());
             DialogResult dialogResult = _theSelProjectDialog.ShowDialog();
 
             if (dialogResult == DialogResult.OK)
@@ -962,9 +959,9 @@ namespace CineToVidPro
             // An open about box is closed through its OK handler. It is not translated.
             if (this.theAboutBox != null)
             {
-                AboutBoxCineToVidPro xBx = (AboutBoxCineToVidPro) this.theAboutBox;
-                xBx.SendToBack();
-                xBx.okButton_Click(this, null);
+                AboutBoxCineToVidPro aboutBox = (AboutBoxCineToVidPro) this.theAboutBox;
+                aboutBox.SendToBack();
+                aboutBox.okButton_Click(this, null);
             }
 
             // Messages load first, then the main form and each open child window take the new

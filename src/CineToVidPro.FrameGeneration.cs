@@ -172,7 +172,7 @@ namespace CineToVidPro
           {
             ProjectParameters.SetStartStrip(FileName);
             StartMovieStripId = ProjectParameters.GetStartStripSpec();
-            string secondStripName = FindStripFileId(ProjectParameters.GetStartStrip(), (int)1);
+            string secondStripName = FindStripFileId(ProjectParameters.GetStartStrip(), 1);
             if (secondStripName == "not found" || secondStripName == "outside")
             { SecondMovieStripId = StartMovieStripId; }
             else
@@ -251,7 +251,7 @@ namespace CineToVidPro
       string jobState = "";
       string tmpTxt1 = "", tmpTxt2 = "";
       string stripNr1 = "", stripNr2 = "";
-      int midPos = 0, next = 0, testInt1 = 0, testInt2 = 0;
+      int gapCount = 0, next = 0, testInt1 = 0, testInt2 = 0;
       Point rcPoint = new Point(0, 0);
       System.String secondFormat = "{0,4:0000}";
 
@@ -294,9 +294,9 @@ namespace CineToVidPro
             ErrorFile.WriteToError(tmpTxt2, true, 17);
             ErrorFile.WriteToError("Probably formatting error in Strip " + tmpTxt2, false, 0);
           }
-          // midPos is reset for every pair, so it counts at most one gap, and the final report
+          // gapCount is reset for every pair, so it counts at most one gap, and the final report
           // only shows whether the last pair checked had one.
-          midPos = 0;
+          gapCount = 0;
           // Gaps are only reported between the chosen start and end strips; the comparison is
           // on full paths, so it relies on the sorted listing above.
           if (startStripName.CompareTo(tmpTxt1) <= 0 && endStripName.CompareTo(tmpTxt2) >= 0)
@@ -305,7 +305,7 @@ namespace CineToVidPro
             {
               cMsg = _msg44 + tmpTxt2 + " ";
               LogFile.WriteToLog(cMsg, true, 0);
-              midPos++;
+              gapCount++;
               SetText("2, " + cMsg);
             }
           }
@@ -391,7 +391,7 @@ namespace CineToVidPro
       else
       {
         cMsg = "2," + threadNr + _msg47a + ErrorCount.ToString() + "/" + WarningCount.ToString()
-             + _msg47b + (midPos).ToString() + " - ";
+             + _msg47b + (gapCount).ToString() + " - ";
         TheIniHolePos = null;
       }
       // Sound type "0" means no sound; any other value joins every file in the video folder, not
@@ -414,9 +414,9 @@ namespace CineToVidPro
       // failure.
       int errorCount = 8;
       Bitmap aImageSG = null;
-      Bitmap imgOriginal = null;
-      int PicBoxWidth = (int)pBxScannedStrip.Width;
-      int PicBoxHeight = (int)pBxScannedStrip.Height;
+      Bitmap imgScaled = null;
+      int PicBoxWidth = pBxScannedStrip.Width;
+      int PicBoxHeight = pBxScannedStrip.Height;
       int newWidth = 0;
       int newHeight = 0;
 
@@ -466,7 +466,7 @@ namespace CineToVidPro
             // cleared instead.
             if (aMStrip.GetStripHeight() < 1)
             {
-              imgOriginal = null;
+              imgScaled = null;
               SetImage(pBxScannedStrip, null);
             }
             else
@@ -475,8 +475,8 @@ namespace CineToVidPro
               // 4000 x 800 strip in a 200-pixel box gives 1000 x 200.
               newWidth = (aMStrip.GetStripWidth() * stripBoxHeight) / aMStrip.GetStripHeight();
               newHeight = stripBoxHeight;
-              imgOriginal = new Bitmap(aImageSG, new System.Drawing.Size(newWidth, newHeight));
-              SetImage(pBxScannedStrip, imgOriginal);
+              imgScaled = new Bitmap(aImageSG, new System.Drawing.Size(newWidth, newHeight));
+              SetImage(pBxScannedStrip, imgScaled);
             }
             aImageSG.Dispose();
 
@@ -727,8 +727,8 @@ namespace CineToVidPro
       int idx = 0;
       int rc = 0;
       bool aMark = false;
-      bool aFlag = false;
-      bool bFlag = false;
+      bool compareFirstBorders = false;
+      bool compareLastBorders = false;
       Bitmap extrFrame = null;
       Bitmap tViewFrame = null;
       string extrFrameName = "";
@@ -740,7 +740,7 @@ namespace CineToVidPro
       int frameExtHeight = 0;
       int filmType = ProjectParameters.GetFilmTypeInt();
       int countFinishedFrames = 0;
-      int manualChanges = 0;
+      int brdrBendRightFrom = 0;
 
       start = ProjectParameters.GetNrFirstFrameInt();
       // A strip yields exactly GetStripAdvanceInt frames, numbered from the first-frame setting.
@@ -802,33 +802,33 @@ namespace CineToVidPro
         {
           if (i == start)
           {
-            aFlag = false;
-            bFlag = false;
+            compareFirstBorders = false;
+            compareLastBorders = false;
           }
         }
         else
         {
           if (i == start)
           {
-            aFlag = true;
-            bFlag = false;
+            compareFirstBorders = true;
+            compareLastBorders = false;
           }
           else
           {
-            aFlag = false;
-            bFlag = false;
+            compareFirstBorders = false;
+            compareLastBorders = false;
           }
         }
-        // The last frame sets bFlag, which stores its borders for comparison with the next strip.
+        // The last frame sets compareLastBorders, which stores its borders for comparison with the next strip.
         if (i == (end - 1))
         {
-          aFlag = false;
-          bFlag = true;
+          compareFirstBorders = false;
+          compareLastBorders = true;
         }
 
         if (ProjectParameters.GetAutoBorderCorr())
         {
-          if (aFlag == true)
+          if (compareFirstBorders == true)
           {
             // optimize left/right border bend positions via first/middle frame
             aMark = EvaluateBorderBends.SetCompareBordersFirst(aMovieStrip, iSize, aStripId);
@@ -841,9 +841,9 @@ namespace CineToVidPro
               int brdrBendLeftFrom = ProjectParameters.GetBrdrBendLeftFromInt();
               // The value read back may differ from what was just computed if there have been
               // manual corrections.
-              manualChanges = ProjectParameters.GetBrdrBendRightFromInt();
+              brdrBendRightFrom = ProjectParameters.GetBrdrBendRightFromInt();
               // ... use update in case that there have been manual corrections
-              MovieStrip.UpdateCorrValues(brdrBendLeftFrom, manualChanges);
+              MovieStrip.UpdateCorrValues(brdrBendLeftFrom, brdrBendRightFrom);
             }
           }
         }
@@ -885,7 +885,7 @@ namespace CineToVidPro
           }
           if (oldViewFrame != null) { oldViewFrame.Dispose(); }
 
-          if (bFlag == true && ProjectParameters.GetAutoBorderCorr())
+          if (compareLastBorders == true && ProjectParameters.GetAutoBorderCorr())
           {
             // optimize left/right border bend positions via last frame
             EvaluateBorderBends.SetCompareBordersLast(aMovieStrip, iSize);
@@ -1014,7 +1014,7 @@ namespace CineToVidPro
       // A width of 0 would divide by zero, so the preview box is then left at its default size.
       if (frameWidth != 0)
       {
-        double verh = (double)Convert.ToDouble((double)(frameHeight) / (double)frameWidth);
+        double verh = Convert.ToDouble((double)(frameHeight) / (double)frameWidth);
         boxW = displayAreaSize.Width;
         boxH = displayAreaSize.Height;
         // Fits the frame aspect ratio into the 400 x 300 area, e.g. a ratio of 0.75 fills it
@@ -1043,8 +1043,6 @@ namespace CineToVidPro
 
     private Bitmap PerformSharpening(Image aImage)
     {
-      Bitmap bmpSharpen;
-
       KalikoImage unsharpMask = new KalikoImage(aImage);
 
       // The filter is built once with the sharpening values at that moment; later changes to
@@ -1056,9 +1054,7 @@ namespace CineToVidPro
 
       unsharpMask.ApplyFilter(usmFilter);
 
-      bmpSharpen = unsharpMask.GetAsBitmap();
-
-      return bmpSharpen;
+      return unsharpMask.GetAsBitmap();
 
     }  // end of PerformSharpening
 
