@@ -1823,9 +1823,9 @@ namespace CineToVidPro
 		}
 
 		/// <summary>
-		/// Despite its name, this stores a new threshold, trimmed.
+		/// Stores a new threshold, trimmed.
 		/// </summary>
-		public static void GetDarkThreshold(string aValue)
+		public static void SetDarkThreshold(string aValue)
 		{
 			_darkThreshold = aValue.Trim();
 		}
