@@ -1796,7 +1796,7 @@ namespace CineToVidPro
 
 			int iCompRed = (int)cmp1CR;
 			// Green is always 0 in the second colour. Only red and blue come from the arguments.
-			int iCompGreen = (int)0;
+			int iCompGreen = 0;
 			int iCompBlue = (int)cmp1CB;
 
 			part1 = Convert.ToString(cmp1CR).Trim();
@@ -1894,7 +1894,7 @@ namespace CineToVidPro
 				case "ProjIdInd":
 					// Throws FormatException on non-numeric text, and the exception leaves
 					// PutParmsFromText, so later lines are not read.
-					_projectIdIndex = (int)Convert.ToInt32(varValue);
+					_projectIdIndex = Convert.ToInt32(varValue);
 					break;
 				case "BasePath":
 					// The value in the file is ignored, and the folder given to PutParmsFromText
