@@ -352,7 +352,7 @@ namespace CineToVidPro
 			int length = 0;
 			bool zeileLeer = false;   // zeile ist leer ???
 			int index = 0;
-			int iCounter2 = 0;
+			int idEnd = 0;
 			int projBase = 0;
 
 			// 0. open the project file 
@@ -429,22 +429,22 @@ namespace CineToVidPro
 									// Without the marker, the id ends at the first space.
 									// Everything between that space and the first ';' is the
 									// description, and the rest is the base path.
-									iCounter2 = zeile.IndexOf(' ', 0);
+									idEnd = zeile.IndexOf(' ', 0);
 								} else {
-									iCounter2 = projBase;
+									idEnd = projBase;
 								}
 								
 								// get the end of the base-path-substring ( most possible epmpty )
-								index = iCounter2 < 0 ? -1 : zeile.IndexOf(';', iCounter2);
+								index = idEnd < 0 ? -1 : zeile.IndexOf(';', idEnd);
 								
-								if (iCounter2 < 0)
+								if (idEnd < 0)
 								{
 									_projectID[count - 1] = " ";
 									_projectDescription[count - 1] = " ";
 									_basePath[count - 1] = " ";
 								} else if ( index < 4 )
 								{
-									_projectID[count - 1] = zeile.Substring(0, iCounter2);
+									_projectID[count - 1] = zeile.Substring(0, idEnd);
 									if ( projBase > 0 )
 									{
 											PrevProjId = _projectID[count - 1];
@@ -455,14 +455,14 @@ namespace CineToVidPro
 									_basePath[count - 1] = " ";   // no base
 								} else {
 								    // store the actual entries
-									_projectID[count - 1] = zeile.Substring(0, iCounter2);
+									_projectID[count - 1] = zeile.Substring(0, idEnd);
 									if ( projBase > 0 )
 									{
 											PrevProjId = _projectID[count - 1];
 											PrevProjIndex = count - 1;
 											PrevProjBasePath = zeile.Substring(index + 1);
 									}
-									_projectDescription[count - 1] = zeile.Substring(iCounter2 + 1, index - iCounter2 - 1);
+									_projectDescription[count - 1] = zeile.Substring(idEnd + 1, index - idEnd - 1);
 									_basePath[count - 1] = zeile.Substring(index + 1);
 						    	}
 					    	}
