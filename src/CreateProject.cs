@@ -78,7 +78,7 @@ namespace CineToVidPro
 		
 		void btnReturn_Click(object sender, System.EventArgs e)
 		{
-			bool f = false;
+			bool inputError = false;
 			
 			newProjID = txtNewProjId.Text.Trim();
 			// An ID shorter than four characters blocks creation, while a longer one is cut to
@@ -86,7 +86,7 @@ namespace CineToVidPro
 			if (newProjID.Length < 4) {
 				txtMessages.Text = MSG.M[150];		// Project ID must be four characters
 				txtNewProjId.Text = "";
-				f = true;
+				inputError = true;
 			}
 			
 			if (newProjID.Length > 4) {
@@ -98,10 +98,10 @@ namespace CineToVidPro
 			
 			newProjDescr = txtNewProjDescr.Text.Trim();
 			// Each failing check overwrites txtMessages, so only the last problem found is shown,
-			// though every failure still blocks creation through f.
+			// though every failure still blocks creation through inputError.
 			if (newProjDescr.Length < 1) {
 				txtMessages.Text = MSG.M[152];		// Enter a brief description !
-				f = true;
+				inputError = true;
 			}
 			
 			// A description over 40 characters is cut to 40 rather than rejected.
@@ -113,12 +113,12 @@ namespace CineToVidPro
 			
 			if (basePath.Length < 1) {
 				txtMessages.Text = MSG.M[154];		// Base directory not selected
-				f = true;
+				inputError = true;
 			}
 			
 			// The project is registered first, then its settings file is initialised, then the
 			// helper programs are written.
-			if (!f) {
+			if (!inputError) {
 				theProjectFile.AddNewProject(newProjID, newProjDescr, basePath);
 				INIFile.InitProject(newProjID, basePath);
 				INIFile.SetAuxPrograms();
