@@ -176,20 +176,20 @@ namespace CineToVidPro
 		
 		private int fillList()
 		{
-			int f = 0;
-			f = theProjectFile.GetProjectNumber();
+			int projectCount = 0;
+			projectCount = theProjectFile.GetProjectNumber();
 			// With no projects the list stays empty and 0 is returned, which makes displaySelected
 			// clear the base path.
-			if (f < 1) {
+			if (projectCount < 1) {
 				txtMessages.Text = MSG.M[157];			// Cannot start a new project, please install template project !
 			} else {
-				for (int i = 0; i < f; i++) {
+				for (int i = 0; i < projectCount; i++) {
 					if (theProjectFile.GetProjectId(i) != null)
 						cBxProjectIDs.Items.Add(theProjectFile.GetProjectId(i));
 				}
 				cBxProjectIDs.Text = theProjectFile.GetProjectId(0);
 			}
-			return f;
+			return projectCount;
 		}
 		
 		void btnBaseDir_Click(object sender, System.EventArgs e)
