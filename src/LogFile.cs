@@ -94,8 +94,6 @@ namespace CineToVidPro
 
         public static void WriteTraceToLog(string aText)
         {
-            string text;
-
             if (CineToVidPro.TraceOn == "1")
             {
                 if (_theLOGtext != null)
@@ -103,8 +101,7 @@ namespace CineToVidPro
                     // Trace numbers count only the entries written while tracing is on and the log
                     // is open, and restart at 0 on each program start.
                     _traceNr = _traceNr+1;
-                    text = aText;
-                    _theLOGtext.Write(_theLOGtext.NewLine+" "+_traceNr.ToString()+"  -  "+text);
+                    _theLOGtext.Write(_theLOGtext.NewLine+" "+_traceNr.ToString()+"  -  "+aText);
                     _theLOGtext.Flush();
                 }
             }
@@ -205,15 +202,13 @@ namespace CineToVidPro
 
 
             // Now show the log filename
-            string aLogFile = _logFileSpec;
-
             try
             {
                 gmPSinfo = gmProcess.StartInfo;
                 gmPSinfo.UseShellExecute  = false;
                 gmPSinfo.FileName = ProjectParameters.GetTextEditor();
                 gmPSinfo.CreateNoWindow = true;
-                gmPSinfo.Arguments = "\"" + aLogFile + "\"";
+                gmPSinfo.Arguments = "\"" + _logFileSpec + "\"";
                 gmProcess.Start();
             }
             catch( Exception e ) { System.Console.WriteLine("LogFile 167 "+e.Message); }
