@@ -196,9 +196,7 @@ namespace CineToVidPro
 
         public static void ShowError()
         {
-            string sFilePath = errorFileSpec;
             System.Diagnostics.Process pProcess = new System.Diagnostics.Process();
-            sFilePath = errorFileSpec;
             try
             {
                 // With shell execution off, GetTextEditor must give an executable path; the log
@@ -206,7 +204,7 @@ namespace CineToVidPro
                 pProcess.StartInfo.UseShellExecute = false;
                 pProcess.StartInfo.FileName = ProjectParameters.GetTextEditor();
                 pProcess.StartInfo.CreateNoWindow = true;
-                pProcess.StartInfo.Arguments = sFilePath;
+                pProcess.StartInfo.Arguments = errorFileSpec;
                 pProcess.Start();
             }
             catch (Exception ex)
