@@ -196,10 +196,9 @@ namespace CineToVidPro {
         /// <param name="sender">Who called</param>
         /// <param name="e">EventArgs</param>
         private void btnReturn_Click(object sender, EventArgs e) {
-            string aProject = _theActiveProject;
             if (_anAction == 0) {
                 // Choosing the already active project returns OK without reloading any settings.
-                if (_selectedProj == aProject) {
+                if (_selectedProj == _theActiveProject) {
                     // The active project was selected no action
                     DialogResult = DialogResult.OK;
                 }
