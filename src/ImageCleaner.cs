@@ -412,7 +412,7 @@ namespace CineToVidPro
         private void listBoxMousePointer_SelectedIndexChanged(object sender, EventArgs e)
             {
             string pointer = "";
-            pointer = (string) listBoxMousePointer.SelectedItem.ToString();
+            pointer = listBoxMousePointer.SelectedItem.ToString();
 
             switch (pointer)
                 {
