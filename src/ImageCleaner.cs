@@ -390,8 +390,7 @@ namespace CineToVidPro
             else
                 _maxColDif = (Int16) nUDColorDifference.Value;
 
-            var testt = Convert.ToString(_maxColDif);
-            tbxCompCol2.Text = testt;
+            tbxCompCol2.Text = Convert.ToString(_maxColDif);
             _darkCol = _maxColDif;
             ProjectParameters.SetCleanColDifFromInt(_maxColDif);
 
@@ -512,8 +511,7 @@ namespace CineToVidPro
                 _cmp2Cr = _theCompCol2[0];
                 _cmp2Cg = _theCompCol2[1];
                 _cmp2Cb = _theCompCol2[2];
-                var color3 = Color.FromArgb(_cmp2Cr, _cmp2Cg, _cmp2Cb);
-                tbxCompCol2.BackColor = color3;
+                tbxCompCol2.BackColor = Color.FromArgb(_cmp2Cr, _cmp2Cg, _cmp2Cb);
             }
 
             _aColorDialog.Dispose();
@@ -664,10 +662,7 @@ namespace CineToVidPro
                     {
                     txtMessages.Text = _message10 + _actImgId + _message11;
 
-                    var w01 = picPreceeding.Width;
-                    var h01 = picPreceeding.Height;
-
-                    startImage = new Bitmap(w01, h01);
+                    startImage = new Bitmap(picPreceeding.Width, picPreceeding.Height);
                     picPreceeding.Image = startImage;
                     picAnalysis.Image = startImage;
                     picFolowing.Image = startImage;
@@ -1009,9 +1004,7 @@ namespace CineToVidPro
         /// </summary>
         private void picAnalysis_DoubleClick(object sender, MouseEventArgs e)
             {
-            var action = e.Button;
-
-            switch (action)
+            switch (e.Button)
                 {
                 case MouseButtons.Left:
                     DoProceed();
@@ -1024,9 +1017,7 @@ namespace CineToVidPro
 
         public void picAnalysis_MouseClick(object sender, MouseEventArgs e)
             {
-            var action = e.Button;
-
-            switch (action)
+            switch (e.Button)
                 {
                 case MouseButtons.Middle:
                     DoProceed();
