@@ -571,11 +571,9 @@ namespace CineToVidPro
         private void btnJump100_Click(object sender, EventArgs e)
             {
             int newIndex = 0;
-            int aIndex;
             string ioError = "";
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, 1, 100);
+            newIndex = CalcTargetFrame(_actImgIndex, 1, 100);
 
             _actImgId = _theFrames[_actImgIndex];
             _follImgId = _theFrames[(_actImgIndex + 1)];
@@ -590,7 +588,7 @@ namespace CineToVidPro
                 {
                 txtMessages.Text = _message03;
                 newIndex = _numberOfFrames - 2;
-                } //eo if aIndex too big
+                } //eo if newIndex too big
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -599,11 +597,9 @@ namespace CineToVidPro
         private void btn100back_Click(object sender, EventArgs e)
             {
             int newIndex = 0;
-            int aIndex;
             string ioError = "";
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, -1, 100);
+            newIndex = CalcTargetFrame(_actImgIndex, -1, 100);
 
             _actImgId = _theFrames[_actImgIndex];
             _follImgId = _theFrames[(_actImgIndex + 1)];
@@ -619,7 +615,7 @@ namespace CineToVidPro
                 {
                 txtMessages.Text = _message03;
                 newIndex = 2;
-                } //eo if aIndex too small
+                } //eo if newIndex too small
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -724,11 +720,9 @@ namespace CineToVidPro
         private void btnForwardStrip_Click(object sender, EventArgs e)
             {
             int newIndex = 0;
-            int aIndex;
             string ioError = "";
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, 1, ProjectParameters.GetStripAdvanceInt());
+            newIndex = CalcTargetFrame(_actImgIndex, 1, ProjectParameters.GetStripAdvanceInt());
 
             // At the end of the list, reading _theFrames[_actImgIndex + 1] throws. That is caught
             // and the last usable index is taken, without saving.
@@ -747,13 +741,13 @@ namespace CineToVidPro
                     {
                     txtMessages.Text = _message03;
                     newIndex = _numberOfFrames - 2;
-                    } //eo if aIndex too big
+                    } //eo if newIndex too big
                 }
             catch (IndexOutOfRangeException)
                 {
                 txtMessages.Text = _message03;
                 newIndex = _numberOfFrames - 2;
-                } //eo if aIndex too big
+                } //eo if newIndex too big
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -764,10 +758,8 @@ namespace CineToVidPro
             string ioError = "";
 
             int newIndex = 0;
-            int aIndex;
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, -1, ProjectParameters.GetStripAdvanceInt());
+            newIndex = CalcTargetFrame(_actImgIndex, -1, ProjectParameters.GetStripAdvanceInt());
 
             _actImgId = _theFrames[_actImgIndex];
             _follImgId = _theFrames[(_actImgIndex + 1)];
@@ -781,7 +773,7 @@ namespace CineToVidPro
                 {
                 txtMessages.Text = _message03;
                 newIndex = 1;
-                } //eo if aIndex too small
+                } //eo if newIndex too small
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
