@@ -1590,11 +1590,11 @@ namespace CineToVidPro
         /// Same rule as TestIfDuplicate, applied to indices into _theFrames instead of the numbers
         /// in the file names.
         /// </summary>
-        private int TestIfDuplicateInt(int actImgId, int follImgId)
+        private int TestIfDuplicateInt(int actIndex, int follIndex)
             {
             int testDuplicate = 0;
-            var num01 = Convert.ToDouble(actImgId);
-            var num02 = Convert.ToDouble(follImgId);
+            var num01 = Convert.ToDouble(actIndex);
+            var num02 = Convert.ToDouble(follIndex);
 
             int stripnr1;
             int stripnr2 = 0;
