@@ -1651,8 +1651,8 @@ namespace CineToVidPro
             PixelFormat format;
             Rectangle rect;
 
-            var crP1P2 = new byte[3];
-            var crP1 = new byte[3];
+            var crP = new byte[3];
+            var crF = new byte[3];
             var crC = new byte[3];
 
             var Cxy = 0;
@@ -1745,19 +1745,19 @@ namespace CineToVidPro
                         // green, red. So k steps by 3 and k+2 is the red byte.
                         for (k = lj; k < lj + w01*3; k = k + 3)
                             {
-                            crP1P2[0] = _rgbValP[k];
-                            crP1P2[1] = _rgbValP[k + 1];
-                            crP1P2[2] = _rgbValP[k + 2];
+                            crP[0] = _rgbValP[k];
+                            crP[1] = _rgbValP[k + 1];
+                            crP[2] = _rgbValP[k + 2];
 
                             crC[0] = _rgbValA[k];
                             crC[1] = _rgbValA[k + 1];
                             crC[2] = _rgbValA[k + 2];
 
-                            crP1[0] = _rgbValF[k];
-                            crP1[1] = _rgbValF[k + 1];
-                            crP1[2] = _rgbValF[k + 2];
+                            crF[0] = _rgbValF[k];
+                            crF[1] = _rgbValF[k + 1];
+                            crF[2] = _rgbValF[k + 2];
 
-                            Cxy = EvaluateDeviation(crP1P2, crC, crP1, _corrSourceInd);
+                            Cxy = EvaluateDeviation(crP, crC, crF, _corrSourceInd);
 
                             // Codes -2 and 2 paint marker colour 1, and -3 paints marker colour 2.
                             // Codes -1, 0 and 1 leave the pixel as it is in the actual frame.
