@@ -1831,11 +1831,11 @@ namespace CineToVidPro
             int k = aStride;
             int j01 = 0, j02 = 0, b;
 
-            byte[] rgb5 = new byte[3];
-            byte[] rgb6 = new byte[3];
-            byte[] rgb7 = new byte[3];
+            byte[] rgbP = new byte[3];
+            byte[] rgbA = new byte[3];
+            byte[] rgbF = new byte[3];
 
-            int c04, c05;
+            int avgP, avgF;
 
             // Example: _maxColDif 12 gives a limit of 24. Averages 100 and 130 count as different,
             // 100 and 120 do not.
@@ -1851,25 +1851,25 @@ namespace CineToVidPro
 
                 for (i = j0; i < j0 + aW*3; i = i + 3)
                     {
-                    rgb5[0] = _rgbValP[i + 0];
-                    rgb5[1] = _rgbValP[i + 1];
-                    rgb5[2] = _rgbValP[i + 2];
+                    rgbP[0] = _rgbValP[i + 0];
+                    rgbP[1] = _rgbValP[i + 1];
+                    rgbP[2] = _rgbValP[i + 2];
 
-                    rgb6[0] = _rgbValA[i + 0];
-                    rgb6[1] = _rgbValA[i + 1];
-                    rgb6[2] = _rgbValA[i + 2];
+                    rgbA[0] = _rgbValA[i + 0];
+                    rgbA[1] = _rgbValA[i + 1];
+                    rgbA[2] = _rgbValA[i + 2];
 
-                    rgb7[0] = _rgbValF[i + 0];
-                    rgb7[1] = _rgbValF[i + 1];
-                    rgb7[2] = _rgbValF[i + 2];
+                    rgbF[0] = _rgbValF[i + 0];
+                    rgbF[1] = _rgbValF[i + 1];
+                    rgbF[2] = _rgbValF[i + 2];
 
-                    int c03 = (rgb6[0] + rgb6[1] + rgb6[2])/3;
-                    c04 = (rgb5[0] + rgb5[1] + rgb5[2])/3;
-                    c05 = (rgb7[0] + rgb7[1] + rgb7[2])/3;
+                    int avgA = (rgbA[0] + rgbA[1] + rgbA[2])/3;
+                    avgP = (rgbP[0] + rgbP[1] + rgbP[2])/3;
+                    avgF = (rgbF[0] + rgbF[1] + rgbF[2])/3;
 
-                    if ((Math.Abs(c03 - c04)) > colTestMax)
+                    if ((Math.Abs(avgA - avgP)) > colTestMax)
                         j01++;
-                    if ((Math.Abs(c03 - c05)) > colTestMax)
+                    if ((Math.Abs(avgA - avgF)) > colTestMax)
                         j02++;
                     }
                 }
