@@ -251,7 +251,7 @@ namespace CineToVidPro
             const string screenSize = "";
             int cursor_1;
             int cursor_2;
-            string dummy;
+            string screenSizeText;
 
             string[] aArray = {"UpArrow", "Cross", "Arrow", "IBeam"};
             listBoxMousePointer.Items.AddRange(aArray);
@@ -260,22 +260,22 @@ namespace CineToVidPro
             tbxCompCol2.Text = Convert.ToString(_darkCol);
 
             if (CineToVidPro.ScreenSize.Length > 0)
-                dummy = CineToVidPro.ScreenSize;
+                screenSizeText = CineToVidPro.ScreenSize;
             else
-                dummy = screenSize;
+                screenSizeText = screenSize;
 
             // A screen size given as "WxH", such as "1920x1080", sets width 1920 and height 1080.
             // At least one character must come before the x. The large pane item was already
             // enabled or disabled in the constructor from the values present at that time.
-            if (dummy.Length > 0)
+            if (screenSizeText.Length > 0)
                 {
-                cursor_1 = dummy.IndexOf("x");
+                cursor_1 = screenSizeText.IndexOf("x");
 
                 if (cursor_1 >= 1)
                     {
-                    cursor_2 = dummy.Length;
-                    var x1 = Convert.ToInt32(dummy.Substring(0, cursor_1).Trim());
-                    ProjectParameters.ScreenHeight = Convert.ToInt32(dummy.Substring(cursor_1 + 1, cursor_2 - cursor_1 - 1).Trim());
+                    cursor_2 = screenSizeText.Length;
+                    var x1 = Convert.ToInt32(screenSizeText.Substring(0, cursor_1).Trim());
+                    ProjectParameters.ScreenHeight = Convert.ToInt32(screenSizeText.Substring(cursor_1 + 1, cursor_2 - cursor_1 - 1).Trim());
                     ProjectParameters.ScreenWidth = x1;
                     }
                 }
