@@ -351,9 +351,9 @@ namespace CineToVidPro
 
         private void SetDarkColor(object sender, EventArgs e)
             {
-            var testt = tbxCompCol2.Text.Trim();
+            var enteredThreshold = tbxCompCol2.Text.Trim();
             var def = ProjectParameters.GetDarkThreshold();
-            if (testt != def)
+            if (enteredThreshold != def)
                 def = tbxCompCol2.Text.Trim();
             }
 
