@@ -251,13 +251,13 @@ namespace CineToVidPro
         private void numericUpDownSubDir_ValueChanged(object sender, EventArgs e)
         {
             string ss = "0";
-            int tempInt = 0;
+            int subDirNo = 0;
 
             ss = Convert.ToString(numericUpDownSubDir.Value).Trim();
-            tempInt = Convert.ToInt32(ss);
+            subDirNo = Convert.ToInt32(ss);
             // The control accepts values above 9, but only 0 to 9 have a letter. Larger values
             // just show a message and keep the current source.
-            if (tempInt > 9)
+            if (subDirNo > 9)
             {
                 txtMessages.Text = _message_01;
             }
@@ -265,7 +265,7 @@ namespace CineToVidPro
             {
                 // The target letter follows the source digit, so source 3 gives target D. Setting
                 // it runs txtTargetSD_TextChanged, which updates the target path.
-                txtTargetSD.Text = subDirChars.Substring(tempInt, 1);
+                txtTargetSD.Text = subDirChars.Substring(subDirNo, 1);
                 _sourcePath = _framesPath + _bs + ss + _bs;
                 // The frame indexes pointed into the previous file list, so they start again at the
                 // first frame, as when the dialog opens.
