@@ -783,14 +783,12 @@ namespace CineToVidPro
         {
             Bitmap theFullSizeImg = null;
             Bitmap shrunkenImg = null;
-            string bitMapFilePath = "";
 
             // The delegate is defined here. This method must wrote to support the delegate defn.
             Image.GetThumbnailImageAbort myCallback = ThumbnailCallback;
 
             // Open the thumbnail bitmap
-            bitMapFilePath = _fileListS[frameIndex];
-            theFullSizeImg = ReadImgfromFile(bitMapFilePath);
+            theFullSizeImg = ReadImgfromFile(_fileListS[frameIndex]);
 
             if (theFullSizeImg != null)
             {
