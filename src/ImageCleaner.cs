@@ -1382,7 +1382,7 @@ namespace CineToVidPro
         private void ShowImages(int imgIndex, string ioError)
             {
             string ioErrorMsg = "";
-            string aIndex;
+            string imagesToDo;
 
             string aStripNr = "";
             int nrStrips;
@@ -1392,7 +1392,7 @@ namespace CineToVidPro
             bool follBad = false;
 
             // Shown to the user as the number of frames still ahead.
-            aIndex = Convert.ToString(_numberOfFrames - imgIndex);
+            imagesToDo = Convert.ToString(_numberOfFrames - imgIndex);
 
             // Example for types 7 to 9 at 25 frames per second with a strip advance of 50: index
             // 500 gives 500*18/1250 = 7 in integer division.
@@ -1419,9 +1419,9 @@ namespace CineToVidPro
             if (adressBad == false)
                 {
                 if (ioError.Trim().Length < 1)
-                    ioErrorMsg = _message05 + aIndex;
+                    ioErrorMsg = _message05 + imagesToDo;
                 else
-                    ioErrorMsg = ioError + "  " + _message05 + aIndex;
+                    ioErrorMsg = ioError + "  " + _message05 + imagesToDo;
 
                 // Duplicates are only tested for types 7 to 9. When the next file is a duplicate,
                 // the following pane uses the file two ahead, so marks are found against a
