@@ -251,7 +251,7 @@ namespace CineToVidPro
             const string screenSize = "";
             int cursor_1;
             int cursor_2;
-            string dummy;
+            string screenSizeText;
 
             string[] aArray = {"UpArrow", "Cross", "Arrow", "IBeam"};
             listBoxMousePointer.Items.AddRange(aArray);
@@ -260,22 +260,22 @@ namespace CineToVidPro
             tbxCompCol2.Text = Convert.ToString(_darkCol);
 
             if (CineToVidPro.ScreenSize.Length > 0)
-                dummy = CineToVidPro.ScreenSize;
+                screenSizeText = CineToVidPro.ScreenSize;
             else
-                dummy = screenSize;
+                screenSizeText = screenSize;
 
             // A screen size given as "WxH", such as "1920x1080", sets width 1920 and height 1080.
             // At least one character must come before the x. The large pane item was already
             // enabled or disabled in the constructor from the values present at that time.
-            if (dummy.Length > 0)
+            if (screenSizeText.Length > 0)
                 {
-                cursor_1 = dummy.IndexOf("x");
+                cursor_1 = screenSizeText.IndexOf("x");
 
                 if (cursor_1 >= 1)
                     {
-                    cursor_2 = dummy.Length;
-                    var x1 = Convert.ToInt32(dummy.Substring(0, cursor_1).Trim());
-                    ProjectParameters.ScreenHeight = Convert.ToInt32(dummy.Substring(cursor_1 + 1, cursor_2 - cursor_1 - 1).Trim());
+                    cursor_2 = screenSizeText.Length;
+                    var x1 = Convert.ToInt32(screenSizeText.Substring(0, cursor_1).Trim());
+                    ProjectParameters.ScreenHeight = Convert.ToInt32(screenSizeText.Substring(cursor_1 + 1, cursor_2 - cursor_1 - 1).Trim());
                     ProjectParameters.ScreenWidth = x1;
                     }
                 }
@@ -351,9 +351,9 @@ namespace CineToVidPro
 
         private void SetDarkColor(object sender, EventArgs e)
             {
-            var testt = tbxCompCol2.Text.Trim();
+            var enteredThreshold = tbxCompCol2.Text.Trim();
             var def = ProjectParameters.GetDarkThreshold();
-            if (testt != def)
+            if (enteredThreshold != def)
                 def = tbxCompCol2.Text.Trim();
             }
 
@@ -390,8 +390,7 @@ namespace CineToVidPro
             else
                 _maxColDif = (Int16) nUDColorDifference.Value;
 
-            var testt = Convert.ToString(_maxColDif);
-            tbxCompCol2.Text = testt;
+            tbxCompCol2.Text = Convert.ToString(_maxColDif);
             _darkCol = _maxColDif;
             ProjectParameters.SetCleanColDifFromInt(_maxColDif);
 
@@ -412,7 +411,7 @@ namespace CineToVidPro
         private void listBoxMousePointer_SelectedIndexChanged(object sender, EventArgs e)
             {
             string pointer = "";
-            pointer = (string) listBoxMousePointer.SelectedItem.ToString();
+            pointer = listBoxMousePointer.SelectedItem.ToString();
 
             switch (pointer)
                 {
@@ -512,8 +511,7 @@ namespace CineToVidPro
                 _cmp2Cr = _theCompCol2[0];
                 _cmp2Cg = _theCompCol2[1];
                 _cmp2Cb = _theCompCol2[2];
-                var color3 = Color.FromArgb(_cmp2Cr, _cmp2Cg, _cmp2Cb);
-                tbxCompCol2.BackColor = color3;
+                tbxCompCol2.BackColor = Color.FromArgb(_cmp2Cr, _cmp2Cg, _cmp2Cb);
             }
 
             _aColorDialog.Dispose();
@@ -573,11 +571,9 @@ namespace CineToVidPro
         private void btnJump100_Click(object sender, EventArgs e)
             {
             int newIndex = 0;
-            int aIndex;
             string ioError = "";
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, 1, 100);
+            newIndex = CalcTargetFrame(_actImgIndex, 1, 100);
 
             _actImgId = _theFrames[_actImgIndex];
             _follImgId = _theFrames[(_actImgIndex + 1)];
@@ -592,7 +588,7 @@ namespace CineToVidPro
                 {
                 txtMessages.Text = _message03;
                 newIndex = _numberOfFrames - 2;
-                } //eo if aIndex too big
+                } //eo if newIndex too big
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -601,11 +597,9 @@ namespace CineToVidPro
         private void btn100back_Click(object sender, EventArgs e)
             {
             int newIndex = 0;
-            int aIndex;
             string ioError = "";
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, -1, 100);
+            newIndex = CalcTargetFrame(_actImgIndex, -1, 100);
 
             _actImgId = _theFrames[_actImgIndex];
             _follImgId = _theFrames[(_actImgIndex + 1)];
@@ -621,7 +615,7 @@ namespace CineToVidPro
                 {
                 txtMessages.Text = _message03;
                 newIndex = 2;
-                } //eo if aIndex too small
+                } //eo if newIndex too small
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -664,10 +658,7 @@ namespace CineToVidPro
                     {
                     txtMessages.Text = _message10 + _actImgId + _message11;
 
-                    var w01 = picPreceeding.Width;
-                    var h01 = picPreceeding.Height;
-
-                    startImage = new Bitmap(w01, h01);
+                    startImage = new Bitmap(picPreceeding.Width, picPreceeding.Height);
                     picPreceeding.Image = startImage;
                     picAnalysis.Image = startImage;
                     picFolowing.Image = startImage;
@@ -729,11 +720,9 @@ namespace CineToVidPro
         private void btnForwardStrip_Click(object sender, EventArgs e)
             {
             int newIndex = 0;
-            int aIndex;
             string ioError = "";
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, 1, ProjectParameters.GetStripAdvanceInt());
+            newIndex = CalcTargetFrame(_actImgIndex, 1, ProjectParameters.GetStripAdvanceInt());
 
             // At the end of the list, reading _theFrames[_actImgIndex + 1] throws. That is caught
             // and the last usable index is taken, without saving.
@@ -752,13 +741,13 @@ namespace CineToVidPro
                     {
                     txtMessages.Text = _message03;
                     newIndex = _numberOfFrames - 2;
-                    } //eo if aIndex too big
+                    } //eo if newIndex too big
                 }
             catch (IndexOutOfRangeException)
                 {
                 txtMessages.Text = _message03;
                 newIndex = _numberOfFrames - 2;
-                } //eo if aIndex too big
+                } //eo if newIndex too big
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -769,10 +758,8 @@ namespace CineToVidPro
             string ioError = "";
 
             int newIndex = 0;
-            int aIndex;
 
-            aIndex = _actImgIndex;
-            newIndex = CalcTargetFrame(aIndex, -1, ProjectParameters.GetStripAdvanceInt());
+            newIndex = CalcTargetFrame(_actImgIndex, -1, ProjectParameters.GetStripAdvanceInt());
 
             _actImgId = _theFrames[_actImgIndex];
             _follImgId = _theFrames[(_actImgIndex + 1)];
@@ -786,7 +773,7 @@ namespace CineToVidPro
                 {
                 txtMessages.Text = _message03;
                 newIndex = 1;
-                } //eo if aIndex too small
+                } //eo if newIndex too small
 
             _actImgIndex = newIndex;
             ShowImages(_actImgIndex, ioError);
@@ -1009,9 +996,7 @@ namespace CineToVidPro
         /// </summary>
         private void picAnalysis_DoubleClick(object sender, MouseEventArgs e)
             {
-            var action = e.Button;
-
-            switch (action)
+            switch (e.Button)
                 {
                 case MouseButtons.Left:
                     DoProceed();
@@ -1024,9 +1009,7 @@ namespace CineToVidPro
 
         public void picAnalysis_MouseClick(object sender, MouseEventArgs e)
             {
-            var action = e.Button;
-
-            switch (action)
+            switch (e.Button)
                 {
                 case MouseButtons.Middle:
                     DoProceed();
@@ -1399,7 +1382,7 @@ namespace CineToVidPro
         private void ShowImages(int imgIndex, string ioError)
             {
             string ioErrorMsg = "";
-            string aIndex;
+            string imagesToDo;
 
             string aStripNr = "";
             int nrStrips;
@@ -1409,7 +1392,7 @@ namespace CineToVidPro
             bool follBad = false;
 
             // Shown to the user as the number of frames still ahead.
-            aIndex = Convert.ToString(_numberOfFrames - imgIndex);
+            imagesToDo = Convert.ToString(_numberOfFrames - imgIndex);
 
             // Example for types 7 to 9 at 25 frames per second with a strip advance of 50: index
             // 500 gives 500*18/1250 = 7 in integer division.
@@ -1436,9 +1419,9 @@ namespace CineToVidPro
             if (adressBad == false)
                 {
                 if (ioError.Trim().Length < 1)
-                    ioErrorMsg = _message05 + aIndex;
+                    ioErrorMsg = _message05 + imagesToDo;
                 else
-                    ioErrorMsg = ioError + "  " + _message05 + aIndex;
+                    ioErrorMsg = ioError + "  " + _message05 + imagesToDo;
 
                 // Duplicates are only tested for types 7 to 9. When the next file is a duplicate,
                 // the following pane uses the file two ahead, so marks are found against a
@@ -1607,11 +1590,11 @@ namespace CineToVidPro
         /// Same rule as TestIfDuplicate, applied to indices into _theFrames instead of the numbers
         /// in the file names.
         /// </summary>
-        private int TestIfDuplicateInt(int actImgId, int follImgId)
+        private int TestIfDuplicateInt(int actIndex, int follIndex)
             {
             int testDuplicate = 0;
-            var num01 = Convert.ToDouble(actImgId);
-            var num02 = Convert.ToDouble(follImgId);
+            var num01 = Convert.ToDouble(actIndex);
+            var num02 = Convert.ToDouble(follIndex);
 
             int stripnr1;
             int stripnr2 = 0;
@@ -1668,8 +1651,8 @@ namespace CineToVidPro
             PixelFormat format;
             Rectangle rect;
 
-            var crP1P2 = new byte[3];
-            var crP1 = new byte[3];
+            var crP = new byte[3];
+            var crF = new byte[3];
             var crC = new byte[3];
 
             var Cxy = 0;
@@ -1762,19 +1745,19 @@ namespace CineToVidPro
                         // green, red. So k steps by 3 and k+2 is the red byte.
                         for (k = lj; k < lj + w01*3; k = k + 3)
                             {
-                            crP1P2[0] = _rgbValP[k];
-                            crP1P2[1] = _rgbValP[k + 1];
-                            crP1P2[2] = _rgbValP[k + 2];
+                            crP[0] = _rgbValP[k];
+                            crP[1] = _rgbValP[k + 1];
+                            crP[2] = _rgbValP[k + 2];
 
                             crC[0] = _rgbValA[k];
                             crC[1] = _rgbValA[k + 1];
                             crC[2] = _rgbValA[k + 2];
 
-                            crP1[0] = _rgbValF[k];
-                            crP1[1] = _rgbValF[k + 1];
-                            crP1[2] = _rgbValF[k + 2];
+                            crF[0] = _rgbValF[k];
+                            crF[1] = _rgbValF[k + 1];
+                            crF[2] = _rgbValF[k + 2];
 
-                            Cxy = EvaluateDeviation(crP1P2, crC, crP1, _corrSourceInd);
+                            Cxy = EvaluateDeviation(crP, crC, crF, _corrSourceInd);
 
                             // Codes -2 and 2 paint marker colour 1, and -3 paints marker colour 2.
                             // Codes -1, 0 and 1 leave the pixel as it is in the actual frame.
@@ -1848,11 +1831,11 @@ namespace CineToVidPro
             int k = aStride;
             int j01 = 0, j02 = 0, b;
 
-            byte[] rgb5 = new byte[3];
-            byte[] rgb6 = new byte[3];
-            byte[] rgb7 = new byte[3];
+            byte[] rgbP = new byte[3];
+            byte[] rgbA = new byte[3];
+            byte[] rgbF = new byte[3];
 
-            int c04, c05;
+            int avgP, avgF;
 
             // Example: _maxColDif 12 gives a limit of 24. Averages 100 and 130 count as different,
             // 100 and 120 do not.
@@ -1868,25 +1851,25 @@ namespace CineToVidPro
 
                 for (i = j0; i < j0 + aW*3; i = i + 3)
                     {
-                    rgb5[0] = _rgbValP[i + 0];
-                    rgb5[1] = _rgbValP[i + 1];
-                    rgb5[2] = _rgbValP[i + 2];
+                    rgbP[0] = _rgbValP[i + 0];
+                    rgbP[1] = _rgbValP[i + 1];
+                    rgbP[2] = _rgbValP[i + 2];
 
-                    rgb6[0] = _rgbValA[i + 0];
-                    rgb6[1] = _rgbValA[i + 1];
-                    rgb6[2] = _rgbValA[i + 2];
+                    rgbA[0] = _rgbValA[i + 0];
+                    rgbA[1] = _rgbValA[i + 1];
+                    rgbA[2] = _rgbValA[i + 2];
 
-                    rgb7[0] = _rgbValF[i + 0];
-                    rgb7[1] = _rgbValF[i + 1];
-                    rgb7[2] = _rgbValF[i + 2];
+                    rgbF[0] = _rgbValF[i + 0];
+                    rgbF[1] = _rgbValF[i + 1];
+                    rgbF[2] = _rgbValF[i + 2];
 
-                    int c03 = (rgb6[0] + rgb6[1] + rgb6[2])/3;
-                    c04 = (rgb5[0] + rgb5[1] + rgb5[2])/3;
-                    c05 = (rgb7[0] + rgb7[1] + rgb7[2])/3;
+                    int avgA = (rgbA[0] + rgbA[1] + rgbA[2])/3;
+                    avgP = (rgbP[0] + rgbP[1] + rgbP[2])/3;
+                    avgF = (rgbF[0] + rgbF[1] + rgbF[2])/3;
 
-                    if ((Math.Abs(c03 - c04)) > colTestMax)
+                    if ((Math.Abs(avgA - avgP)) > colTestMax)
                         j01++;
-                    if ((Math.Abs(c03 - c05)) > colTestMax)
+                    if ((Math.Abs(avgA - avgF)) > colTestMax)
                         j02++;
                     }
                 }
