@@ -169,7 +169,7 @@ namespace CineToVidPro
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "FrameSavingParameters";
             this.Text = "Saving Parameters for frames";
-            this.Load += new System.EventHandler(this.JPEGCompression_Load);
+            this.Load += new System.EventHandler(this.FrameSavingParameters_Load);
             ((System.ComponentModel.ISupportInitialize)(this.trackBarJPGQuality)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -157,7 +157,7 @@ namespace CineToVidPro
         }
 
         //++++++++++++++++++++++++++++++++++++++
-        private void JPEGCompression_Load(object sender, EventArgs e)
+        private void FrameSavingParameters_Load(object sender, EventArgs e)
         {
             // Places the dialog 450 px right of and 150 px below the parent's top-left corner.
             this.Location = new Point(theParent.Location.X + 450, theParent.Location.Y + 150);
