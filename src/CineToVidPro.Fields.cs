@@ -106,6 +106,9 @@ namespace CineToVidPro
         
         // -- Film Progress
 
+        // Each extraction thread has its own actual strip (GenerateFrames clears it), so no thread
+        // releases a strip that another one is reading.
+        [ThreadStatic]
         public static string ActualMovieStripId = "";
         /// <summary>
         /// Film-strip ids tracking progress through a strip; an empty string means that position

@@ -319,6 +319,7 @@ namespace CineToVidPro
       if (startIndex == 2) { threadNr = "3"; }
       ErrorCount = 0;
       WarningCount = 0;
+      ActualMovieStripId = "";
       _genCancelled = false;
       _genActive = true;
       _exitRequest = false;

@@ -17,6 +17,7 @@ namespace CineToVidPro
 {
     public class MovieStrip
     {
+        [ThreadStatic]  // one for each extraction thread, as CineToVidPro.ActualMovieStripId
         public static MovieStrip ActualMovieStrip = null;
         public static MovieStrip StartMovieStrip = null;
         public static MovieStrip SecondMovieStrip = null;

@@ -153,7 +153,7 @@ namespace CineToVidPro.Tests
         [Fact]
         public void GenerateFramesOnThreeThreadsCutsEveryStripRecordsABrokenOneAndAsksForShutdown()
         {
-            string baseDir = NewProject("GENF", 4, "");
+            string baseDir = NewProject("GENF", 9, "");
             string strips = Path.Combine(baseDir, "GENF", "STRIPS");
             File.WriteAllBytes(Path.Combine(strips, "GENF1002.png"), File.ReadAllBytes(Path.Combine(strips, "GENF1002.png")).Take(2000).ToArray());
             string shutdownLog = Path.Combine(Repo, "stubs", "shutdown", "shutdown-requests.log");
@@ -170,7 +170,7 @@ namespace CineToVidPro.Tests
                     Assert.Equal(MSG.M[112] + "GENF1001.PNG" + MSG.M[113] + "GENF1003.PNG < .", Ui.Ctl(form, "txtMessages").Text);
 
                     Ui.Ctl(form, "txtPathSS").Text = "GENF1000.png";
-                    Ui.Ctl(form, "txtPathES").Text = "GENF1003.png";
+                    Ui.Ctl(form, "txtPathES").Text = "GENF1008.png";
                     ((ComboBox)Ui.Ctl(form, "cBxThreads")).SelectedIndex = 2;
                     ((CheckBox)Ui.Ctl(form, "cBxShutDwn")).Checked = true;
                     AnswerHoleDialog();
@@ -180,8 +180,9 @@ namespace CineToVidPro.Tests
             }
             finally { Environment.SetEnvironmentVariable("PATH", path); }
 
-            // Strips 0, 1 and 3 give frames 0-19 and 30-39, 528 x 392, each of one colour, the colour genstrip gave it.
-            int[] numbers = Enumerable.Range(0, 20).Concat(Enumerable.Range(30, 10)).ToArray();
+            // Nine strips on three threads, each thread on three: strips 0, 1 and 3-8 give frames 0-19 and 30-89,
+            // 528 x 392, each of one colour, the colour genstrip gave it.
+            int[] numbers = Enumerable.Range(0, 20).Concat(Enumerable.Range(30, 60)).ToArray();
             Assert.Equal(numbers.Select(n => "GENF1" + n.ToString("000000") + ".png"), Frames(baseDir, "GENF"));
             Dictionary<int, Color> colours = new Dictionary<int, Color>();
             foreach (string map in Directory.GetFiles(baseDir, "map*.json"))
